@@ -1,0 +1,12 @@
+public abstract class AppConfigBase
+{
+    /// <summary>
+    /// Key the row is stored under. A later row with the same key is dropped.
+    /// </summary>
+    public abstract string GetID();
+
+    /// <summary>
+    /// Runs after every column of the row has been set.
+    /// </summary>
+    public abstract void ReadSuccess();
+}

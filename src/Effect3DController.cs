@@ -1,0 +1,185 @@
+using Log;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Effect3DController : MonoBehaviour
+{
+    //中点
+    [SerializeField]
+    public List<Transform> mypaths = new List<Transform>();
+    //左边玩家
+    [SerializeField]
+    public List<Transform> leftpaths = new List<Transform>();
+    //右边玩家
+    [SerializeField]
+    public List<Transform> rightpaths = new List<Transform>();
+    //上边
+    [SerializeField]
+    public List<Transform> toppaths = new List<Transform>();
+
+    public bool isDirection = true; //是否朝向移动方向
+    public float speed = 0.15f;     //移动速度
+    public bool play = true;    //是否播放到界面
+    public int bezierCount = 12;    //差值数量
+    public Transform effect;    //播放的特效
+    public AnimationCurve curve;
+    private List<Vector3> besizerPoss = new List<Vector3>();
+    public int pos;
+    int index;
+    void Start()
+    {
+
+    }
+
+    /// <summary>
+    /// Each enable replays the path for the serialized pos with no completion callback.
+    /// </summary>
+    void OnEnable()
+    {
+        Play(pos, null);
+    }
+
+    /// <summary>
+    /// 播放
+    /// </summary>
+    /// <param name="pos">  播放的位置 </param>
+    /// <param name="callback">  播放结束回调 </param>
+    public void Play(int pos, System.Action callback)
+    {
+        List<Vector3> Paths = new List<Vector3>();
+        List<Transform> v3 = null;
+        // 0 is the middle, 1 left, 2 top, 3 right; any other value logs an error and nothing
+        // moves.
+        if (pos == 0)
+        {
+            v3 = mypaths;
+        }
+        else if (pos == 1)
+        {
+            v3 = leftpaths;
+        }
+        else if (pos == 2)
+        {
+            v3 = toppaths;
+        }
+        else if (pos == 3)
+        {
+            v3 = rightpaths;
+        }
+        else
+        {
+            LogDebug.PrintError("播放位置错误");
+            return;
+        }
+        for (int i = 0; i < v3.Count; i++)
+        {
+            Paths.Add(v3[i].position);
+        }
+
+        startMove(Paths, callback);
+    }
+
+    public void startMove(List<Vector3> Paths, System.Action callback)
+    {
+        besizerPoss.Clear();
+        // move() consumes this list from the front, one reached point at a time.
+        besizerPoss = BezierTool.Instance().GetTrackPoint(Paths.ToArray(), bezierCount);
+
+        if (besizerPoss.Count > 0)
+        {
+            effect.position = besizerPoss[0];
+            if (isDirection)
+            {
+                // Needs at least two sampled points; the first is dropped next because the effect
+                // already sits on it.
+                effect.LookAt(besizerPoss[1]);
+            }
+
+            besizerPoss.RemoveAt(0);
+
+            //是否播放到界面
+            if (play)
+                StartCoroutine(move(callback));
+        }
+    }
+
+    IEnumerator move(System.Action callback)
+    {
+        Vector3 currV3 = besizerPoss[0];
+        int i = 0;
+        int max = besizerPoss.Count;
+        while (besizerPoss.Count > 0)
+        {
+            currV3 = besizerPoss[0];
+            // speed is units per second, scaled by the curve at the fraction of points already
+            // reached, so the curve shapes the pace along the path.
+            effect.position = Vector3.MoveTowards(effect.position, currV3, speed * curve.Evaluate((float)i / max) * Time.deltaTime);
+            //方向
+            if (besizerPoss.Count > 1 && isDirection)
+            {
+                effect.LookAt(besizerPoss[1]);
+            }
+            // A point counts as reached within 0.001 units; only then the next one becomes the
+            // target, and the callback fires after the last.
+            if (Vector3.Distance(effect.position, currV3) < 0.001f)
+            {
+                besizerPoss.RemoveAt(0);
+                i++;
+            }
+
+            yield return null;
+        }
+
+        if (callback != null)
+            callback();
+    }
+
+    void OnDrawGizmos()
+    {
+        if (!play) 
+        {
+            // The preview is rebuilt only every tenth gizmo call and always with 12 samples,
+            // whatever bezierCount is.
+            if (index++ % 10 == 0)
+            {
+                List<Vector3> Paths = new List<Vector3>();
+                List<Transform> v3 = null;
+                if (pos == 0)
+                {
+                    v3 = mypaths;
+                }
+                else if (pos == 1)
+                {
+                    v3 = leftpaths;
+                }
+                else if (pos == 2)
+                {
+                    v3 = toppaths;
+                }
+                else if (pos == 3)
+                {
+                    v3 = rightpaths;
+                }
+                else
+                {
+                    LogDebug.PrintError("播放位置错误");
+                    return;
+                }
+                for (int i = 0; i < v3.Count; i++)
+                {
+                    Paths.Add(v3[i].position);
+                }
+                besizerPoss.Clear();
+                besizerPoss = BezierTool.Instance().GetTrackPoint(Paths.ToArray(), 12);
+            }
+        }
+
+        //在Scene场景显示路径点 和 线
+        Gizmos.color = Color.blue;
+        for (int i = 0; i < besizerPoss.Count - 1; i++)
+        {
+            Gizmos.DrawLine(besizerPoss[i], besizerPoss[i + 1]);
+        }
+    }
+}
