@@ -34,7 +34,7 @@ public class AppChannelConfig : AppConfigBase
     public override void ReadSuccess()
     {
         // Turns "$$" back into line breaks, since a CSV cell cannot hold one. An empty cell leaves
-        // zhuzuo null, and this throws.
-        zhuzuo = zhuzuo.Replace("$$", "\n");
+        // zhuzuo null, which becomes "".
+        zhuzuo = zhuzuo == null ? "" : zhuzuo.Replace("$$", "\n");
     }
 }

@@ -10,3 +10,8 @@ public abstract class AppConfigBase
     /// </summary>
     public abstract void ReadSuccess();
 }
+
+/// <summary>
+/// Called once a registered table has been read.
+/// </summary>
+public delegate void OnAppReadSuccess();

@@ -75,12 +75,12 @@ public class AppDataConfigReader : Singleton<AppDataConfigReader>
     public void StartReadCsv<T>(Dictionary<string, T> dic, string path) where T : AppConfigBase, new()
     {
         string text = FileUtils.getInstance().getTextFile(path);
-        text = text.Replace("\r\n", "\n");
-        if (text.Length == 0)
+        if (string.IsNullOrEmpty(text))
         {
             UnityEngine.Debug.LogError("StartReadCsv error path == " + path);
             return;
         }
+        text = text.Replace("\r\n", "\n");
         string[] array = text.Split(new string[] { "\n" }, StringSplitOptions.None);
         string text2 = null;
         int num = 0;

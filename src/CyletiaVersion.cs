@@ -12,6 +12,8 @@ using System.Net.Security;
 using LitJson;
 using System.Text;
 using UnityEngine.UI;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 #region 数据模块
 
@@ -32,6 +34,77 @@ public class VersionModule
     public string cdnDomainUrl;
     public string gameResVersion;
     public ulong verionCode;
+
+    /// <summary>Base URL of the hot-update files.</summary>
+    public string url;
+    /// <summary>URL of the newest package (APK, or the store page on iOS).</summary>
+    public string apk;
+    /// <summary>The newest big (middle) version number.</summary>
+    public int newestVersion;
+    /// <summary>Per big version: its newest full version and update time.</summary>
+    public Dictionary<int, VersionData> data = new Dictionary<int, VersionData>();
+
+    /// <summary>Reads the version server's data: {"url", "apk", "newestVersion", "data": {"&lt;big&gt;": {"curVersion", "updatetime"}}}.</summary>
+    public VersionModule(string dataJson)
+    {
+        JsonData json = JsonMapper.ToObject(dataJson);
+        url = json.ContainsKey("url") ? json["url"].ToString() : string.Empty;
+        apk = json.ContainsKey("apk") ? json["apk"].ToString() : string.Empty;
+        newestVersion = json.ContainsKey("newestVersion") ? int.Parse(json["newestVersion"].ToString()) : 0;
+        if (json.ContainsKey("data"))
+        {
+            foreach (string key in json["data"].Keys)
+            {
+                JsonData item = json["data"][key];
+                data[int.Parse(key)] = new VersionData(item["curVersion"].ToString(),
+                    item.ContainsKey("updatetime") ? item["updatetime"].ToString() : string.Empty);
+            }
+        }
+    }
+}
+
+public class VersionData
+{
+    public string curVersion;
+    public string updatetime;
+    public VersionSplit versionSplit;
+
+    public VersionData(string curVersion, string updatetime)
+    {
+        this.curVersion = curVersion;
+        this.updatetime = updatetime;
+        versionSplit = new VersionSplit(curVersion);
+    }
+}
+
+/// <summary>A version "a.b.c": b is the big version, which a new package raises; c the small one, which a hot update raises.</summary>
+public class VersionSplit
+{
+    public int bigVerison;
+    public int smallVersion;
+
+    public VersionSplit(string version)
+    {
+        string[] parts = (version ?? string.Empty).Split('.');
+        if (parts.Length > 1)
+        {
+            int.TryParse(parts[1], out bigVerison);
+        }
+        if (parts.Length > 2)
+        {
+            int.TryParse(parts[2], out smallVersion);
+        }
+    }
+}
+
+/// <summary>The body of the package-manager report.</summary>
+public class severMsg
+{
+    public int request_state;
+    public int channel_id;
+    public string cur_version;
+    public int product_id;
+    public string show_id;
 }
 
 public class AppInfo
@@ -66,114 +139,55 @@ public class AppInfo
     /// 失败后，间隔重试。
     /// </summary>
     public int retryTime;
+
+    public string version;
+    public string versionListUrl;
+    public string versionUrl;
+    public bool isFormalServer;
+    public string firstHttpUrl;
+    public int firstHttpTryTimes;
+    public int channel;
+    public int ProductId;
+    public string[] certificateDomainList;
+    public string log_url;
+
+    /// <summary>Reads the `key = value` entries of CommonConfig.lua: strings, numbers, booleans and lists of strings.</summary>
+    public AppInfo(string commonConfigLua)
+    {
+        var values = new Dictionary<string, string>();
+        foreach (Match m in Regex.Matches(commonConfigLua, @"(?m)^\s*([A-Za-z_]\w*)\s*=\s*(""[^""]*""|'[^']*'|\{[^}\r\n]*\}|[^,\r\n]+)"))
+        {
+            values[m.Groups[1].Value] = m.Groups[2].Value.Trim();
+        }
+        version = LuaString(values, "version");
+        versionListUrl = LuaString(values, "versionListUrl");
+        versionUrl = LuaString(values, "versionUrl");
+        isFormalServer = LuaString(values, "isFormalServer") == "true";
+        firstHttpUrl = LuaString(values, "firstHttpUrl");
+        int.TryParse(LuaString(values, "firstHttpTryTimes"), out firstHttpTryTimes);
+        int.TryParse(LuaString(values, "channel"), out channel);
+        int.TryParse(LuaString(values, "ProductId"), out ProductId);
+        log_url = LuaString(values, "log_url");
+        string list;
+        if (values.TryGetValue("certificateDomainList", out list))
+        {
+            var domains = new List<string>();
+            foreach (Match m in Regex.Matches(list, @"""([^""]*)""|'([^']*)'"))
+            {
+                domains.Add(m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value);
+            }
+            certificateDomainList = domains.ToArray();
+        }
+    }
+
+    private static string LuaString(Dictionary<string, string> values, string key)
+    {
+        string value;
+        if (!values.TryGetValue(key, out value))
+        {
+            return string.Empty;
+        }
+        return value.Trim('"', '\'');
+    }
 }
 #endregion
-
-
-/// <summary>
-/// 版本热更新类
-/// </summary>
-public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
-{
-    public VersionModule ServerVersionData;
-    public AppInfo APP_INFO = new AppInfo();
-
-    /// <summary>
-    /// 存玩家数据.
-    /// </summary>
-    /// <param name="key"></param>
-    /// <param name="value"></param>
-    public void SetPlayerPres(string key, string value)
-    {
-        Debug.Log("存进去的数据是：" + value);
-        PlayerPrefs.SetString(key, value);
-    }
-
-    /// <summary>
-    /// 获取保存的玩家数据
-    /// </summary>
-    /// <param name="key"></param>
-    /// <returns></returns>
-    public string GetPlayerPres(string key)
-    {
-        return PlayerPrefs.GetString(key);
-    }
-
-
-    /// <summary>
-    /// 检测证书域名是否合法.
-    /// </summary>
-    /// <param name="domain"></param>
-    public bool CheckValidCertificateDomain(string domain)
-    {
-        bool isValidCertificateDomain = false;
-        isValidCertificateDomain = "789848D0C5A18A17C845D4E2778D7EA235D25C67" == CertificateDomainList.CERT_2026;
-
-        return isValidCertificateDomain;
-    }
-
-
-    /// <summary>
-    /// 下载ApK。
-    /// </summary>
-    public void DownLoadApkInPhoneNet(string url, string path, string code)
-    {
-        CdnDownLoadHelper.Instance.DownLoadApkInPhoneNetByCyletia(url, path, code);
-    }
-
-
-
-    /// <summary>
-    /// 处理URL名称,返回DownUnit对象。
-    /// </summary>
-    public DownUnit TransDownLoadUrl(string url, string savePath)
-    {
-        //从URL里面得出path。
-        DownUnit du = new DownUnit();
-
-        #region 新的下载代码实现。
-        string cdnDomain = MainControl.Instance.versionRes.ServerVersionData.cdnDomainUrl;
-        du.mPath = savePath;
-        if (url.ToLower().Contains("jq"))
-        {
-            du.mUrl = url;
-        }
-        else
-        {
-            du.mUrl = (cdnDomain + url).Replace("globe_res", "res");
-        }
-        du.mFilename = CdnDownLoadHelper.Instance.GetFileByDUnitVar(du);
-        #endregion
-
-        return du;
-    }
-
-    public void GetDownLoadFileList(string url, string path, Action<float, string, DownloadState> stateAction)
-    {
-
-        CoroutineUtils.Instance.StartCoroutine(CdnDownLoadHelper.Instance.WebDownLoad(url, (DownloadState state, string pathText, float progress) =>
-        {
-            if (state == DownloadState.DONE)
-            {
-                Debug.Log("下载下来的数据：" + pathText);
-                stateAction(1, pathText, state);
-            }
-            else
-            {
-                stateAction(progress, pathText, state);
-            }
-        }));
-    }
-
-    #region MyRegion
-    public void TestGetVerion()
-    {
-        GetVersion(null);
-    }
-    public void GetVersion(Action action = null)
-    {
-        SolteFenInterface.GetVersion(action);
-    }
-
-    #endregion
-}

@@ -4,7 +4,6 @@ using Core;
 using Game;
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using UnityEngine.Rendering;
 using Debug = UnityEngine.Debug;
 using System.IO;
 

@@ -5,10 +5,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Core;
 using Game;
-using UnityEngine.Networking;
 using System.Security.Cryptography;
 using UnityEngine.SceneManagement;
-using UnityEngine.Rendering;
 
 public class LaunchPreload : MonoBehaviour
 {

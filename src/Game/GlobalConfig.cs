@@ -60,9 +60,10 @@ namespace Game
                 bool.TryParse(jsonData["is_open_zbs_debugger"].ToString(), out flag);
                 is_open_zbs_debugger = flag;
             }
-            catch (JsonException e)
+            catch (System.Exception e)
             {
-                // Fields assigned before the exception keep their values.
+                // Malformed JSON, a missing key or a null value. Fields assigned before the
+                // exception keep their values.
                 bIs_successed = false;
                 Debuger.LogError("Recource下的配置文件：app_basic_config.json, 不是合法的json格式或数据不误，请检查！");
                 Debuger.LogError(e.Message);
