@@ -1,7 +1,8 @@
 // Stand-in for UnityEngine.Resources, TextAsset, AssetBundle and PlayerPrefs.
 // Resources.Load reads files under Assets/Resources. An AssetBundle is a zip file whose entries are its
 // assets: text entries load as TextAsset, a ".prefab" entry is a small JSON tree of named GameObjects
-// (see PrefabAsset), other entries are handed to the loaders that other stand-ins register by extension.
+// (see PrefabAsset), ".png"/".jpg" as Texture2D or Sprite, other entries are handed to the loaders that
+// other stand-ins register by extension.
 // PlayerPrefs are kept in <persistentDataPath>/PlayerPrefs.json.
 using System;
 using System.Collections.Generic;
@@ -46,6 +47,13 @@ namespace UnityEngine
             string name = Path.GetFileNameWithoutExtension(file);
             if (ext.Equals(".prefab", StringComparison.OrdinalIgnoreCase) && (want == typeof(Object) || want == typeof(GameObject)))
                 return PrefabAsset.Build(Encoding.UTF8.GetString(data));
+            if ((ext.Equals(".png", StringComparison.OrdinalIgnoreCase) || ext.Equals(".jpg", StringComparison.OrdinalIgnoreCase))
+                && (want == typeof(Object) || want == typeof(Texture) || want == typeof(Texture2D) || want == typeof(Sprite)))
+            {
+                Texture2D tex = Texture2D.Decode(name, data);
+                if (tex != null && want == typeof(Sprite)) return Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), new Vector2(0.5f, 0.5f));
+                if (tex != null) return tex;
+            }
             if (want != typeof(TextAsset) && s_byExt.TryGetValue(ext, out var loader))
             {
                 Object o = loader(name, data, want);
