@@ -13,6 +13,8 @@ using UnityEngine;
         public void StartCheck(Action<int, int, DownloadState> UnzipCb)
     {
         UnzipCallBack = UnzipCb;
+        ZipCount = 0;
+        ZipComplete = 0;
         string zipFilePath = Application.persistentDataPath + "/common.zip";
         ZipUnCompress zipper = new ZipUnCompress();
 
@@ -33,14 +35,9 @@ using UnityEngine;
                 }
                 else
                 {
-                    if (!File.Exists(zipFilePath))
-                    {
-                        InitUIController.Instance.uiLaunch.SetProgess(1.0f, "解压失败，请重启游戏再试");
-                        InitUIController.Instance.SetKefuButtonVisible(true, "文件解压失败");
-                    }
                     zipper.SetEventListener(OnZipFileCb);
                     zipper.startUnZip(zipFilePath, Application.persistentDataPath + "/", null);
-                    InitUIController.Instance.uiLaunch.SetProgess((float)ZipComplete / (float)ZipCount * 0.5f, "正在解压文件，请稍等...");
+                    InitUIController.Instance.uiLaunch.SetProgess((float)ZipComplete / (float)Math.Max(ZipCount, 1) * 0.5f, "正在解压文件，请稍等...");
                 }
             }
     }
@@ -54,6 +51,8 @@ using UnityEngine;
             {
 
                 case "error":
+                    InitUIController.Instance.uiLaunch.SetProgess(1.0f, "解压失败，请重启游戏再试");
+                    InitUIController.Instance.SetKefuButtonVisible(true, "文件解压失败");
                     if (UnzipCallBack != null)
                     {
                         Debuger.Log("解压失败");
@@ -64,7 +63,6 @@ using UnityEngine;
                         Debuger.Log("解压成功");
                         if (UnzipCallBack != null)
                         {
-                            Debuger.Log("解压失败");
                             UnzipCallBack(ZipComplete, ZipCount, DownloadState.UnzipSucceed);
                         }
                         break;
@@ -73,7 +71,6 @@ using UnityEngine;
                         ZipComplete += 1;
                         if (UnzipCallBack != null)
                         {
-                            Debuger.Log("解压失败");
                             UnzipCallBack(ZipComplete, ZipCount, DownloadState.Unzipping);
                         }
                     }

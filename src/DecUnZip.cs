@@ -36,6 +36,7 @@ public class DecUnZip
                 case "zipDic":
                     break;
                 case "finish":
+                    UnzipState = DownloadState.UnzipSucceed;
                     if (UnZipCallback != null)
                     {
                         Log.LogDebug.Print("解压成功回调" + unzipPath);
@@ -45,6 +46,7 @@ public class DecUnZip
                     Log.LogDebug.Print("解压成功" + unzipPath);
                     break;
                 case "error":
+                    UnzipState = DownloadState.UnzipFailed;
                     if (UnZipCallback != null)
                     {
                         UnZipCallback(curSize, totalSize, DownloadState.UnzipFailed);

@@ -41,6 +41,7 @@ public class DecZipManager : MonoBehaviour
             {
                 //解压失败
                 case "error":
+                    unCompressSuccess = false;
                     if (UnZipCallback != null)
                     {
                         UnZipCallback(curSize, totalSize, DownloadState.UnzipFailed);
@@ -49,6 +50,7 @@ public class DecZipManager : MonoBehaviour
                     break;
                 //解压结束
                 case "finish":
+                    unCompressSuccess = true;
                     if (UnZipCallback != null)
                     {
                         UnZipCallback(curSize, totalSize, DownloadState.UnzipSucceed);
@@ -83,18 +85,18 @@ public class DecZipManager : MonoBehaviour
         UnZipCallback = UnZipCb;
         var zipHelp = new ZipUnCompress();
         Log.LogDebug.PrintError("开始解压");
+        // Both flag and counts start afresh; "finish" sets the flag, "error" clears it.
+        unCompressSuccess = false;
+        curSize = 0;
+        totalSize = 0;
         // 判断压缩文件是否存在
         if (!File.Exists(zipPath))
         {
             Log.LogDebug.PrintError("zip 文件不存在:" + zipPath);
-            // Reports failure with the counts left from the previous run, since they are reset
-            // only further down.
             OnZipFileCb("error");   // 解压失败回调
             return;
         }
 
-        // Set before unpacking starts, not on finish.
-        unCompressSuccess = true;
         startTime = (int)Time.time;
         totalSize = zipHelp.GetFilesCount(zipPath);
 
@@ -105,7 +107,6 @@ public class DecZipManager : MonoBehaviour
             return;
         }
 
-        curSize = 0;
 
         if (UnZipCallback != null)
         {

@@ -9,6 +9,8 @@ namespace Log
 
         public static void Init()
         {
+            // The console collects the engine's log messages from here on.
+            Consoler console = Consoler.ins;
             if (s_inited)
             {
                 return;
