@@ -1,5 +1,4 @@
 using Core;
-using Debugger;
 using Game;
 using RenderHeads.Media.AVProVideo;
 using UnityEngine;

@@ -1,10 +1,10 @@
-// Stand-in for UnityEngine.GUIStyleState: the look of a GUI style in one state. The background is held
-// as any engine object (there is no renderer to draw it).
+// Stand-in for UnityEngine.GUIStyleState: the look of a GUI style in one state, held as given (there is
+// no renderer).
 namespace UnityEngine
 {
     public class GUIStyleState
     {
-        public Object background;
+        public Texture2D background;
         public Color textColor = Color.black;
     }
 }
