@@ -107,7 +107,6 @@ public class DecZipManager : MonoBehaviour
             return;
         }
 
-
         if (UnZipCallback != null)
         {
             UnZipCallback(curSize, totalSize, DownloadState.Unzipping);
