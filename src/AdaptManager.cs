@@ -67,7 +67,7 @@ public class AdaptManager : MonoBehaviour
         // Centres the camera on the logical screen, so the bottom-left corner is at (0, 0), 100
         // units back on z.
         cam.transform.localPosition = CurrentPoition + new Vector3(0, 0, -100f);
-        tfmRoot.localScale = Vector2.one * CurrentScale;
+        tfmRoot.localScale = Vector3.one * CurrentScale;
     }
     public Vector2 GetAnchorPosition(Anchor anchor)
     {

@@ -219,11 +219,13 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         GameObject t_tagetObj = scrollRect.content.GetChild(t_index).gameObject; 
         String t_objName = t_tagetObj.transform.name;
         // The page comes from the first number 1..m_activeObjNum+1 found in the child's name, so
-        // children must carry their page number. The reported index is that number minus one.
+        // children must carry their page number. The page is that number minus one; it is kept for
+        // currentPage and reported.
         for(int i=1; i <= m_activeObjNum+1; i++)
         {
             if (t_objName.Contains(i.ToString()))
             {
+                currentPageIndex = i - 1;
                 OnPageChanged(pages.Count, i-1);
                 return;
             }

@@ -33,10 +33,13 @@ public class CyletiaExtensionButton : Button, IPointerDownHandler, IPointerUpHan
 
     /// <summary>
     /// Because the button handles drags itself, a drag that starts on it does not reach a parent
-    /// ScrollRect.
+    /// ScrollRect. Begin, move and end of a drag all share onDragCallback, so the callback must tell
+    /// the phases apart from eventData.
     /// </summary>
     public void OnBeginDrag(PointerEventData eventData)
     {
+        if (onDragCallback != null)
+            onDragCallback(eventData);
     }
 
     public void OnDrag(PointerEventData eventData)
@@ -47,6 +50,8 @@ public class CyletiaExtensionButton : Button, IPointerDownHandler, IPointerUpHan
 
     public void OnEndDrag(PointerEventData eventData)
     {
+        if (onDragCallback != null)
+            onDragCallback(eventData);
     }
 
     /// <summary>

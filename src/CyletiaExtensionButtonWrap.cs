@@ -341,8 +341,8 @@ public class CyletiaExtensionButtonWrap
         {
             target = ToLua.ToObject(L, 1);
             CyletiaExtensionButton button = (CyletiaExtensionButton)target;
-            // Enter and exit delegates take a second object argument, which the button always
-            // fills with null.
+            // Enter and exit delegates take a second object argument, which the button fills with
+            // itself.
             button.onEnterCallback = (Action<PointerEventData, object>)ToLua.CheckDelegate<Action<PointerEventData, object>>(L, 2);
             return 0;
         }

@@ -167,9 +167,11 @@ public class MTextGradient : BaseMeshEffect
         {
             vh.PopulateUIVertex(ref uiVertex, i);
             float value = uiVertex.position.x;
-            // This is only a fallback. The loop below overrides it with the first band whose
-            // [from, end] holds the value, so a value on a shared edge goes to the lower band.
-            int startIndex = (int)Mathf.FloorToInt((value - min) / totalLen);
+            // This is only a fallback, the band of the value (the last band for a value that float
+            // rounding leaves just past the last band's end). The loop below overrides it with the
+            // first band whose [from, end] holds the value, so a value on a shared edge goes to the
+            // lower band.
+            int startIndex = Mathf.Min((int)Mathf.FloorToInt((value - min) / (totalLen / partNum)), partNum - 1);
             // 在某一段最大最小范围内则直接使用所处索引
             for (int index = 0; index < data.Count; index++)
             {
@@ -215,6 +217,11 @@ public class MTextGradient : BaseMeshEffect
             }
 
             vh.SetUIVertex(uiVertex, i);
+        }
+        // The list was reversed for this pass only; restoring it keeps every rebuild the same.
+        if (horizontalReverse)
+        {
+            colorHorizontalList.Reverse();
         }
     }
 
@@ -263,7 +270,7 @@ public class MTextGradient : BaseMeshEffect
         {
             vh.PopulateUIVertex(ref uiVertex, i);
             float value = uiVertex.position.y;
-            int startIndex = (int)Mathf.FloorToInt((value - min) / totalLen);
+            int startIndex = Mathf.Min((int)Mathf.FloorToInt((value - min) / (totalLen / partNum)), partNum - 1);
             // 在某一段最大最小范围内则直接使用所处索引
             for (int index = 0; index < data.Count; index++)
             {
@@ -304,6 +311,10 @@ public class MTextGradient : BaseMeshEffect
             }
 
             vh.SetUIVertex(uiVertex, i);
+        }
+        if (verticalReverse)
+        {
+            colorVerticalList.Reverse();
         }
     }
 
@@ -411,6 +422,10 @@ public class MTextGradient : BaseMeshEffect
             {
                 vh.AddTriangle(vertStart + 3 * i, vertStart + 3 * i + 1, vertStart + 3 * i + 2);
             }
+        }
+        if (verticalReverse)
+        {
+            colorVerticalList.Reverse();
         }
     }
 

@@ -447,7 +447,7 @@ namespace Game
             m_contentContainer.anchorMin = Vector2.up;
             m_contentContainer.anchorMax = Vector2.up;
             m_contentContainer.pivot = Vector2.up;
-            m_contentContainer.localScale = Vector2.one;
+            m_contentContainer.localScale = Vector3.one;
             m_contentContainer.localEulerAngles = Vector3.zero;
             m_contentContainer.anchoredPosition3D = Vector3.zero;
             m_contentContainer.sizeDelta = m_rootRect.sizeDelta;

@@ -13,7 +13,8 @@ namespace Game
         List<Vector4> maskCirclePosList;
         /// <summary>
         /// Keyed by the hole vector itself. A hole whose flag is true is drawn but still blocks
-        /// taps. Entries stay until ResetMask, so a re-added identical hole keeps its first flag.
+        /// taps. Entries are dropped together with the holes (ClearHoles), so an identical hole
+        /// listed twice at once keeps its first flag, and one added again later takes its new flag.
         /// </summary>
         Dictionary<Vector4, bool> maskCircleAvailableDic;
         Camera camera;
@@ -57,6 +58,12 @@ namespace Game
 
             material.SetInt("_Points_Num", pointList.Count);
             material.SetVectorArray("_Points", pointList);
+        }
+
+        void ClearHoles()
+        {
+            maskCirclePosList.Clear();
+            maskCircleAvailableDic.Clear();
         }
 
         void RefreshRender()
@@ -149,11 +156,11 @@ namespace Game
             if (r <= 0)
                 r = radius;
             if (clear)
-                maskCirclePosList.Clear();
+                ClearHoles();
 
             // 重置 维护一种类型遮罩
             if (maskType != ENUM_MASK_TYPE.EMT_CIRCLE)
-                maskCirclePosList.Clear();
+                ClearHoles();
             maskType = ENUM_MASK_TYPE.EMT_CIRCLE;
 
             // Gives pixel coordinates with the origin at the bottom left, the same space as
@@ -188,11 +195,11 @@ namespace Game
             if (0 > height)
                 height = rectLen;
             if (clear)
-                maskCirclePosList.Clear();
+                ClearHoles();
 
             // 重置 维护一种类型遮罩
             if (maskType != ENUM_MASK_TYPE.EMT_RECTANGLE)
-                maskCirclePosList.Clear();
+                ClearHoles();
             maskType = ENUM_MASK_TYPE.EMT_RECTANGLE;
 
             Vector2 localPos = camera.ViewportToScreenPoint(camera.WorldToViewportPoint(vector3));
@@ -248,7 +255,7 @@ namespace Game
             {
                 // Only a change of kind clears the holes. With the same kind, entries are appended
                 // to the existing ones.
-                maskCirclePosList.Clear();
+                ClearHoles();
             }
             this.maskType = maskType;
 
@@ -287,7 +294,7 @@ namespace Game
                             height = rectLen;
                     }
 
-                    // A missing or unparsable flag reads as false, so that hole lets taps through.
+                    // An unparsable flag reads as false, so that hole lets taps through.
                     bool.TryParse(maskJsonData[i]["mask"].ToString(), out bMask);
 
                     Vector4 maskPos = new Vector4();
@@ -311,10 +318,10 @@ namespace Game
                         Debuger.LogError($"LOG FROM C# -----> HollowOutMask.RefreshMask() : 已经有相同的键，不能重复添加 {maskPos}");
                     }
                 }
-                catch (JsonException ex)
+                catch (System.Exception ex)
                 {
-                    // A JsonException in one entry is logged and the remaining entries are still
-                    // read.
+                    // An entry with a missing key or a null value is logged and skipped; the
+                    // remaining entries are still read.
                     Debuger.LogError($"LOG FROM C# -----> HollowOutMask.RefreshMask() : 解析json异常 {ex.Message}");
                 }
             }
@@ -343,7 +350,6 @@ namespace Game
         public void ResetMask()
         {
             maskCirclePosList.Clear();
-            // This is the only place old flags are dropped.
             maskCircleAvailableDic.Clear();
 
             maskType = ENUM_MASK_TYPE.EMT_CIRCLE;

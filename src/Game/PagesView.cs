@@ -125,9 +125,10 @@ namespace Game
 
             if (m_isVertical)
             {
+                // Page 0 is at the top (1.0), so the positions fall page by page.
                 for (int i = (nSize - 2); i > 0; i--)
                 {
-                    m_arrPagePos[i] = posStep * i;
+                    m_arrPagePos[i] = 1.0f - posStep * i;
                 }
                 m_arrPagePos[0] = 1.0f;
                 m_arrPagePos[nSize - 1] = 0.0f;
@@ -218,7 +219,8 @@ namespace Game
             int tempIndex = m_nowPage;
             if (m_isVertical)
             {
-                if (eventData.delta.y < -FAST_MOVE_SPEED)
+                // An upward flick moves the content up and shows the next page below.
+                if (eventData.delta.y > FAST_MOVE_SPEED)
                 {
                     if (tempIndex < (m_arrPagePos.Length - 1))
                     {
@@ -226,7 +228,7 @@ namespace Game
                         tempIndex++;
                     }
                 }
-                else if (eventData.delta.y > FAST_MOVE_SPEED)
+                else if (eventData.delta.y < -FAST_MOVE_SPEED)
                 {
                     if (tempIndex > 0)
                     {
@@ -373,6 +375,8 @@ namespace Game
             {
                 m_luaFuncPageChange.Call(index);
             }
+
+            m_nowPage = index;
         }
 
         protected override void OnDestroy()

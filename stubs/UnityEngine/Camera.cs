@@ -51,6 +51,7 @@ namespace UnityEngine
             Vector3 s = WorldToScreenPoint(world);
             return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
         }
+        public Vector3 ViewportToScreenPoint(Vector3 vp) => new Vector3(vp.x * Screen.width, vp.y * Screen.height, vp.z);
         public Vector3 ViewportToWorldPoint(Vector3 vp) => ScreenToWorldPoint(new Vector3(vp.x * Screen.width, vp.y * Screen.height, vp.z));
     }
 }

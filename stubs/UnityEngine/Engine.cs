@@ -396,6 +396,7 @@ namespace UnityEngine
 
             foreach (MonoBehaviour b in Behaviours())
                 if (b && b.isActiveAndEnabled && b.m_started) SendMessage(b, "LateUpdate");
+            Canvas.ForceUpdateCanvases();
 
             foreach (Coroutine co in s_coroutines.ToList())
                 if (!co.done && co.wait == Coroutine.Wait.EndOfFrame) Step(co);
