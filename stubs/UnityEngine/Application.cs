@@ -146,7 +146,29 @@ namespace UnityEngine
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
         public static float dpi { get; set; } = 320f;
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
+        static ScreenOrientation s_orientation = ScreenOrientation.LandscapeLeft;
+        /// <summary>The device's orientation. Turning between portrait and landscape swaps width and height, as
+        /// the device does; AutoRotation keeps the current one if it is allowed, else turns to the first allowed.</summary>
+        public static ScreenOrientation orientation
+        {
+            get { return s_orientation; }
+            set
+            {
+                if (value == ScreenOrientation.AutoRotation)
+                {
+                    var allowed = new[] { autorotateToPortrait, autorotateToPortraitUpsideDown, autorotateToLandscapeLeft, autorotateToLandscapeRight };
+                    int current = (int)s_orientation - 1;
+                    if (allowed[current] || Array.IndexOf(allowed, true) < 0) return;
+                    value = (ScreenOrientation)(Array.IndexOf(allowed, true) + 1);
+                }
+                if (IsPortrait(value) != IsPortrait(s_orientation))
+                {
+                    int w = width; width = height; height = w;
+                }
+                s_orientation = value;
+            }
+        }
+        static bool IsPortrait(ScreenOrientation o) => o == ScreenOrientation.Portrait || o == ScreenOrientation.PortraitUpsideDown;
         public static bool autorotateToPortrait { get; set; }
         public static bool autorotateToPortraitUpsideDown { get; set; }
         public static bool autorotateToLandscapeLeft { get; set; } = true;

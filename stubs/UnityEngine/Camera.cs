@@ -26,6 +26,14 @@ namespace UnityEngine
         public Color backgroundColor { get; set; } = Color.black;
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
+        public RenderTexture targetTexture { get; set; }
+
+        /// <summary>Renders into targetTexture (the screen when null). With no renderer, only the clear is done: solid colour and skybox fill with backgroundColor.</summary>
+        public void Render()
+        {
+            RenderTexture target = targetTexture ?? RenderTexture.screen;
+            if (clearFlags == CameraClearFlags.SolidColor || clearFlags == CameraClearFlags.Skybox) target.Clear(backgroundColor);
+        }
         public int pixelWidth => Screen.width;
         public int pixelHeight => Screen.height;
         public float aspect => (float)Screen.width / Screen.height;

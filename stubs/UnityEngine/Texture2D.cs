@@ -81,6 +81,18 @@ namespace UnityEngine
         public void Apply(bool updateMipmaps) { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
         public bool Resize(int w, int h) { Allocate(w, h); return true; }
+
+        /// <summary>Copies a rectangle of the active render target (the screen when none) to (destX, destY).</summary>
+        public void ReadPixels(Rect source, int destX, int destY) => ReadPixels(source, destX, destY, true);
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
+        {
+            RenderTexture rt = RenderTexture.active ?? RenderTexture.screen;
+            int sx = Mathf.RoundToInt(source.x), sy = Mathf.RoundToInt(source.y);
+            int w = Mathf.RoundToInt(source.width), h = Mathf.RoundToInt(source.height);
+            for (int j = 0; j < h; j++)
+                for (int i = 0; i < w; i++)
+                    if (sx + i < rt.width && sy + j < rt.height) SetPixel(destX + i, destY + j, rt.GetPixel(sx + i, sy + j));
+        }
         public bool Resize(int w, int h, TextureFormat f, bool hasMipMap) { format = f; return Resize(w, h); }
 
         /// <summary>Replaces the texture with a decoded PNG or JPG; false when the bytes are not an image.</summary>

@@ -37,6 +37,8 @@ namespace UnityEngine.UI
         [SerializeField] protected string m_Text = "";
         public virtual string text { get { return m_Text; } set { m_Text = value ?? ""; SetVerticesDirty(); } }
         public int fontSize { get; set; } = 14;
+        public Font font { get; set; }
+        public FontStyle fontStyle { get; set; }
         public bool supportRichText { get; set; } = true;
     }
 
