@@ -54,6 +54,10 @@ namespace Game.Tests
             Assert.NotEqual("牌局 42", secret);
             Assert.Equal("牌局 42", CommonTool.AESDecrypt(secret));
             Assert.ThrowsAny<System.FormatException>(() => CommonTool.AESDecrypt("not base64!"));
+            string rc4 = CommonTool.EncryptDataToStr("Plaintext", "Key", 1);
+            Assert.Equal("bbf316e8d940af0ad3", rc4);
+            Assert.Equal("Plaintext", CommonTool.DecryptExToStr(rc4, "Key", 1));
+            Assert.Equal("Plaintext", CommonTool.DecryptExToStr(CommonTool.EncryptDataToStr("Plaintext", "Key", 0), "Key", 0));
             Assert.ThrowsAny<FileNotFoundException>(() => CommonTool.md5file(Path.Combine(Persistent, "none.bin")));
         }
 
