@@ -2,7 +2,7 @@
 // input widgets. They hold their state and raise their events; there is no renderer. A graphic marked
 // dirty rebuilds its mesh when the canvases update (once a frame, or Canvas.ForceUpdateCanvases): its
 // OnPopulateMesh fills a VertexHelper, every IMeshModifier on the object modifies it, and the result
-// goes to the CanvasRenderer. Text has no font: each character is a box fontSize/2 wide and fontSize high.
+// goes to the CanvasRenderer. Text's mesh does not use its font: each character is a box fontSize/2 wide and fontSize high.
 using System;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
