@@ -48,7 +48,7 @@ public class SignInWithApple
 
     private delegate void LoginCompleted(int result, UserInfo info);
 
-    [MonoPInvokeCallback(typeof(LoginCompleted))]
+    [AOT.MonoPInvokeCallback(typeof(LoginCompleted))]
     private static void LoginCompletedCallback(int result, [MarshalAs(UnmanagedType.Struct)] UserInfo info)
     {
         var userInfo = new UserInfo()

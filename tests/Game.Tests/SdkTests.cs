@@ -1,0 +1,202 @@
+using System.Collections.Generic;
+using System.Linq;
+using Core;
+using StandIn.Android;
+using UnityEngine;
+using UnityEngine.Android;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class SdkTests : TestEnv
+    {
+        readonly List<string> _log = new List<string>();
+
+        public SdkTests()
+        {
+            UnityPlayer.currentActivity = new Activity();
+            TalkingAdPlugin.Reset();
+            Singleton<AppSDKConfig>.DestroyInstance();
+            Singleton<GroMoreSdkManager>.DestroyInstance();
+            Singleton<GroMoreRewardVideoManager>.DestroyInstance();
+            Singleton<GroMoreInterstitialAdManager>.DestroyInstance();
+            Singleton<GroMoreNativeManager>.DestroyInstance();
+            Singleton<GroMoreExpressFullScreenVideoAdManager>.DestroyInstance();
+            AppSDKConfig.Instance().Init(null);
+        }
+
+        System.Action Log(string name) => () => _log.Add(name);
+
+        [Fact]
+        public void TalkingRewardAd_IsLoadedShownAndRewarded()
+        {
+            TalkingSDKAdManager ads = TalkingSDKAdManager.Instance;
+            ads.m_loadRewardVideoCallBack = Log("loaded");
+            ads.m_onRewardAdOpenedCallBack = Log("opened");
+            ads.m_completeRewardVideoCallBack = Log("rewarded");
+            ads.m_closeRewardVideoCallBack = Log("closed");
+
+            ads.LoadExpressRewardAd("900001", "vertical", "gold", 10, "u1", "");
+            Assert.True(ads.RewardVideoLoadingState);
+            Frames(2);
+            Assert.True(ads.RewardVideoReadyState);
+            Assert.True(ads.isRewardAdReady());
+
+            ads.ShowExpressRewardAd();
+            Frames(2);
+            Assert.Equal(new[] { "loaded", "opened", "rewarded", "closed" }, _log);
+            Assert.False(ads.RewardVideoReadyState || ads.RewardVideoLoadingState || ads.isRewardAdReady());
+            Assert.Null(ads.m_loadRewardVideoCallBack);
+        }
+
+        [Fact]
+        public void TalkingRewardAd_FailedLoadReachesTheErrorHook_AndShowFails()
+        {
+            TalkingSDKAdManager ads = TalkingSDKAdManager.Instance;
+            ads.m_loadRewardVideoCallBack = Log("loaded");
+            ads.m_errorRewardVideoCallBack = Log("error");
+            ads.m_onRewardAdFailedToShowCallBack = Log("show failed");
+
+            ads.LoadExpressRewardAd("", "vertical", "gold", 10, "u1", "");
+            Frames(2);
+            ads.ShowExpressRewardAd();
+            Frames(2);
+            Assert.Equal(new[] { "error", "show failed" }, _log);
+            Assert.False(ads.RewardVideoReadyState || ads.RewardVideoLoadingState);
+        }
+
+        [Fact]
+        public void TalkingFeedAd_IsLoadedShownAndRemoved()
+        {
+            TalkingSDKAdManager ads = TalkingSDKAdManager.Instance;
+            ads.m_loadExpressCallBack = Log("loaded");
+            ads.m_errorExpressCallBack = Log("error");
+
+            Assert.True(ads.LoadExpressFeedAd("900002"));
+            Frames(2);
+            ads.ShowExpressFeedAd(600, 300, 1, 0, 0, false, true, false);
+            Frames(2);
+            Assert.Equal(new[] { "loaded" }, _log);
+            Assert.Equal(new[] { 600f, 300f, 1f, 0f, 0f, 0f, 1f, 0f }, TalkingAdPlugin.FeedView);
+            Assert.Same(UnityPlayer.currentActivity, ads.GetActivity().StandIn);
+
+            ads.DisposeExpressFeedAd();
+            Assert.Null(TalkingAdPlugin.FeedView);
+            ads.LoadExpressFeedAd("feed");
+            Frames(2);
+            Assert.Equal(new[] { "loaded", "error" }, _log);
+        }
+
+        [Fact]
+        public void GroMoreRewardVideo_LoadOrShow_PlaysTheVideoAndVerifiesTheReward()
+        {
+            GroMoreRewardVideoManager ads = GroMoreRewardVideoManager.Instance();
+            ads.m_onRewardVideoAdLoad = g => _log.Add("load " + g);
+            ads.m_onRewardVideoAdCached = g => _log.Add("cached " + g);
+            ads.m_onAdShow = (g, adn, ecpm, rit) => _log.Add("show " + g + " " + rit);
+            ads.m_onVideoComplete = g => _log.Add("complete " + g);
+            ads.m_onRewardVerify = (g, ok, name, amount, extra) => _log.Add("verify " + g + " " + ok + " " + name + " " + amount + " " + extra);
+            ads.m_onAdClose = g => _log.Add("close " + g);
+
+            ads.loadOrShowVideo("hall", true, "102030", 7, "gold", "u1", false);
+            Assert.Equal("Loading", ads.checkAdStatus());
+            Frames(3);
+            Assert.Equal(new[] { "load hall", "cached hall", "show hall 102030", "complete hall", "verify hall True gold 7 False", "close hall" }, _log);
+            Assert.Equal("Closed", ads.checkAdStatus());
+            Assert.False(ads.IsReady());
+        }
+
+        [Fact]
+        public void GroMoreRewardVideo_BadSlotReachesTheErrorHook_AndShowFails()
+        {
+            GroMoreRewardVideoManager ads = GroMoreRewardVideoManager.Instance();
+            ads.m_onError = (g, code, msg) => _log.Add("error " + g + " " + code);
+            ads.m_onAdShowFailed = (g, code, msg) => _log.Add("show failed " + g);
+
+            ads.LoadRewardAd("slot-x", "game", 1, "gold", "u1", true);
+            Frames(2);
+            Assert.Equal("LoadFailed", ads.checkAdStatus());
+            ads.ShowRewardAd();
+            Frames(2);
+            Assert.Equal(new[] { "error game 40006", "show failed game" }, _log);
+        }
+
+        [Fact]
+        public void GroMoreInterstitialAndFullScreen_LoadThenShowWhenAsked()
+        {
+            GroMoreInterstitialAdManager inter = GroMoreInterstitialAdManager.Instance();
+            inter.m_onInterstitialAdLoad = Log("inter load");
+            inter.m_onAdShow = (adn, ecpm, rit) => _log.Add("inter show " + rit);
+            GroMoreExpressFullScreenVideoAdManager full = GroMoreExpressFullScreenVideoAdManager.Instance();
+            full.m_onFullScreenVideoAdCached = Log("full cached");
+            full.m_onAdShow = (adn, ecpm, rit) => _log.Add("full show " + rit);
+            full.m_onVideoComplete = Log("full complete");
+            full.m_onAdClose = Log("full close");
+
+            inter.LoadInterstitalAd("201", 0, 1, true, false, false);
+            full.LoadFullScreenVideoAd("301", 0, 1, true, false, false);
+            Frames(2);
+            Assert.True(inter.hasInterstitialAdReady() && full.hasFullScreenVideoAdReady());
+            Assert.Equal(new[] { "inter load", "full cached" }, _log);
+
+            inter.loadOrShowInterstitialAd("201", false, 0, 1, true, true, false);
+            full.loadOrShowFullScreenVideoAd("301", false, 0, 1, true, true, false);
+            Frames(2);
+            Assert.Equal(new[] { "inter load", "full cached", "inter show 201", "full show 301", "full complete", "full close" }, _log);
+            Assert.False(inter.hasInterstitialAdReady() || full.hasFullScreenVideoAdReady());
+        }
+
+        [Fact]
+        public void GroMoreNative_RendersAtTheBottom_UntilCleanView()
+        {
+            GroMoreNativeManager ads = GroMoreNativeManager.Instance();
+            ads.m_onFeedAdLoad = id => _log.Add("load " + id);
+            ads.m_onAdShow = (id, adn, ecpm, rit) => _log.Add("show " + id);
+            ads.m_onRenderSuccess = (w, h) => _log.Add("render " + w + "x" + h);
+
+            ads.loadOrShowNative("401", true, 600, 200, 0, 0, false, true, true);
+            Assert.True(ads.isLoading);
+            Frames(2);
+            Assert.Equal(new[] { "load 401", "show 401", "render 600x200" }, _log);
+            Assert.True(ads.hasAd && ads.isRotate && !ads.isLoading);
+
+            ads.cleanView();
+            Assert.False(ads.hasAd);
+        }
+
+        [Fact]
+        public void SignInWithApple_IsRefused()
+        {
+            Assert.False(SignInWithApple.IsSupportAppleLogin());
+            for (int i = 0; i < 2; i++)
+            {
+                int result = -1;
+                string json = null;
+                SignInWithApple.Login((r, s) => { result = r; json = s; });
+                Assert.Equal(0, result);
+                Assert.Contains("\"error\":\"Sign in with Apple is not available", json);
+            }
+        }
+
+        [Fact]
+        public void RequestPermission_AsksForTheMissingOnes_AndReportsARefusal()
+        {
+            Activity activity = UnityPlayer.currentActivity;
+            activity.GrantedPermissions.Add(Permission.Camera);
+            activity.RefusedPermissions.Add(Permission.Microphone);
+            var perms = new List<string> { Permission.Camera, Permission.FineLocation, Permission.Microphone };
+            var results = new List<bool>();
+
+            StartupAuthorize.getInstance().RequestPermission(perms, results.Add);
+            Frames(2);
+            Assert.Equal(new[] { false }, results);
+            Assert.Equal(2, activity.Calls.Count(c => c == "requestPermissions"));
+            Assert.Contains(Permission.FineLocation, activity.GrantedPermissions);
+
+            activity.RefusedPermissions.Clear();
+            StartupAuthorize.getInstance().RequestPermission(perms, results.Add);
+            Frames(2);
+            Assert.Equal(new[] { false, true }, results);
+        }
+    }
+}
