@@ -1,6 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using Core;
+using Game.UI;
 using StandIn.Android;
 using UnityEngine;
 using UnityEngine.Android;
@@ -23,7 +28,13 @@ namespace Game.Tests
             Singleton<GroMoreNativeManager>.DestroyInstance();
             Singleton<GroMoreExpressFullScreenVideoAdManager>.DestroyInstance();
             AppSDKConfig.Instance().Init(null);
+            // The bridges subscribe once to the message manager, which a fresh engine made anew.
+            foreach (System.Type t in new[] { typeof(AlipayBridge), typeof(LocationBridge) })
+                t.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
+
+        [DllImport("ZQBCALL")]
+        static extern int sdf_stand_in_post(string key, string value);
 
         System.Action Log(string name) => () => _log.Add(name);
 
@@ -197,6 +208,60 @@ namespace Game.Tests
             StartupAuthorize.getInstance().RequestPermission(perms, results.Add);
             Frames(2);
             Assert.Equal(new[] { false, true }, results);
+        }
+
+        [Fact]
+        public void Payments_ComeBackUnpaidToTheirCallbacks()
+        {
+            AlipayBridge.getInstance().AlipayToPayOrder(_log.Add);
+            Assert.Empty(_log);
+            Frames(2);
+            Assert.Equal(new[] { AlipayUtil.UNPAID }, _log);
+
+            ApplePayBridge apple = ApplePayBridge.getInstance();
+            apple.onAppPayResultCallBack = json => _log.Add("result " + json);
+            apple.iosAppPayForCSharp("com.example.gold6", "order-1", "{}", json => _log.Add("csharp " + json));
+            Assert.Equal("result {\"result\":0,\"state\":\"failed\",\"error\":\"payment not made\"}", _log[1]);
+            Assert.Equal("csharp " + _log[1].Substring(7), _log[2]);
+        }
+
+        [Fact]
+        public void Location_ComesBackFromTheSetting_OrFails()
+        {
+            LocationHelper.HasFix = true;
+            LocationHelper.Latitude = 31.2304;
+            LocationHelper.Longitude = 121.4737;
+            LocationBridge.getInstance().startLocation(_log.Add);
+            Frames(2);
+            LocationHelper.HasFix = false;
+            LocationBridge.getInstance().startLocation(_log.Add);
+            Frames(2);
+            LocationHelper.HasFix = true;
+            Assert.Equal(new[] { "{\"code\":0,\"latitude\":31.2304,\"longitude\":121.4737,\"address\":\"\"}", "{\"code\":-1,\"error\":\"location unavailable\"}" }, _log);
+        }
+
+        [Fact]
+        public void NativeWillTerminate_ClosesTheSocket_AndOnWillTerminateUnregisters()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            SocketManager.Instance.Connect("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+            using (TcpClient peer = server.AcceptTcpClient())
+            {
+                Singleton<JniMethodCall>.DestroyInstance();
+                JniMethodCall.Instance();
+
+                Assert.Equal(0, sdf_stand_in_post("KEY_WILL_TERMINATE", "{}"));
+                Assert.False(SocketManager.Instance.IsConnected);
+                Assert.Equal(0, peer.GetStream().Read(new byte[1], 0, 1));
+            }
+            server.Stop();
+
+            MessageCenter.Instance().AddListener("quit", o => _log.Add("quit"));
+            JniMethodCall.Instance().OnWillTerminate();
+            MessageCenter.Instance().Dispatch("quit", null);
+            Assert.Empty(_log);
+            Assert.Equal(-1, sdf_stand_in_post("KEY_WILL_TERMINATE", "{}"));
         }
     }
 }
