@@ -60,11 +60,16 @@ namespace Game.Tests
         /// <summary>Starts the program's launch scene from fresh singletons and runs it past the launch UI.</summary>
         internal static void BootLaunch()
         {
+            Boot(Program.BuildLaunchScene);
+        }
+
+        internal static void Boot(Action buildLaunchScene)
+        {
             Singleton<GlobalConfig>.DestroyInstance();
             Singleton<AppSDKConfig>.DestroyInstance();
             Singleton<ResourceManager>.DestroyInstance();
             UnityPlayer.currentActivity = new Activity();
-            SceneManager.AddScene("launch", Program.BuildLaunchScene);
+            SceneManager.AddScene("launch", buildLaunchScene);
             SceneManager.AddScene("TestMain", Program.BuildMainScene);
             EngineLoop.Boot("launch");
             Frames(5);

@@ -1,4 +1,9 @@
+using System.IO;
+using System.IO.Compression;
+using Core;
+using RenderHeads.Media.AVProVideo;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -13,6 +18,35 @@ namespace Game.Tests
             frame.transform.SetParent(root.transform, false);
             InitUIController.Instance.splashObj = root.AddComponent<SplashPanel>();
             return InitUIController.Instance.splashObj;
+        }
+
+        /// <summary>The video launch scene: the UI root, a one-second intro video and VideoLaunch playing it.</summary>
+        static void BuildVideoScene()
+        {
+            new GameObject("Canvas", typeof(RectTransform), typeof(Canvas), typeof(DontDestroyObject));
+            var player = new GameObject("Video").AddComponent<MediaPlayer>();
+            player.m_Duration = 1f;
+            new GameObject("Launch").AddComponent<VideoLaunch>()._mediaPlayer = player;
+        }
+
+        [Fact]
+        public void VideoLaunch_PlaysTheVideo_LoadsTheLuaManifest_ThenReachesTestMain()
+        {
+            Singleton<LuaManifest>.DestroyInstance();
+            string ab = Path.Combine(Persistent, "HotFixRes/m_root/mainhall/luamanifest.ab");
+            Directory.CreateDirectory(Path.GetDirectoryName(ab));
+            using (ZipArchive zip = ZipFile.Open(ab, ZipArchiveMode.Create))
+            using (var w = new StreamWriter(zip.CreateEntry("lua_manifest.txt").Open()))
+                w.Write("main.lua\nz_global/CommonConfig.lua\n");
+
+            UnzipTests.Boot(BuildVideoScene);
+            Assert.Equal("launch", SceneManager.GetActiveScene().name);
+            File.Delete(ab);
+            Assert.True(LuaManifest.Instance().HasLuaFile("z_global/CommonConfig.lua"));
+
+            Frames(20);
+            Assert.Equal("TestMain", SceneManager.GetActiveScene().name);
+            Assert.NotNull(GameObject.Find("Canvas").transform.Find("LoadingBeforeLoginPanel"));
         }
 
         [Fact]
