@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Core;
 using Game.UI;
+using LuaInterface;
 using StandIn.Android;
 using UnityEngine;
 using UnityEngine.Android;
@@ -262,6 +263,102 @@ namespace Game.Tests
             MessageCenter.Instance().Dispatch("quit", null);
             Assert.Empty(_log);
             Assert.Equal(-1, sdf_stand_in_post("KEY_WILL_TERMINATE", "{}"));
+        }
+
+        static LuaState LuaWithSdkWraps()
+        {
+            var lua = new LuaState();
+            lua.Start();
+            lua.BeginModule(null);
+            Game_MonoSingleton_TalkingSDKAdManagerWrap.Register(lua);
+            TalkingSDKAdManagerWrap.Register(lua);
+            TalkingSDKAdBridgeWrap.Register(lua);
+            Core_Singleton_GroMoreRewardVideoManagerWrap.Register(lua);
+            Core_Singleton_GroMoreInterstitialAdManagerWrap.Register(lua);
+            Core_Singleton_GroMoreNativeManagerWrap.Register(lua);
+            Core_Singleton_GroMoreExpressFullScreenVideoAdManagerWrap.Register(lua);
+            GroMoreRewardVideoManagerWrap.Register(lua);
+            GroMoreInterstitialAdManagerWrap.Register(lua);
+            GroMoreNativeManagerWrap.Register(lua);
+            GroMoreExpressFullScreenVideoAdManagerWrap.Register(lua);
+            ApplePayBridgeWrap.Register(lua);
+            AlipayBridgeWrap.Register(lua);
+            LocationBridgeWrap.Register(lua);
+            SignInWithAppleWrap.Register(lua);
+            StartupAuthorizeWrap.Register(lua);
+            AndroidNativeAudioWrap.Register(lua);
+            lua.BeginModule("System");
+            lua.BeginModule("Collections");
+            lua.BeginModule("Generic");
+            System_Collections_Generic_List_stringWrap.Register(lua);
+            lua.EndModule();
+            lua.EndModule();
+            lua.EndModule();
+            lua.EndModule();
+            lua.DoString("log = {} function add(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring(select(i, ...)) end log[#log + 1] = table.concat(t, ' ') end");
+            return lua;
+        }
+
+        static string[] LuaLog(LuaState lua) => ((string)lua.DoString("return table.concat(log, '|')")[0]).Split('|');
+
+        [Fact]
+        public void FromLua_AdsLoadShowAndReward_AndAFailedLoadReachesTheErrorHook()
+        {
+            using (LuaState lua = LuaWithSdkWraps())
+            {
+                lua.DoString(@"
+                    local ads = TalkingSDKAdManager.Instance
+                    ads.m_loadRewardVideoCallBack = function() add('loaded') ads:ShowExpressRewardAd() end
+                    ads.m_completeRewardVideoCallBack = function() add('rewarded') end
+                    ads.m_closeRewardVideoCallBack = function() add('closed') ads:LoadExpressRewardAd('', 'v', 'gold', 1, 'u1', '') end
+                    ads.m_errorRewardVideoCallBack = function() add('error', ads.RewardVideoReadyState) end
+                    ads:LoadExpressRewardAd('900001', 'vertical', 'gold', 10, 'u1', '')
+                    local rv = GroMoreRewardVideoManager.Instance()
+                    rv.m_onRewardVerify = function(g, ok, name, amount) add('gm verify', g, ok, name, amount, rv:checkAdStatus()) end
+                    rv:loadOrShowVideo('hall', true, '102030', 3, 'gold', 'u1', false)
+                    local full = GroMoreExpressFullScreenVideoAdManager.Instance()
+                    full.m_onVideoComplete = function() add('full complete') end
+                    full:loadOrShowFullScreenVideoAd('301', false, 0, 1, true, true, false)
+                    local inter = GroMoreInterstitialAdManager.Instance()
+                    inter.m_onAdShow = function(adn, ecpm, rit) add('inter show', rit) end
+                    inter:loadOrShowInterstitialAd('201', false, 0, 1, true, true, false)
+                    local native = GroMoreNativeManager.Instance()
+                    native.m_onRenderSuccess = function(w, h) add('native', w, h, native.hasAd) end
+                    native:loadOrShowNative('401', true, 300, 100, 0, 0, false, true, false)");
+                Frames(4);
+                Assert.Equal(new[] { "gm verify hall true gold 3 Showing", "full complete", "inter show 201", "native 300.0 100.0 true",
+                    "loaded", "rewarded", "closed", "error false" }, LuaLog(lua));
+            }
+        }
+
+        [Fact]
+        public void FromLua_PaymentsSignInLocationPermissionAndSound()
+        {
+            string sound = System.IO.Path.Combine(Persistent, "click.wav");
+            System.IO.File.WriteAllBytes(sound, new byte[] { 1 });
+            LocationHelper.Latitude = 22.5431;
+            LocationHelper.Longitude = 114.0579;
+            using (LuaState lua = LuaWithSdkWraps())
+            {
+                lua["SOUND"] = sound;
+                lua.DoString(@"
+                    ApplePayBridge.getInstance():iosAppPayForLua('t1', 'order-1', '{}', function(j) add('apple', j) end)
+                    AlipayBridge.getInstance():AlipayToPayOrderForLua('{}', function(j) add('alipay', j) end)
+                    SignInWithApple.Login(function(r, j) add('signin', r) end)
+                    LocationBridge.getInstance():startLocationForLua(function(j) add('location', j) end)
+                    local perms = System.Collections.Generic.List_string.New()
+                    perms:Add('android.permission.CAMERA')
+                    StartupAuthorize.getInstance():RequestPermission(perms, function(ok) add('permission', ok) end)
+                    AndroidNativeAudio.makePool(4)
+                    snd = AndroidNativeAudio.load(SOUND, function(id) add('sound loaded', id == snd) end)");
+                Frames(2);
+                int stream = System.Convert.ToInt32(lua.DoString("st = AndroidNativeAudio.play(snd, 0.5) AndroidNativeAudio.pause(st) return st")[0]);
+                Assert.Equal(AndroidNativeAudio.StreamState.Paused, AndroidNativeAudio.Streams[stream].state);
+                lua.DoString("AndroidNativeAudio.releasePool() add('replay', AndroidNativeAudio.play(snd))");
+                Assert.Equal(new[] { "apple {\"result\":0,\"state\":\"failed\",\"error\":\"payment not made\"}", "signin 0",
+                    "alipay " + AlipayUtil.UNPAID, "location {\"code\":0,\"latitude\":22.5431,\"longitude\":114.0579,\"address\":\"\"}",
+                    "permission true", "sound loaded true", "replay 0" }, LuaLog(lua));
+            }
         }
     }
 }
