@@ -19,6 +19,7 @@ namespace Game
             Application.runInBackground = true;
             GlobalConfig.Instance().Start();
             LoomMain.Initialize();
+            JniMethodCall.Instance().OnStart();
         }
     }
 }
