@@ -1,7 +1,9 @@
 // The host's part of the program, as the engine would supply it: the launch scene (a "Canvas" and the
 // object carrying LauchController, both kept across scene loads), what scene "TestMain" holds, and the
-// frame loop run for the given time. Usage: Example --data DIR --seconds N
+// frame loop run for the given time, in which the user taps each button whose label is given with --tap
+// (once, when it shows). Usage: Example --data DIR --seconds N [--tap LABEL]...
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using Game;
@@ -15,14 +17,16 @@ public static class Program
         Console.OutputEncoding = Encoding.UTF8;
         string data = null;
         float seconds = 10f;
+        var taps = new List<string>();
         for (int i = 0; i + 1 < args.Length; i += 2)
         {
             if (args[i] == "--data") data = args[i + 1];
             else if (args[i] == "--seconds") seconds = float.Parse(args[i + 1], CultureInfo.InvariantCulture);
+            else if (args[i] == "--tap") taps.Add(args[i + 1]);
         }
         if (data == null)
         {
-            Console.Error.WriteLine("usage: Example --data DIR --seconds N");
+            Console.Error.WriteLine("usage: Example --data DIR --seconds N [--tap LABEL]...");
             return 2;
         }
         Application.persistentDataPath = System.IO.Path.GetFullPath(data);
@@ -30,7 +34,7 @@ public static class Program
         SceneManager.AddScene("launch", BuildLaunchScene);
         SceneManager.AddScene("TestMain", BuildMainScene);
         EngineLoop.Boot("launch");
-        EngineLoop.Run(seconds);
+        EngineLoop.RunUntil(() => { Tap(taps); return false; }, seconds);
 
         Console.WriteLine("== screen after " + seconds + " s, scene " + SceneManager.GetActiveScene().name + " ==");
         GameObject canvas = GameObject.Find("Canvas");
@@ -49,7 +53,24 @@ public static class Program
     /// <summary>Scene "TestMain": the object that runs the version check and update.</summary>
     public static void BuildMainScene()
     {
-        new GameObject("Main");
+        new GameObject("Main", typeof(CyletiaVersionUpdate));
+    }
+
+    /// <summary>The user's taps: an active button under Canvas whose label is one of the given ones is clicked, once.</summary>
+    static void Tap(List<string> labels)
+    {
+        GameObject canvas = GameObject.Find("Canvas");
+        if (canvas == null || labels.Count == 0) return;
+        foreach (var button in canvas.GetComponentsInChildren<UnityEngine.UI.Button>())
+        {
+            var label = button.GetComponentInChildren<UnityEngine.UI.Text>();
+            if (label != null && labels.Remove(label.text))
+            {
+                Console.WriteLine("== tap \"" + label.text + "\" ==");
+                button.onClick.Invoke();
+                return;
+            }
+        }
     }
 
     /// <summary>What a renderer would show: the active objects and their texts.</summary>

@@ -150,6 +150,7 @@ public class AppInfo
     public int ProductId;
     public string[] certificateDomainList;
     public string log_url;
+    public string launchConfigUrl;
 
     /// <summary>Reads the `key = value` entries of CommonConfig.lua: strings, numbers, booleans and lists of strings.</summary>
     public AppInfo(string commonConfigLua)
@@ -168,6 +169,7 @@ public class AppInfo
         int.TryParse(LuaString(values, "channel"), out channel);
         int.TryParse(LuaString(values, "ProductId"), out ProductId);
         log_url = LuaString(values, "log_url");
+        launchConfigUrl = LuaString(values, "launchConfigUrl");
         string list;
         if (values.TryGetValue("certificateDomainList", out list))
         {

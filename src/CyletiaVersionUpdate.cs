@@ -315,8 +315,9 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
             else if (state == HOT_UPDATE_STATE.SUCCESS)
             {
                 Debug.LogError("HOT_UPDATE_STATE.SUCCESS ");
-                UpdateAppInfo();       
-                SetPlayerPres("curVersion", curVersion);
+                // The installed version is now the server's; UpdateAppInfo reads it back from the pref.
+                SetPlayerPres("curVersion", ServerVersionData.data[curVersionSplit.bigVerison].curVersion);
+                UpdateAppInfo();
 
                 string cacheReschannelText = FileUtils.getInstance().getTextFile("HotFixRes/res_list_all.txt");
                 string cacheReschannelnPath = FileUtils.getInstance().getWritablePath() + "/res_list_" + moduleName + ".txt";
@@ -512,10 +513,12 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
         }
         else
         {
-            if (!GetHsPopForceChooseUpdateUI(md5ApkName))
-            {
-                SetHsPopForceChooseUpdateUI(md5ApkName);
+            if (GetHsPopForceChooseUpdateUI(md5ApkName))
+            {// The download prompt shows once a day, like the install prompt above.
+                HallHotUpate("common");
+                return;
             }
+            SetHsPopForceChooseUpdateUI(md5ApkName);
             if (CommonTool.IsWifi)
             {
                 PopUpInHall.ShowPopupInHall("发现新版本\n是否立即下载", () =>
@@ -597,7 +600,7 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
     public void GetVersion(Action luaCallback = null)
     {
         luaUpdataCallBack = luaCallback;
-        string showID = PlayerPrefs.GetString("ShowID", "");
+        string showID = GetPlayerPres("ShowID");
         string commonHttpCheck = APP_INFO.versionListUrl + "?version=" + curVersion + "&showID=" + showID + "&AdCode=" + AppSDKConfig.Instance().AdCode;
         Debug.LogError("url 888 ==== " + commonHttpCheck);
         InitUIController.Instance.SetLaunchUIActive(true);
@@ -713,6 +716,10 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
                             LocalGetVersionData();
                         }
                     }
+                    else
+                    {// No big version on the server: nothing to update.
+                        LocalGetVersionData();
+                    }
                 }
             }
             else
@@ -731,7 +738,7 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
                         {
                             PopUpInHall.Close();
                             //第一次安装，需要获取版本资源列表才能玩游戏
-                            GetVersion();
+                            GetVersion(luaUpdataCallBack);
                         },null,"重 试");
                     }
                     
@@ -751,7 +758,7 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
     private IEnumerator RetryGetVersion()
     {
         yield return new WaitForSeconds(2f);
-        this.GetVersion();
+        this.GetVersion(luaUpdataCallBack);
         RetryTimes++;
     }
     //强制带强制更新完成回调

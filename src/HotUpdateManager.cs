@@ -1,10 +1,8 @@
 using Game;
-using Game.Update;
 using LitJson;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using XCharts;
 
 public class HotUpdateManager : MonoBehaviour
 {

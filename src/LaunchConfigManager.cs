@@ -64,5 +64,6 @@ public class LaunchConfigManager : MonoBehaviour
         
     }
     private string sss= "{'product_id':9999,'channel_id':1,'show_id':132145454,'device_id':'1.2','cur_version':'2.0.1.3','games_version':{'1':[{'module_name':'game_a','module_ver':'2.0.1.3'},{'module_name':'chengdumajiang','module_ver':'1.0.1'}],'2':[{'module_name':'chengdumajiang','module_ver':'1.0.1'}],'3':[{'module_name':'chengdumajiang','module_ver':'1.0.1'},{'module_name':'chengdumajiang','module_ver':'1.0.1'}]}}";
-    private string url = "http://192.168.7.26:18107/v1/app/load";
+    // The launch-config server is the setting launchConfigUrl of CommonConfig.lua, which points at this machine.
+    private string url { get { return new AppInfo(Game.FileUtils.getInstance().getTextFile("HotFixRes/lua/z_global/CommonConfig.lua")).launchConfigUrl; } }
 }

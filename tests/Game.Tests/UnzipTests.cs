@@ -70,7 +70,8 @@ namespace Game.Tests
             Singleton<ResourceManager>.DestroyInstance();
             UnityPlayer.currentActivity = new Activity();
             SceneManager.AddScene("launch", buildLaunchScene);
-            SceneManager.AddScene("TestMain", Program.BuildMainScene);
+            // An empty TestMain: the program's holds the version check, which writes its own progress on the launch UI.
+            SceneManager.AddScene("TestMain", () => { });
             EngineLoop.Boot("launch");
             Frames(5);
         }

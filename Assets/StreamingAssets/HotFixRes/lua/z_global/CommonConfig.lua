@@ -10,5 +10,6 @@ CommonConfig = {
     ProductId = 9999,
     certificateDomainList = { "127.0.0.1", "localhost" },
     log_url = "http://127.0.0.1:18080/log/upload",
+    launchConfigUrl = "http://127.0.0.1:18080/v1/app/load",
 }
 return CommonConfig
