@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using StandIn.Android;
+using StandIn.Server;
+using UnityEngine.Networking;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -256,6 +258,30 @@ namespace Game.Tests
             {
                 Application.internetReachability = was;
             }
+        }
+
+        [Fact]
+        public void WWWDownloader_SyncRequestsAndFormPosts_ReachTheServer()
+        {
+            string www = CommonToolLuaTests.MakeWww();
+            using (var server = new GameServer(www, GameServer.FreePort()))
+            {
+                UnityWebRequest get = WWWDownloader.DownloadSync(server.BaseUrl + "/cdn/notice.txt");
+                Assert.Equal("公告 v1", get.downloadHandler.text);
+                var form = new WWWForm();
+                form.AddField("log", "from DownloadSync");
+                UnityWebRequest post = WWWDownloader.DownloadSync(server.BaseUrl + "/log/upload", form);
+                Assert.Contains("\"code\":1", post.downloadHandler.text);
+                var other = new WWWForm();
+                other.AddField("log", "fire and forget");
+                WWWDownloader.WWWDownLoadSomething(server.BaseUrl + "/log/upload", other);
+                Assert.True(EngineLoop.RunUntil(() => server.RequestsSeen().Length == 3, 10));
+                Assert.Equal(UnityWebRequest.Result.ConnectionError, WWWDownloader.DownloadSync("http://127.0.0.1:" + GameServer.FreePort() + "/").result);
+                Assert.False(WWWDownloader.IsUrl("", null));
+                Assert.True(WWWDownloader.IsUrl("ftp://host/file", null));
+                Assert.False(WWWDownloader.IsUrl("ftp://host/file", "^https?://"));
+            }
+            Directory.Delete(www, true);
         }
     }
 }

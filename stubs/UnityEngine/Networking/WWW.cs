@@ -8,6 +8,13 @@ namespace UnityEngine
     {
         readonly UnityWebRequest m_request;
 
+        /// <summary>A GET of the URL.</summary>
+        public WWW(string url)
+        {
+            m_request = new UnityWebRequest(url, UnityWebRequest.kHttpVerbGET, new DownloadHandlerBuffer(), null);
+            m_request.SendWebRequest();
+        }
+
         public WWW(string url, byte[] postData)
         {
             m_request = new UnityWebRequest(url, UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(postData));
@@ -18,6 +25,13 @@ namespace UnityEngine
         public bool isDone => m_request.isDone;
         public string error => m_request.isDone ? m_request.error : null;
         public string text => m_request.isDone ? m_request.downloadHandler.text ?? string.Empty : string.Empty;
+
+        public byte[] bytes => m_request.isDone ? m_request.downloadHandler.data ?? new byte[0] : new byte[0];
+        public string url => m_request.url;
+
+        /// <summary>The downloaded audio as a clip (see DownloadHandlerAudioClip for what is decoded); null before it is done.</summary>
+        public AudioClip GetAudioClip(bool threeD, bool stream, AudioType audioType) =>
+            m_request.isDone && m_request.downloadHandler.data != null ? DownloadHandlerAudioClip.Decode(url, m_request.downloadHandler.data, audioType) : null;
 
         public override bool keepWaiting => !m_request.isDone;
     }
