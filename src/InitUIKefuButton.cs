@@ -92,6 +92,8 @@ public class InitUIKefuButton : MonoBehaviour
     {
 
         Game.FileUtils.DeleteDir(Application.persistentDataPath + "/HotFixRes");
+        // The installed version goes with its files, so the next start downloads them again.
+        Game.FileUtils.removeFile(Application.persistentDataPath + "/cachePlayerPres/temp_pres/curVersion");
         if (Application.platform == RuntimePlatform.IPhonePlayer)
         {
             PopUpInHall.ShowPopupInHall("清除数据成功，点击关闭应用，稍后重新启动。", () =>

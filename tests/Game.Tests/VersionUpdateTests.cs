@@ -142,6 +142,15 @@ namespace Game.Tests
             Assert.True(Until(Started));
             Assert.Single(Seen("GET /version/list?version=1.1.1&"));
             Assert.Empty(Seen("/cdn/"));
+
+            // One-key repair deletes the files, and the next start downloads the whole version again.
+            InitUIController.Instance.kefuButton.onekeySave.onClick.Invoke();
+            EngineLoop.Reset();
+            _server.Requests.Clear();
+            Boot();
+            Assert.True(Until(Started));
+            Assert.Equal("v2", File.ReadAllText(Hot("lua/changed.lua")));
+            Assert.Equal("same", File.ReadAllText(Hot("lua/same.lua")));
         }
 
         [Fact]
