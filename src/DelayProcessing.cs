@@ -12,14 +12,15 @@ public class DelayProcessing : MonoBehaviour
     private float m_delayTime = 0.5f;
 
     private LuaFunction m_delayFunction;
+    private UnityEngine.Coroutine m_delayCoroutine;
     public LuaFunction DelayFunction
     {
         set 
         {
             m_delayFunction = value;
-            // The coroutine runs on the shared Core.Coroutine host, so it outlives this object.
-            // OnDestroy nulls the function, and the null check then skips the call.
-            Core.Coroutine.Instance().StartCoroutine(DelayCallFunc());
+            // The coroutine runs on the shared Core.Coroutine host, so it outlives this object;
+            // OnDestroy stops it.
+            m_delayCoroutine = Core.Coroutine.Instance().StartCoroutine(DelayCallFunc());
         }
     }
 
@@ -41,7 +42,7 @@ public class DelayProcessing : MonoBehaviour
         //主动关闭界面停掉协程，变量置空
         if (null != m_delayFunction)
         {
-            Core.Coroutine.Instance().StopCoroutine(DelayCallFunc());
+            Core.Coroutine.Instance().StopCoroutine(m_delayCoroutine);
             m_delayFunction.Dispose();
             m_delayFunction = null;
         }

@@ -2,7 +2,11 @@ using UnityEngine;
 
 namespace Game
 {
-    /// <summary>Starts the game once the launch and update steps are done, and quits it.</summary>
+    /// <summary>
+    /// Starts the game once the launch and update steps are done: the Lua state, its bindings and the
+    /// Lua entry script. Forwards the frame updates and the pause, focus and quit events to Lua, and
+    /// quits the game.
+    /// </summary>
     public class GameControl : MonoSingleton<GameControl>
     {
         /// <summary>True on the first start after the package was installed or replaced.</summary>
@@ -18,6 +22,42 @@ namespace Game
             }
             IsStarted = true;
             Log.LogDebug.Print("GameControl.StartGame first entry:" + IsGameFirstEntry);
+            LuaManager luaManager = LuaManager.Instance();
+            if (luaManager.InitLuaEnvironment(this))
+            {
+                luaManager.InitBind(success =>
+                {
+                    if (success)
+                    {
+                        luaManager.LoadLuaScript();
+                    }
+                });
+            }
+        }
+
+        void Update()
+        {
+            LuaManager.Instance().ListenToFrameUpdate(Time.deltaTime);
+        }
+
+        void LateUpdate()
+        {
+            LuaManager.Instance().ListenToLateUpdate();
+        }
+
+        void OnApplicationPause(bool pause)
+        {
+            LuaManager.Instance().LuaOnApplicationPause(pause);
+        }
+
+        void OnApplicationFocus(bool focus)
+        {
+            LuaManager.Instance().LuaOnApplicationFocus(focus);
+        }
+
+        void OnApplicationQuit()
+        {
+            LuaManager.Instance().LuaQuitGame();
         }
 
         public void ApplicationQuit()

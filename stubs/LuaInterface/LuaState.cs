@@ -6,7 +6,7 @@
 // one native trampoline that catches exceptions and, on an error (an exception, luaL_throw or
 // toluaL_exception), returns normally with an error marker and the message; the Lua wrapper around it
 // raises the error there with `error`. From C# only API that cannot raise is used; everything that may
-// raise runs under lua_pcall, and its error comes back as LuaException.
+// raise runs under lua_pcall, and its error comes back as LuaException. Lua's print writes to the engine's log.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -32,8 +32,14 @@ namespace LuaInterface
 
         const string GET = ".get", SET = ".set", BASE = ".base";
         const string Prelude = @"
-local SENT, GET, SET, BASE = ...
+local SENT, GET, SET, BASE, log = ...
 local rawget, rawset, getmetatable, tostring, error = rawget, rawset, getmetatable, tostring, error
+local select, concat = select, table.concat
+print = function(...)
+    local t = {}
+    for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end
+    log(concat(t, '\t'))
+end
 local function chk(a, ...)
     if a == SENT then error((...), 2) end
     return a, ...
@@ -114,7 +120,8 @@ return wrap, index, newindex, { __index = sindex, __newindex = snewindex }, trac
             LuaDLL.lua_pushstring(L, GET);
             LuaDLL.lua_pushstring(L, SET);
             LuaDLL.lua_pushstring(L, BASE);
-            if (LuaDLL.lua_pcall(L, 4, 5, 0) != 0) ThrowTop(0);
+            PushFunction(ToLua.Print, false);
+            if (LuaDLL.lua_pcall(L, 5, 5, 0) != 0) ThrowTop(0);
             tracebackRef = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             staticMetaRef = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             newindexRef = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);

@@ -1,5 +1,5 @@
 // Stands in for ToLua's runtime: the engine-typed part of LuaInterface.ToLua. Vector2, Vector3 and Color
-// travel as Lua tables {x, y[, z]} and {r, g, b, a}; a destroyed engine object reads as nil.
+// travel as Lua tables {x, y[, z]} and {r, g, b, a}; a destroyed engine object reads as nil; print goes to Debug.Log.
 using System;
 using UnityEngine;
 
@@ -57,6 +57,13 @@ namespace LuaInterface
             float f = found ? (float)LuaDLL.lua_tonumber(L, -1) : missing;
             LuaDLL.lua_pop(L, 1);
             return f;
+        }
+
+        // What Lua's print writes: one line to the engine's log.
+        internal static int Print(IntPtr L)
+        {
+            Debug.Log(LuaDLL.lua_tostring(L, 1));
+            return 0;
         }
 
         static bool PushUnity(IntPtr L, object o)
