@@ -71,8 +71,8 @@ public static class LuaBinder
         return new string[0];
     }
 
-    /// <summary>The types of this assembly and of those it references, by the name their wrap would
-    /// have: the full name with '.' and '+' as '_' and no generic arity (Core.Singleton`1 is "Core_Singleton").</summary>
+    /// <summary>The types of this assembly and of those it references (with the types they forward, as
+    /// System.Collections forwards List`1), by the name their wrap would have: the full name with '.' and '+' as '_' and no generic arity (Core.Singleton`1 is "Core_Singleton").</summary>
     private static Dictionary<string, Type> TypesByWrapName()
     {
         Dictionary<string, Type> types = new Dictionary<string, Type>();
@@ -82,7 +82,7 @@ public static class LuaBinder
             Type[] all;
             try
             {
-                all = assembly.GetTypes();
+                all = assembly.GetTypes().Concat(assembly.GetForwardedTypes()).ToArray();
             }
             catch (ReflectionTypeLoadException e)
             {

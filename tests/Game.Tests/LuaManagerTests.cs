@@ -102,7 +102,8 @@ namespace Game.Tests
                         rawequal(m, Core.Singleton_LuaManager.Instance()), Game.LuaManager.ENABLE_GC_COLLECT, zip.unCompressSuccess,
                         UnityEngine.CameraClearFlags.SolidColor == UnityEngine.CameraClearFlags.Color,
                         UnityEngine.EventSystems.EventTriggerType.IntToEnum(4) == UnityEngine.EventSystems.EventTriggerType.PointerClick,
-                        UnityEngine.BatteryStatus.Full, UnityEngine.AudioType.WAV, Game.CommonTool.TextureRotateType.Right }
+                        UnityEngine.BatteryStatus.Full, UnityEngine.AudioType.WAV, Game.CommonTool.TextureRotateType.Right,
+                        System.Collections.Generic.List_string ~= nil }
                     for _, f in ipairs({
                         function() m:NeedHotUpdate('many') end,
                         function() m:DoFile('missing.lua') end,
@@ -116,11 +117,11 @@ namespace Game.Tests
                 end
                 function Report() return report end");
 
-            Assert.Equal(new[] { "true", "false", "true", "true", "true", "Full", "WAV", "Right",
-                "main.lua:13: bad argument #2 (number expected, got string)",
-                "main.lua:14: cannot open missing.lua: no such file in the search paths",
-                "main.lua:15: invalid arguments to method: Game.LuaManager.ListenToNetMessage",
-                "main.lua:16: field or property 'nothing' does not exist" }, ((string)Lua("Report")).Split('|'));
+            Assert.Equal(new[] { "true", "false", "true", "true", "true", "Full", "WAV", "Right", "true",
+                "main.lua:14: bad argument #2 (number expected, got string)",
+                "main.lua:15: cannot open missing.lua: no such file in the search paths",
+                "main.lua:16: invalid arguments to method: Game.LuaManager.ListenToNetMessage",
+                "main.lua:17: field or property 'nothing' does not exist" }, ((string)Lua("Report")).Split('|'));
             Assert.False(LuaManager.ENABLE_GC_COLLECT);
             Assert.True(DecZipManager.Instance.unCompressSuccess);
             Assert.Equal(2f, Time.timeScale);
