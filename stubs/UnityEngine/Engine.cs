@@ -396,7 +396,6 @@ namespace UnityEngine
 
             foreach (MonoBehaviour b in Behaviours())
                 if (b && b.isActiveAndEnabled && b.m_started) SendMessage(b, "LateUpdate");
-            Canvas.ForceUpdateCanvases();
 
             foreach (Coroutine co in s_coroutines.ToList())
                 if (!co.done && co.wait == Coroutine.Wait.EndOfFrame) Step(co);
@@ -404,6 +403,7 @@ namespace UnityEngine
             List<KeyValuePair<Object, float>> due;
             lock (s_destroy) { due = s_destroy.Where(d => d.Value <= Time.time).ToList(); s_destroy.RemoveAll(d => d.Value <= Time.time); }
             foreach (var d in due) DestroyNow(d.Key);
+            Canvas.ForceUpdateCanvases();
         }
 
         internal static void Reset()
