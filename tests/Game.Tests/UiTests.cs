@@ -9,14 +9,14 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The UI components driven as the engine drives them: pointer events, canvas updates, frames.</summary>
-    public class UiTests : TestEnv
+    /// <summary>A screen-sized canvas and an event system; UI nodes, swipes and a camera whose world is the screen.</summary>
+    public abstract class UiTestEnv : TestEnv
     {
         readonly int _w = Screen.width, _h = Screen.height;
         protected readonly RectTransform Canvas;
         protected readonly EventSystem Events;
 
-        public UiTests()
+        protected UiTestEnv()
         {
             Screen.width = 1280; Screen.height = 720;
             Canvas = Ui("Canvas", null, 1280, 720, typeof(Canvas));
@@ -55,7 +55,11 @@ namespace Game.Tests
             cam.transform.position = new Vector3(640, 360, -10);
             return cam;
         }
+    }
 
+    /// <summary>The UI components driven as the engine drives them: pointer events, canvas updates, frames.</summary>
+    public class UiTests : UiTestEnv
+    {
         [Fact]
         public void AdaptManager_FitsCameraAndRoot_AndKeepsCornerDistances()
         {
