@@ -11,17 +11,6 @@ namespace UnityEngine
             return c != null ? c.rootCanvas.transform as RectTransform : null;
         }
 
-        public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint) => WorldToScreenPoint(cam, worldPoint, null);
-
-        internal static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint, Transform context)
-        {
-            if (cam != null) return cam.WorldToScreenPoint(worldPoint);
-            RectTransform root = context != null ? RootCanvasRect(context) : null;
-            if (root == null) return worldPoint;
-            Vector2 local = root.InverseTransformPoint(worldPoint);
-            return local - root.rect.min;
-        }
-
         public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
         {
             if (cam != null)

@@ -8,7 +8,5 @@ namespace UnityEngine.EventSystems
         public BaseEventData(EventSystem eventSystem) { m_EventSystem = eventSystem; }
         public bool used { get; private set; }
         public void Use() { used = true; }
-        public void Reset() { used = false; }
-        public GameObject selectedObject { get; set; }
     }
 }

@@ -13,11 +13,7 @@ namespace UnityEngine.EventSystems
         static readonly List<EventSystem> s_Systems = new List<EventSystem>();
         PointerEventData m_Pointer;
 
-        public static EventSystem current
-        {
-            get { return s_Systems.Count > 0 ? s_Systems[0] : null; }
-            set { if (value != null) { s_Systems.Remove(value); s_Systems.Insert(0, value); } }
-        }
+        public static EventSystem current => s_Systems.Count > 0 ? s_Systems[0] : null;
         public int pixelDragThreshold { get; set; } = 10;
 
         protected override void OnEnable() { s_Systems.Add(this); }

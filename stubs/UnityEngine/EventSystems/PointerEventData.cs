@@ -24,12 +24,10 @@ namespace UnityEngine.EventSystems
         public Vector2 pressPosition { get; set; }
         public float clickTime { get; set; }
         public int clickCount { get; set; }
-        public Vector2 scrollDelta { get; set; }
         public bool useDragThreshold { get; set; } = true;
         public bool dragging { get; set; }
         public InputButton button { get; set; }
         public Camera enterEventCamera => pointerCurrentRaycast.eventCamera;
         public Camera pressEventCamera => pointerPressRaycast.eventCamera;
-        public bool IsPointerMoving() => delta.sqrMagnitude > 0f;
     }
 }

@@ -10,7 +10,5 @@ namespace UnityEngine.EventSystems
         public Vector2 screenPosition;
         /// <summary>The camera of the canvas hit (null for an overlay canvas).</summary>
         internal Camera eventCamera;
-        public bool isValid => gameObject != null;
-        public void Clear() { this = default(RaycastResult); }
     }
 }

@@ -171,14 +171,12 @@ namespace UnityEngine.UI
 
     public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler
     {
-        protected enum SelectionState { Normal, Highlighted, Pressed, Selected, Disabled }
         [SerializeField] bool m_Interactable = true;
         bool m_PointerInside, m_PointerDown;
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
         public virtual bool IsInteractable() => m_Interactable && isActiveAndEnabled;
         protected bool IsPressed() => IsActive() && m_PointerDown && m_PointerInside;
-        protected SelectionState currentSelectionState =>
-            !IsInteractable() ? SelectionState.Disabled : m_PointerDown ? SelectionState.Pressed : m_PointerInside ? SelectionState.Highlighted : SelectionState.Normal;
+        protected bool IsHighlighted() => IsActive() && m_PointerInside && !m_PointerDown;
 
         public virtual void OnPointerDown(PointerEventData eventData)
         {

@@ -12,14 +12,15 @@ namespace UnityEngine.UI
         [SerializeField] bool m_IsOn;
         public ToggleEvent onValueChanged = new ToggleEvent();
 
-        public bool isOn { get { return m_IsOn; } set { Set(value, true); } }
-        public void SetIsOnWithoutNotify(bool value) { Set(value, false); }
-
-        void Set(bool value, bool sendCallback)
+        public bool isOn
         {
-            if (m_IsOn == value) return;
-            m_IsOn = value;
-            if (sendCallback) onValueChanged.Invoke(m_IsOn);
+            get { return m_IsOn; }
+            set
+            {
+                if (m_IsOn == value) return;
+                m_IsOn = value;
+                onValueChanged.Invoke(m_IsOn);
+            }
         }
 
         public virtual void OnPointerClick(PointerEventData eventData)

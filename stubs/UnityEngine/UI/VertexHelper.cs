@@ -10,20 +10,6 @@ namespace UnityEngine.UI
         readonly List<UIVertex> m_Verts = new List<UIVertex>();
         readonly List<int> m_Indices = new List<int>();
 
-        public VertexHelper() { }
-        public VertexHelper(Mesh m)
-        {
-            for (int i = 0; i < m.vertexCount; i++)
-            {
-                UIVertex v = UIVertex.simpleVert;
-                v.position = m.vertices[i];
-                if (i < m.colors32.Length) v.color = m.colors32[i];
-                if (i < m.uv.Length) v.uv0 = m.uv[i];
-                m_Verts.Add(v);
-            }
-            m_Indices.AddRange(m.triangles);
-        }
-
         public int currentVertCount => m_Verts.Count;
         public int currentIndexCount => m_Indices.Count;
         public void Clear() { m_Verts.Clear(); m_Indices.Clear(); }
