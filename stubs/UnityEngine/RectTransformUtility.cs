@@ -11,16 +11,8 @@ namespace UnityEngine
             return c != null ? c.rootCanvas.transform as RectTransform : null;
         }
 
-        public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint) => WorldToScreenPoint(cam, worldPoint, null);
-
-        internal static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint, Transform context)
-        {
-            if (cam != null) return cam.WorldToScreenPoint(worldPoint);
-            RectTransform root = context != null ? RootCanvasRect(context) : null;
-            if (root == null) return worldPoint;
-            Vector2 local = root.InverseTransformPoint(worldPoint);
-            return local - root.rect.min;
-        }
+        public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint) =>
+            cam != null ? (Vector2)cam.WorldToScreenPoint(worldPoint) : (Vector2)worldPoint;
 
         public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
         {
