@@ -55,16 +55,14 @@ namespace Game.Tests
                          tilde = T.StripLengthWithSuffix('abcdefghijklmnop', label, '~'), ok = ok, err = err }
             end
             function Pictures(qrPath, tex, bgPath, shotPath, rect, cam, outPath)
-                local merged
                 return { qr = T.GenerateQRImage('邀请码 7', qrPath, 200), empty = T.GenerateQRImage('', qrPath .. '.empty.png'),
                          left = T.RotateTexture(tex, Game.CommonTool.TextureRotateType.Left), right = T.RotateTexture2D(tex),
                          big = T.ReSetTextureSize(tex, 4, 2), two = T.MergeTwoTexture(T.GenerateQRTexture('x', 64), tex, {x = 1, y = 1}, {x = 2, y = 2}, outPath),
-                         mergeQR = T.MergeQRTexture(bgPath, '海报', 40, {x = 10, y = 10}, false, function(t) merged = t end),
+                         mergeQR = T.MergeQRTexture(bgPath, '海报', 80, {x = 10, y = 10}, false, function(t) mergedTex = t end),
                          missing = T.MergeQRTexture(bgPath .. '.none', 'x', 40, {x = 0, y = 0}, false, function(t) nomerge = t == nil end),
                          shot = T.CaptureScreenshot(shotPath, function(ok, p) shotOk = ok end),
                          rect = T.CaptureScreenRect(shotPath .. '.rect.png', rect, 2, 1, true, function(t, p) rectPath = p end),
-                         camera = T.CaptureCamera(shotPath .. '.cam.png', cam, 24, 1, rect, 2, 1, function(t, p) camTex = t end),
-                         merged = function() return merged end }
+                         camera = T.CaptureCamera(shotPath .. '.cam.png', cam, 24, 1, rect, 2, 1, function(t, p) camTex = t end) }
             end
             function Scan(a, b) T.ScanFile({a, b}) end
             function Turn(adapt)
@@ -80,7 +78,7 @@ namespace Game.Tests
                 return { device = portrait, vertical = vertical, dp = T.Dip2px(10), info = m:GetDeviceInfo(), notch = m:GetIsiPhoneX(), ok = ok, err = err }
             end
             function Net(cdn, server, dead, wav)
-                local W = WWWDownloader
+                local W = Game.WWWDownloader
                 W.AddDownload(cdn .. 'notice.txt', function(ok, s) got = s end)
                 W.AddDownload(cdn .. 'notice.txt', function(ok, s) saved = s end, true)
                 W.AddDownload(dead, function(ok, s) failedOk, failed = ok, s end)
@@ -242,6 +240,134 @@ namespace Game.Tests
             Assert.Equal("牌局", r["strip"]);
             Assert.Equal("abcdefghi~", r["tilde"]);
             Assert.Equal(false, r["ok"]);
+            Assert.Contains("Object reference", (string)r["err"]);
+        }
+
+        [Fact]
+        public void Pictures_FromLua_QRReadsBack_RotationMovesPixels_CapturesAreSaved()
+        {
+            Screen.SetResolution(40, 20, true);
+            RenderTexture.screen.SetPixel(1, 0, new Color32(0, 255, 0, 255));
+            var tex = new Texture2D(2, 1);
+            tex.SetPixels(new[] { Color.red, Color.blue });
+            var white = new Texture2D(100, 100);
+            white.SetPixels(Enumerable.Repeat(Color.white, 10000).ToArray());
+            string bg = Path.Combine(Persistent, "bg.png");
+            File.WriteAllBytes(bg, white.EncodeToPNG());
+            var cam = new GameObject("cam").AddComponent<Camera>();
+            cam.clearFlags = CameraClearFlags.SolidColor;
+            cam.backgroundColor = Color.blue;
+            string qr = Path.Combine(Persistent, "qr.png"), shot = Path.Combine(Persistent, "shot.png");
+
+            LuaTable r = Lua("Pictures", qr, tex, bg, shot, new Rect(0, 0, 2, 1), cam, Path.Combine(Persistent, "two.png"));
+            foreach (string co in new[] { "mergeQR", "missing", "shot", "rect", "camera" }) Run((IEnumerator)r[co]);
+            Frames(2);
+
+            Assert.Equal(true, r["qr"]);
+            Assert.Equal("邀请码 7", CommonToolTests.DecodeQR(File.ReadAllBytes(qr)));
+            Assert.Equal(false, r["empty"]);
+            var left = (Texture2D)r["left"];
+            var right = (Texture2D)r["right"];
+            Assert.Equal((1, 2), (left.width, left.height));
+            Assert.Equal(new Color32[] { Color.red, Color.blue }, left.GetPixels32());
+            Assert.Equal(new Color32[] { Color.blue, Color.red }, right.GetPixels32());
+            Assert.Equal(4, ((Texture2D)r["big"]).width);
+            Assert.Equal(true, r["two"]);
+            Assert.Equal("海报", CommonToolTests.DecodeQR(((Texture2D)Global("mergedTex")).EncodeToPNG()));
+            Assert.Equal(true, Global("nomerge"));
+            Assert.Equal(true, Global("shotOk"));
+            Assert.True(File.Exists(shot));
+            var back = new Texture2D(2, 2);
+            back.LoadImage(File.ReadAllBytes((string)Global("rectPath")));
+            Assert.Equal(new Color32(0, 255, 0, 255), back.GetPixels32()[1]);
+            Assert.Equal(new Color32(0, 0, 255, 255), ((Texture2D)Global("camTex")).GetPixels32()[0]);
+
+            Lua("Scan", shot, Path.Combine(Persistent, "none.png"));
+            Assert.Contains(shot, MediaScannerConnection.MediaStore);
+            Assert.DoesNotContain(Path.Combine(Persistent, "none.png"), MediaScannerConnection.MediaStore);
+        }
+
+        [Fact]
+        public void Orientation_FromLua_TurnsTheScreenAndAdapts_BadNumberFails()
+        {
+            Screen.orientation = ScreenOrientation.LandscapeLeft;
+            Screen.SetResolution(2340, 1080, true);
+            ScreenAdapt.DeviceScreenWidth = 0;
+            ScreenAdapt adapt = new GameObject("Canvas", typeof(Canvas)).AddComponent<ScreenAdapt>();
+            Assert.Equal((1560, 720), (Screen.width, Screen.height));
+
+            LuaTable r = Lua("Turn", adapt);
+
+            Assert.Equal(2340.0, r["device"]);
+            Assert.Equal(true, r["vertical"]);
+            Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
+            Assert.Equal((2340, 1080), (Screen.width, Screen.height));
+            Assert.Equal(Screen.dpi / 16, (double)r["dp"]);
+            Assert.Contains(SystemInfo.deviceModel, (string)r["info"]);
+            Assert.Equal(false, r["notch"]);
+            Assert.Equal(false, r["ok"]);
+            Assert.Contains("number expected", (string)r["err"]);
+        }
+
+        [Fact]
+        public void Network_FromLua_DownloadsFromTheServerStandIn_UnreachableFails()
+        {
+            string www = MakeWww();
+            using (var server = new GameServer(www, GameServer.FreePort()))
+            {
+                string cdn = server.BaseUrl + "/cdn/";
+                var wav = new WWW(cdn + "beep.wav");
+                Assert.True(EngineLoop.RunUntil(() => wav.isDone, 10));
+                GlobalVar.HotUrl = cdn;
+                LuaTable r = Lua("Net", cdn, server.BaseUrl, "http://127.0.0.1:" + GameServer.FreePort() + "/cdn/notice.txt", wav);
+                Assert.True(EngineLoop.RunUntil(() => Global("got") != null && Global("saved") != null && Global("failed") != null
+                    && Directory.Exists(Path.Combine(www, "logs")), 10));
+
+                Assert.Equal("公告 v1", r["text"]);
+                Assert.Equal("{\"a\":1}", r["json"]);
+                Assert.Equal("", r["missing"]);
+                Assert.Equal(244.0, r["size"]);
+                Assert.Equal("1.50KB", r["len"]);
+                Assert.Equal("公告 v1", Global("got"));
+                Assert.Equal("公告 v1", File.ReadAllText(Path.Combine(Persistent, "download", "notice.txt")));
+                Assert.Equal(Path.Combine(Persistent, "download", "notice.txt"), Global("saved"));
+                Assert.Equal(false, Global("failedOk"));
+                Assert.Contains("Cannot connect", (string)Global("failed"));
+                var clip = (AudioClip)r["clip"];
+                Assert.Equal((100, 8000), (clip.samples, clip.frequency));
+                Assert.Equal(new object[] { true, "牌局", true, true, "wifi", cdn }, new[] { r["isUrl"], r["plain"], r["wifi"], r["net"], r["kind"], r["base"] });
+                Assert.Matches(@"^\d+\.\d+\.\d+\.\d+$", (string)r["ip"]);
+                Assert.Equal("crash at 12:00", File.ReadAllText(Directory.GetFiles(Path.Combine(www, "logs")).Single()));
+                Assert.Equal(false, r["ok"]);
+            }
+            Directory.Delete(www, true);
+        }
+
+        [Fact]
+        public void LaunchUI_FromLua_ShowsProgressTipAndKefuButton_BadProgressFails()
+        {
+            UnityPlayer.currentActivity = new Activity();
+            // the installed version matches the package's, so the launch keeps HotFixRes and this main.lua
+            File.WriteAllText(Path.Combine(Persistent, "version.txt"), "20261218");
+            SceneManager.AddScene("launch", Program.BuildLaunchScene);
+            SceneManager.AddScene("TestMain", Program.BuildMainScene);
+            EngineLoop.Boot("launch");
+            Frames(30);
+            InitUILaunch ui = InitUIController.Instance.uiLaunch;
+
+            LuaTable r = Lua("Launch");
+
+            Assert.Equal(0.65, (double)r["progress"], 3);
+            Assert.Equal(true, r["tips"]);
+            Assert.Equal(true, r["kefu"]);
+            Assert.Equal("65%", ui.progressText.text);
+            Assert.Equal("正在下载", ui.tipText.text);
+            Assert.True(ui.waitingBar.activeSelf);
+            Assert.Equal("请稍候", ui.waitingTip.text);
+            Assert.True(InitUIController.Instance.kefuButton.gameObject.activeSelf);
+            Assert.False(ui.gameObject.activeSelf);
+            Assert.Equal(false, r["ok"]);
+            Assert.Contains("number expected", (string)r["err"]);
         }
     }
 }

@@ -1,9 +1,8 @@
 using System;
 using System.IO;
-using StandIn.Android;
 using StandIn.Server;
-using UnityEngine.Networking;
 using UnityEngine;
+using UnityEngine.Networking;
 using UnityEngine.UI;
 using Xunit;
 using ZXing;
@@ -16,13 +15,11 @@ namespace Game.Tests
     {
         readonly ScreenOrientation _orientation = Screen.orientation;
         readonly int _width = Screen.width, _height = Screen.height;
-        readonly float _dpi = Screen.dpi;
 
         public override void Dispose()
         {
             Screen.orientation = _orientation;
             Screen.SetResolution(_width, _height, true);
-            Screen.dpi = _dpi;
             ScreenAdapt.DeviceScreenWidth = ScreenAdapt.DeviceScreenHeight = 0;
             RenderTexture.active = null;
             base.Dispose();
@@ -48,40 +45,26 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Ciphers_RoundTrip_AndBadInputFails()
+        public void Ciphers_OtherTextForms_AndBadInputFails()
         {
-            Assert.Equal("Khoor, Zruog!", CommonTool.caesar("Hello, World!", 3));
             Assert.Equal("Hello, World!", CommonTool.caesar("Khoor, Zruog!", -29));
-            string secret = CommonTool.AESEncrypt("牌局 42");
-            Assert.NotEqual("牌局 42", secret);
-            Assert.Equal("牌局 42", CommonTool.AESDecrypt(secret));
             Assert.ThrowsAny<System.FormatException>(() => CommonTool.AESDecrypt("not base64!"));
-            string rc4 = CommonTool.EncryptDataToStr("Plaintext", "Key", 1);
-            Assert.Equal("bbf316e8d940af0ad3", rc4);
-            Assert.Equal("Plaintext", CommonTool.DecryptExToStr(rc4, "Key", 1));
             Assert.Equal("Plaintext", CommonTool.DecryptExToStr(CommonTool.EncryptDataToStr("Plaintext", "Key", 0), "Key", 0));
-            Assert.ThrowsAny<FileNotFoundException>(() => CommonTool.md5file(Path.Combine(Persistent, "none.bin")));
+            Assert.ThrowsAny<System.FormatException>(() => CommonTool.DecryptExToStr("zz", "Key", 1));
         }
 
         [Fact]
-        public void Conversions_ParseTheirInput()
+        public void Conversions_EdgeCases()
         {
-            Assert.Equal(12, CommonTool.Int("12"));
-            Assert.Equal(7L, CommonTool.Long(7.0));
-            Assert.Equal(new byte[] { 0x0a, 0xff }, CommonTool.StringToByteArray("0aFF"));
             Assert.Throws<System.FormatException>(() => CommonTool.StringToByteArray("abc"));
-            var d = CommonTool.StringToDictionary("a=1&name=%E7%89%8C&flag");
-            Assert.Equal("1", d["a"]);
-            Assert.Equal("牌", d["name"]);
+            var d = CommonTool.StringToDictionary("a=1&&flag");
+            Assert.Equal(2, d.Count);
             Assert.Equal("", d["flag"]);
             var go = new GameObject("x");
-            Assert.True(CommonTool.TypeCompare("GameObject", go));
-            Assert.True(CommonTool.IsUnityObject(go));
             UnityEngine.Object.DestroyImmediate(go);
             Assert.False(CommonTool.IsUnityObject(go));
-            Assert.False(CommonTool.IsUnityObject("text"));
+            Assert.False(CommonTool.TypeCompare("GameObject", null));
             Assert.Null(CommonTool.GetFileText("HotFixRes/none.txt"));
-            Assert.Contains("CommonConfig", CommonTool.GetFileText("HotFixRes/lua/z_global/CommonConfig.lua"));
         }
 
         [Fact]
@@ -96,13 +79,9 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ChangeLayer_ByName_ReachesDescendants_UnknownNameChangesNothing()
+        public void ChangeLayer_UnknownNameChangesNothing_RootHasNoPeer()
         {
-            var root = new GameObject("root");
-            var leaf = new GameObject("leaf");
-            leaf.transform.SetParent(root.transform);
-            CommonTool.ChangeLayer(root, "UI");
-            Assert.Equal(5, leaf.layer);
+            var root = new GameObject("root") { layer = 5 };
             CommonTool.ChangeLayer(root, "NoSuchLayer");
             Assert.Equal(5, root.layer);
             Assert.Null(CommonTool.Peer(root, "leaf"));
@@ -140,102 +119,71 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TextFitting_MeasuresWideCharacters_KeepsWhatFits()
+        public void TextFitting_KeepsWhatFits()
         {
-            Text t = MakeText(100);
-            Assert.Equal(10 + 20 + 20, CommonTool.CalculateLengthOfText("a牌局", t));
-            Assert.Equal("abc", CommonTool.StripLengthWithSuffix("abc", t));
-            Assert.Equal("牌局", CommonTool.StripLength("牌局abc", t, 45));
-            Assert.Equal("牌局牌局~~", CommonTool.StripLengthWithSuffix("牌局牌局牌局", t, "~~"));
-            t.font = null;
-            Assert.Throws<NullReferenceException>(() => CommonTool.SetTextWithEllipsis(t, "abc"));
+            var go = new GameObject("label", typeof(RectTransform));
+            Text t = go.AddComponent<Text>();
+            t.font = new Font("Arial");
+            t.rectTransform.sizeDelta = new Vector2(35, 30);
+            Assert.Equal("牌局", CommonTool.StripLengthWithSuffix("牌局", t));
+            Assert.Equal("牌...", CommonTool.StripLengthWithSuffix("牌局牌", t));
         }
 
         [Fact]
-        public void Textures_QRBadInput_Resize_Merge()
+        public void Textures_ResizeBlends_MergeKeepsTheBackground_SaveFailureIsFalse()
         {
-            string png = Path.Combine(Persistent, "qr", "a.png");
-            Assert.True(CommonTool.GenerateQRImage("https://example.invalid/邀请?id=7", png, 200));
-            Assert.Equal("https://example.invalid/邀请?id=7", DecodeQR(File.ReadAllBytes(png)));
-            Assert.False(CommonTool.GenerateQRImage("", Path.Combine(Persistent, "empty.png")));
-            Assert.False(File.Exists(Path.Combine(Persistent, "empty.png")));
-
-            var red = new Texture2D(2, 2);
-            red.SetPixels(new[] { Color.red, Color.red, Color.red, Color.red });
+            var red = new Texture2D(2, 1);
+            red.SetPixels(new[] { Color.red, Color.blue });
             Texture2D big = CommonTool.ReSetTextureSize(red, 8, 4);
-            Assert.Equal((8, 4), (big.width, big.height));
-            Assert.Equal(Color.red, (Color)big.GetPixel(7, 3));
+            Assert.Equal(Color.red, (Color)big.GetPixel(0, 3));
+            Assert.Equal(Color.blue, (Color)big.GetPixel(7, 0));
+            Color mid = big.GetPixel(4, 0);
+            Assert.True(mid.r > 0 && mid.b > 0);
 
             var bg = new Texture2D(10, 10);
-            bg.SetPixels32(new Color32[100]);
             string merged = Path.Combine(Persistent, "merged.png");
-            Assert.True(CommonTool.MergeTwoTexture(bg, red, new Vector2(6, 2), new Vector2(3, 3), merged));
+            Assert.True(CommonTool.MergeTwoTexture(bg, red, new Vector2(6, 2), new Vector2(2, 1), merged));
             var back = new Texture2D(2, 2);
             back.LoadImage(File.ReadAllBytes(merged));
             Assert.Equal(new Color32(255, 0, 0, 255), back.GetPixels32()[2 * 10 + 6]);
             Assert.Equal(new Color32(0, 0, 0, 0), back.GetPixels32()[2 * 10 + 5]);
             Assert.False(CommonTool.MergeTwoTexture(bg, red, Vector2.zero, Vector2.one, Persistent));
+            Assert.False(CommonTool.GenerateQRImage("x", Persistent));
         }
 
         [Fact]
-        public void Capture_ReadsTheScreenAndTheCamera_ScanFileKnowsOnlySavedFiles()
+        public void Capture_NotSaved_GivesNoPath_CameraIsLeftAsItWas()
         {
             Screen.SetResolution(40, 20, true);
-            RenderTexture.screen.SetPixel(12, 5, new Color32(0, 255, 0, 255));
             var host = new GameObject("host").AddComponent<DelayDestoryObject>();
-            Texture2D got = null;
-            string saved = "unset";
-            string path = Path.Combine(Persistent, "rect.png");
-            host.StartCoroutine(CommonTool.CaptureScreenRect(path, new Rect(10, 5, 4, 2), 4, 2, true, (t, p) => { got = t; saved = p; }));
-            Frames(1);
-            Assert.Equal(path, saved);
-            Assert.Equal(new Color32(0, 255, 0, 255), got.GetPixels32()[2]);
-
+            string saved = "unset", failed = "unset";
+            host.StartCoroutine(CommonTool.CaptureScreenRect(Path.Combine(Persistent, "a.png"), new Rect(0, 0, 4, 2), 4, 2, false, (t, p) => saved = p));
+            host.StartCoroutine(CommonTool.CaptureScreenRect(Persistent, new Rect(0, 0, 4, 2), 4, 2, true, (t, p) => failed = p));
             var cam = new GameObject("cam").AddComponent<Camera>();
-            cam.clearFlags = CameraClearFlags.SolidColor;
-            cam.backgroundColor = Color.blue;
-            string camPath = Path.Combine(Persistent, "cam.png");
-            host.StartCoroutine(CommonTool.CaptureCamera(camPath, cam, 24, 1, new Rect(0, 0, 40, 20), 10, 5, (t, p) => got = t));
-            Frames(1);
-            Assert.Equal((10, 5), (got.width, got.height));
-            Assert.Equal(new Color32(0, 0, 255, 255), got.GetPixels32()[0]);
-            Assert.Null(cam.targetTexture);
-
-            host.StartCoroutine(CommonTool.CaptureScreenRect(Persistent, new Rect(0, 0, 4, 2), 4, 2, true, (t, p) => saved = p));
+            host.StartCoroutine(CommonTool.CaptureCamera(Path.Combine(Persistent, "c.png"), cam, 24, 1, new Rect(0, 0, 4, 2), 4, 2));
             Frames(1);
             Assert.Null(saved);
-
-            CommonTool.ScanFile(new[] { camPath, Path.Combine(Persistent, "none.png") });
-            Assert.Contains(camPath, MediaScannerConnection.MediaStore);
-            Assert.DoesNotContain(Path.Combine(Persistent, "none.png"), MediaScannerConnection.MediaStore);
+            Assert.False(File.Exists(Path.Combine(Persistent, "a.png")));
+            Assert.Null(failed);
+            Assert.True(File.Exists(Path.Combine(Persistent, "c.png")));
+            Assert.Null(cam.targetTexture);
+            Assert.Null(RenderTexture.active);
         }
 
         [Fact]
-        public void Orientation_TurnsTheScreen_AndScreenAdaptLowersTheResolution()
+        public void Orientation_AutoRotationAndDirections()
         {
             Screen.orientation = ScreenOrientation.LandscapeLeft;
-            Screen.SetResolution(2340, 1080, true);
+            Screen.SetResolution(1280, 720, true);
             CommonTool.SetScreenState(true, true);
             Assert.Equal(ScreenOrientation.Portrait, Screen.orientation);
-            Assert.Equal((1080, 2340), (Screen.width, Screen.height));
-            CommonTool.SetScreenStateDir(false, CommonTool.TextureRotateType.Right);
-            Assert.Equal(ScreenOrientation.LandscapeRight, Screen.orientation);
-            Screen.dpi = 480;
-            Assert.Equal(30, CommonTool.Dip2px(10));
-
-            ScreenAdapt.DeviceScreenWidth = 0;
-            var canvas = new GameObject("Canvas", typeof(Canvas));
-            ScreenAdapt adapt = canvas.AddComponent<ScreenAdapt>();
-            Assert.Equal(2340, ScreenAdapt.DeviceScreenWidth);
-            Assert.Equal((1560, 720), (Screen.width, Screen.height));
-            CommonTool.SwitchOrientation();
-            Assert.True(adapt.isVertical);
-            Assert.Equal((720, 1560), (Screen.width, Screen.height));
-            Assert.Equal(new Vector2(720, 1560), ((RectTransform)canvas.transform).sizeDelta);
-            adapt.simpleAdapt = true;
-            adapt.setScreenAdapt(false);
-            Assert.Equal((2340, 1080), (Screen.width, Screen.height));
-            Assert.Equal(1.5f, canvas.GetComponent<Canvas>().scaleFactor);
+            Assert.Equal((720, 1280), (Screen.width, Screen.height));
+            Assert.True(Screen.autorotateToPortraitUpsideDown);
+            CommonTool.SetScreenStateDir(true, CommonTool.TextureRotateType.Right);
+            Assert.Equal(ScreenOrientation.PortraitUpsideDown, Screen.orientation);
+            CommonTool.SetScreenStateDir(false, CommonTool.TextureRotateType.Left);
+            Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
+            Assert.Equal((1280, 720), (Screen.width, Screen.height));
         }
 
         [Fact]
