@@ -9,8 +9,8 @@ using UnityEngine.Networking;
 namespace Game
 {
     /// <summary>
-    /// HTTP helpers that Lua calls through Game_WWWDownloaderWrap: blocking and queued downloads, posts
-    /// of forms and logs, and audio from a finished WWW.
+    /// HTTP helpers that Lua calls through Game_WWWDownloaderWrap: blocking downloads and downloads that
+    /// call back, posts of forms and logs, and audio from a finished WWW.
     /// </summary>
     public class WWWDownloader
     {
@@ -68,8 +68,8 @@ namespace Game
         }
 
         /// <summary>Starts a GET; when it is done, callback(true, the body's text, or the path it was saved at
-        /// when isSave) or callback(false, the error). Saved files go to persistent data's "download" folder
-        /// under the URL's file name.</summary>
+        /// when isSave) or callback(false, the error, also when the body cannot be saved). Saved files go to
+        /// persistent data's "download" folder under the URL's file name.</summary>
         public static void AddDownload(string url, Action<bool, string> callback, bool isSave)
         {
             UnityWebRequest request = UnityWebRequest.Get(url);
@@ -81,8 +81,16 @@ namespace Game
                 {
                     string name = Path.GetFileName(new Uri(url).AbsolutePath);
                     result = Application.persistentDataPath + "/download/" + name;
-                    Directory.CreateDirectory(Path.GetDirectoryName(result));
-                    File.WriteAllBytes(result, request.downloadHandler.data);
+                    try
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(result));
+                        File.WriteAllBytes(result, request.downloadHandler.data);
+                    }
+                    catch (Exception e)
+                    {
+                        success = false;
+                        result = e.Message;
+                    }
                 }
                 request.Dispose();
                 if (callback != null)

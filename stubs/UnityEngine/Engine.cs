@@ -375,7 +375,11 @@ namespace UnityEngine
         {
             MainThread = Thread.CurrentThread;
             Time.Advance(dt);
-            while (s_mainQueue.TryDequeue(out Action a)) a();
+            while (s_mainQueue.TryDequeue(out Action a))
+            {
+                try { a(); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
             SceneManager.ProcessPending();
 
             foreach (MonoBehaviour b in Behaviours())

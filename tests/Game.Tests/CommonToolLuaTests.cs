@@ -79,6 +79,7 @@ namespace Game.Tests
             end
             function Net(cdn, server, dead, wav)
                 local W = Game.WWWDownloader
+                W.AddDownload(cdn .. 'data.json', function(ok, s) error('bad callback') end)
                 W.AddDownload(cdn .. 'notice.txt', function(ok, s) got = s end)
                 W.AddDownload(cdn .. 'notice.txt', function(ok, s) saved = s end, true)
                 W.AddDownload(dead, function(ok, s) failedOk, failed = ok, s end)
