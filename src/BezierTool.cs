@@ -14,10 +14,10 @@ public class BezierTool :Singleton<BezierTool>
         List<Vector3> post = new List<Vector3>();
         Vector3[] vector3s = PathControlPointGenerator(track);
 
-        // Samples run from t=1/TNum to (TNum-1)/TNum, skipping both ends; 4 points with baseCount
-        // 12 give 47 points.
+        // Samples run from t=0 to t=1, both ends included, so the path starts on the first point
+        // and ends on the last; 4 points with baseCount 12 give 49 points.
         int TNum = track.Length * baseCount;
-        for (int i=1 ; i< TNum ; i++)
+        for (int i=0 ; i<= TNum ; i++)
         {
             float t = (float)i / TNum;
             Vector3 pixel = Interp(vector3s, t);

@@ -27,6 +27,7 @@ public class Effect3DController : MonoBehaviour
     private List<Vector3> besizerPoss = new List<Vector3>();
     public int pos;
     int index;
+    Coroutine moving;
     void Start()
     {
 
@@ -100,7 +101,13 @@ public class Effect3DController : MonoBehaviour
 
             //是否播放到界面
             if (play)
-                StartCoroutine(move(callback));
+            {
+                // A new play replaces the one still running (OnEnable's), which would otherwise
+                // move the same effect along the same points too, at twice the speed.
+                if (moving != null)
+                    StopCoroutine(moving);
+                moving = StartCoroutine(move(callback));
+            }
         }
     }
 

@@ -24,6 +24,12 @@ namespace UnityEngine.UI
         public virtual bool raycastTarget { get { return m_RaycastTarget; } set { m_RaycastTarget = value; } }
         public RectTransform rectTransform => transform as RectTransform;
         public Canvas canvas => GetComponentInParent<Canvas>();
+        [SerializeField] protected Material m_Material;
+        static Material s_DefaultUI;
+        /// <summary>The material shared by every Graphic that has none of its own.</summary>
+        public static Material defaultGraphicMaterial => s_DefaultUI ?? (s_DefaultUI = new Material("Default UI Material"));
+        public virtual Material defaultMaterial => defaultGraphicMaterial;
+        public virtual Material material { get { return m_Material != null ? m_Material : defaultMaterial; } set { m_Material = value; SetMaterialDirty(); } }
         public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
         public virtual void SetVerticesDirty() { }
         public virtual void SetLayoutDirty() { }
@@ -44,6 +50,8 @@ namespace UnityEngine.UI
     {
         public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
         [SerializeField] float m_FillAmount = 1f;
+        [SerializeField] Sprite m_Sprite;
+        public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; SetAllDirty(); } }
         public Type type { get; set; }
         public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); SetVerticesDirty(); } }
     }
