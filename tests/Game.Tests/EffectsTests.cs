@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using LuaInterface;
 using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
@@ -172,6 +173,69 @@ namespace Game.Tests
             Assert.Equal((t0 + 0.5f).ToString("0.00"), started[1].Split('@')[1]);
             Assert.Equal((t0 + 0.75f).ToString("0.00"), started[2].Split('@')[1]);
             Assert.Equal("spin", go.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
+        }
+
+        const string LuaLog = "log = {} " +
+            "function onStart(c, name, arg) log[#log + 1] = 'start ' .. name .. ' ' .. arg end " +
+            "function onEnd(c, name, arg) log[#log + 1] = 'end ' .. name .. ' ' .. arg end";
+
+        static string Log(LuaState lua) => (string)lua.DoString("return table.concat(log, ';')")[0];
+
+        [Fact]
+        public void SpineGraphic_TellsLuaStartAndEnd_EndAfterDelayAndFade()
+        {
+            GameObject go = SpineObject(typeof(LuaSpineSkeletonGraphic));
+            go.SetActive(true);
+            var spine = go.GetComponent<LuaSpineSkeletonGraphic>();
+            using (var lua = new LuaState())
+            {
+                lua.DoString(LuaLog);
+                spine.StartCallBack(lua.GetFunction("onStart"), "x");
+                spine.EndCallBack(lua.GetFunction("onEnd"), "y", 0.2f);
+                spine.InitFadeOrScale(true, false, 0.3f);
+                spine.PlayAnimation("idle");    // 0.25 s long
+                Assert.Equal("start idle y", Log(lua));
+
+                Frames(10);     // complete at 0.25 s, the delay ends at 0.45 s, the fade runs
+                CanvasGroup group = go.GetComponent<CanvasGroup>();
+                Assert.InRange(group.alpha, 0.01f, 0.99f);
+                Assert.Equal("start idle y", Log(lua));
+                Frames(6);
+                Assert.Equal(0f, group.alpha);
+                Assert.Equal("start idle y;end idle y", Log(lua));
+
+                spine.PlayAnimation();          // the first animation, and the alpha back
+                Assert.Equal(1f, group.alpha);
+                Assert.Equal("appear", go.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
+            }
+        }
+
+        [Fact]
+        public void SpineCall_PlaysOnEverySkeleton_TellsLuaAfterScalingAway()
+        {
+            GameObject go = SpineObject(typeof(SpineSkeletonGraphicCall));
+            GameObject other = SpineObject();
+            other.transform.SetParent(go.transform);
+            other.SetActive(true);
+            go.SetActive(true);
+            var call = go.GetComponent<SpineSkeletonGraphicCall>();
+            using (var lua = new LuaState())
+            {
+                lua.DoString(LuaLog);
+                call.StartCallBack(lua.GetFunction("onStart"), "a");
+                call.EndCallBack(lua.GetFunction("onEnd"), "b");
+                call.InitFadeOrScale(false, true, 0.5f);
+                call.RestartPlayAllAnimation("appear", false);
+                Assert.Equal("appear", other.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
+                Assert.Equal("start appear b", Log(lua));
+
+                Frames(20);     // 0.5 s of animation, then 0.5 s of scaling
+                Assert.Equal(Vector3.zero, go.transform.localScale);
+                Assert.Equal("start appear b;end appear b", Log(lua));
+
+                call.RestartPlayAllAnimation("idle", true);
+                Assert.Equal(Vector3.one, go.transform.localScale);
+            }
         }
     }
 }
