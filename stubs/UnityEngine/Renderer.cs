@@ -1,8 +1,9 @@
-// Stand-in for UnityEngine.Renderer: the sorting settings a renderer carries. Nothing is drawn.
+// Stand-in for UnityEngine.Renderer: the sorting settings of something drawn in the world; nothing draws.
 namespace UnityEngine
 {
     public class Renderer : Component
     {
+        public bool enabled { get; set; } = true;
         public int sortingOrder { get; set; }
         public string sortingLayerName { get; set; } = "Default";
     }
