@@ -1,14 +1,17 @@
 // Stand-in for the XCharts chart library's XCharts.BaseChart: a UI graphic that holds its series and their
-// data points, the settings that Lua changes (theme, animation, active series) and its size. Nothing is
-// drawn: RefreshChart only marks the chart for redrawing.
+// data points, the settings that Lua changes (theme, animation, active series) and its size, and follows
+// the pointer over it. The chart itself is not drawn: its mesh holds only what customDrawCallback adds.
+using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using XCharts.Runtime;
 
 namespace XCharts
 {
-    public class BaseChart : MaskableGraphic
+    public class BaseChart : MaskableGraphic, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler,
+        IBeginDragHandler, IDragHandler, IEndDragHandler
     {
         enum AnimationState { Playing, FadingIn, FadingOut, Paused }
 
@@ -22,6 +25,7 @@ namespace XCharts
         AnimationState m_AnimationState = AnimationState.Playing;
         bool m_RefreshChart, m_RefreshLabel, m_RefreshTooltip;
         string m_WarningInfo = "";
+        Action<VertexHelper> m_CustomDrawCallback;
 
         public ThemeInfo themeInfo { get { return m_ThemeInfo; } set { m_ThemeInfo = value; RefreshChart(); } }
         public Title title => m_Title;
@@ -33,6 +37,8 @@ namespace XCharts
         public float chartHeight => rectTransform.rect.height;
         public Vector2 pointerPos { get; protected set; }
         public string warningInfo => m_WarningInfo;
+        /// <summary>Called with the chart's mesh each time it is rebuilt, to draw more into it.</summary>
+        public Action<VertexHelper> customDrawCallback { get { return m_CustomDrawCallback; } set { m_CustomDrawCallback = value; RefreshChart(); } }
 
         public void SetSize(float width, float height)
         {
@@ -187,6 +193,30 @@ namespace XCharts
                 if (s.data.Count == 0) sb.Append("serie ").Append(s.index).Append(" (").Append(s.name).Append(") has no data\n");
             m_WarningInfo = sb.ToString();
             return m_WarningInfo;
+        }
+
+        protected override void OnPopulateMesh(VertexHelper vh)
+        {
+            vh.Clear();
+            m_RefreshChart = false;
+            m_CustomDrawCallback?.Invoke(vh);
+        }
+
+        // The pointer's position is kept in the chart's space, origin at its lower-left corner.
+        public virtual void OnPointerDown(PointerEventData eventData) => Track(eventData);
+        public virtual void OnPointerUp(PointerEventData eventData) => Track(eventData);
+        public virtual void OnPointerEnter(PointerEventData eventData) => Track(eventData);
+        public virtual void OnPointerExit(PointerEventData eventData) => pointerPos = Vector2.zero;
+        public virtual void OnBeginDrag(PointerEventData eventData) => Track(eventData);
+        public virtual void OnDrag(PointerEventData eventData) => Track(eventData);
+        public virtual void OnEndDrag(PointerEventData eventData) => Track(eventData);
+        public virtual void OnScroll(PointerEventData eventData) => Track(eventData);
+
+        void Track(PointerEventData eventData)
+        {
+            if (!RectTransformUtility.ScreenPointToLocalPointInRectangle(rectTransform, eventData.position, eventData.enterEventCamera, out Vector2 local)) return;
+            pointerPos = local - rectTransform.rect.position;
+            RefreshTooltip();
         }
     }
 }
