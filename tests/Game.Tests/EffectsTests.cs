@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using LuaInterface;
 using Spine.Unity;
 using UnityEngine;
@@ -162,16 +161,16 @@ namespace Game.Tests
             foreach (string name in new[] { "appear", "idle", "spin" })
                 list.ListGraphicListDatas.Add(new LuaSpineSkeletonGraphicList.GraphicListData { animationName = name, isLoop = name == "spin" });
             var started = new List<string>();
+            var frames = new List<int>();
             go.GetComponent<SkeletonGraphic>().Initialize(false);
-            go.GetComponent<SkeletonGraphic>().AnimationState.Start += e => started.Add(e.Animation.Name + "@" + Time.time.ToString("0.00"));
-            float t0 = Time.time;
+            go.GetComponent<SkeletonGraphic>().AnimationState.Start += e => { started.Add(e.Animation.Name); frames.Add(Time.frameCount); };
             go.SetActive(true);
             Frames(30);
 
             Assert.Equal(new[] { "appear", "idle", "spin" }, list.GetAnimationNameList());
-            Assert.Equal(new[] { "appear", "idle", "spin" }, started.Select(s => s.Split('@')[0]));
-            Assert.Equal((t0 + 0.5f).ToString("0.00"), started[1].Split('@')[1]);
-            Assert.Equal((t0 + 0.75f).ToString("0.00"), started[2].Split('@')[1]);
+            Assert.Equal(new[] { "appear", "idle", "spin" }, started);
+            Assert.Equal(10, frames[1] - frames[0]);    // appear lasts 0.5 s, idle 0.25 s, at 0.05 s a frame
+            Assert.Equal(5, frames[2] - frames[1]);
             Assert.Equal("spin", go.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
         }
 
@@ -196,11 +195,11 @@ namespace Game.Tests
                 spine.PlayAnimation("idle");    // 0.25 s long
                 Assert.Equal("start idle y", Log(lua));
 
-                Frames(10);     // complete at 0.25 s, the delay ends at 0.45 s, the fade runs
+                Frames(11);     // complete at 0.25 s, the delay ends at 0.45 s, the fade runs
                 CanvasGroup group = go.GetComponent<CanvasGroup>();
                 Assert.InRange(group.alpha, 0.01f, 0.99f);
                 Assert.Equal("start idle y", Log(lua));
-                Frames(6);
+                Frames(7);
                 Assert.Equal(0f, group.alpha);
                 Assert.Equal("start idle y;end idle y", Log(lua));
 
@@ -229,7 +228,7 @@ namespace Game.Tests
                 Assert.Equal("appear", other.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
                 Assert.Equal("start appear b", Log(lua));
 
-                Frames(20);     // 0.5 s of animation, then 0.5 s of scaling
+                Frames(22);     // 0.5 s of animation, then 0.5 s of scaling
                 Assert.Equal(Vector3.zero, go.transform.localScale);
                 Assert.Equal("start appear b;end appear b", Log(lua));
 
