@@ -94,16 +94,18 @@ namespace Game.Tests
         {
             StartGame(@"
                 function Main()
-                    local m, zip = Game.LuaManager.Instance(), DecZipManager.Instance
+                    local m, zip, up = Game.LuaManager.Instance(), DecZipManager.Instance, CyletiaVersionUpdate.Instance
                     Game.LuaManager.ENABLE_GC_COLLECT = false
                     zip.unCompressSuccess = true
                     m:SetGameSpeed(2)
+                    up:SetPlayerPres('seat', 'east')
+                    up.APP_INFO = nil
                     local r = {
                         rawequal(m, Core.Singleton_LuaManager.Instance()), Game.LuaManager.ENABLE_GC_COLLECT, zip.unCompressSuccess,
                         UnityEngine.CameraClearFlags.SolidColor == UnityEngine.CameraClearFlags.Color,
                         UnityEngine.EventSystems.EventTriggerType.IntToEnum(4) == UnityEngine.EventSystems.EventTriggerType.PointerClick,
                         UnityEngine.BatteryStatus.Full, UnityEngine.AudioType.WAV, Game.CommonTool.TextureRotateType.Right,
-                        System.Collections.Generic.List_string ~= nil }
+                        System.Collections.Generic.List_string ~= nil, up:GetPlayerPres('seat') .. ' ' .. up:GetPlayerPres('curVersion') }
                     for _, f in ipairs({
                         function() m:NeedHotUpdate('many') end,
                         function() m:DoFile('missing.lua') end,
@@ -117,13 +119,14 @@ namespace Game.Tests
                 end
                 function Report() return report end");
 
-            Assert.Equal(new[] { "true", "false", "true", "true", "true", "Full", "WAV", "Right", "true",
-                "main.lua:14: bad argument #2 (number expected, got string)",
-                "main.lua:15: cannot open missing.lua: no such file in the search paths",
-                "main.lua:16: invalid arguments to method: Game.LuaManager.ListenToNetMessage",
-                "main.lua:17: field or property 'nothing' does not exist" }, ((string)Lua("Report")).Split('|'));
+            Assert.Equal(new[] { "true", "false", "true", "true", "true", "Full", "WAV", "Right", "true", "east 1.1.0",
+                "main.lua:16: bad argument #2 (number expected, got string)",
+                "main.lua:17: cannot open missing.lua: no such file in the search paths",
+                "main.lua:18: invalid arguments to method: Game.LuaManager.ListenToNetMessage",
+                "main.lua:19: field or property 'nothing' does not exist" }, ((string)Lua("Report")).Split('|'));
             Assert.False(LuaManager.ENABLE_GC_COLLECT);
             Assert.True(DecZipManager.Instance.unCompressSuccess);
+            Assert.Null(CyletiaVersionUpdate.Instance.APP_INFO);
             Assert.Equal(2f, Time.timeScale);
         }
 
