@@ -11,6 +11,9 @@ namespace UnityEngine
             return c != null ? c.rootCanvas.transform as RectTransform : null;
         }
 
+        public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint) =>
+            cam != null ? (Vector2)cam.WorldToScreenPoint(worldPoint) : (Vector2)worldPoint;
+
         public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
         {
             if (cam != null)
