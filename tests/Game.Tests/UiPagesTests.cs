@@ -178,11 +178,8 @@ namespace Game.Tests
         [Fact]
         public void Wraps_LetLuaSetTheButtonImageAndNestedScrollFields()
         {
-            lua.BeginModule(null);
-            RoundImageWrap.Register(lua);
-            InsideScrollRectWrap.Register(lua);
-            CyletiaExtensionButtonWrap.Register(lua);
-            lua.EndModule();
+            LuaBinder.Bind(lua);
+            Assert.Equal(true, lua.DoString("return RoundImage ~= nil and InsideScrollRect ~= nil and CyletiaExtensionButton ~= nil")[0]);
             var btn = Ui("btn", Canvas, 200, 100, typeof(Image), typeof(CyletiaExtensionButton)).GetComponent<CyletiaExtensionButton>();
             var img = Ui("round", null, 50, 50, typeof(RoundImage)).GetComponent<RoundImage>();
             var nested = Ui("inner", null, 50, 50, typeof(ScrollRect), typeof(InsideScrollRect)).GetComponent<InsideScrollRect>();
