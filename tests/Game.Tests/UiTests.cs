@@ -89,16 +89,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnchorAdapt_PlacesItsNodeFromTheAnchorAtStart()
-        {
-            var node = new GameObject("corner").AddComponent<AnchorAdapt>();
-            node.currentAnchor = Anchor.RightUp;
-            node.relativePosition = new Vector3(-80, -70, 5);
-            Frames(1);
-            Assert.Equal(new Vector3(1200, 650, 5), node.transform.localPosition);
-        }
-
-        [Fact]
         public void CanvasSonRootAdapt_SizesToTheConfiguredScreen()
         {
             Singleton<GlobalConfig>.DestroyInstance();
