@@ -88,7 +88,8 @@ namespace Game.Tests
                 return { text = W.HttpDownload(cdn .. 'notice.txt'), json = W.GetJsonStr(cdn .. 'data.json'), missing = W.HttpDownload(cdn .. 'none.txt'),
                          size = T.GetWebFileSize(cdn .. 'beep.wav'), len = T.ConvertWebFileLen(1536), clip = W.WWWGetAudio(wav, UnityEngine.AudioType.WAV),
                          isUrl = W.IsUrl(cdn) and not W.IsUrl('notice.txt'), plain = W.DecodeBase64('54mM5bGA'), wifi = T.IsWifi,
-                         net = T.NetAvailable, kind = T.GetNetworkType(), ip = T.ClientIP, base = T.GetResourceUpdateUrl(), ok = ok, err = err }
+                         net = T.NetAvailable, kind = T.GetNetworkType(), ip = T.ClientIP, base = T.GetResourceUpdateUrl(), ok = ok, err = err,
+                         poster = T.MergeQRTexture(cdn .. 'bg.png', '远程', 80, {x = 10, y = 10}, true, function(t) poster = t end) }
             end
             function Launch()
                 local c = InitUIController.Instance
@@ -135,7 +136,7 @@ namespace Game.Tests
 
         static object Global(string name) => LuaManager.Instance().CallFunction("Global", name);
 
-        /// <summary>A served folder with cdn/notice.txt, cdn/data.json and cdn/beep.wav (100 samples, 8 kHz mono).</summary>
+        /// <summary>A served folder with cdn/notice.txt, cdn/data.json, cdn/beep.wav (100 samples, 8 kHz mono) and cdn/bg.png (white).</summary>
         public static string MakeWww()
         {
             string www = Path.Combine(Path.GetTempPath(), "game-www-" + Guid.NewGuid().ToString("N"));
@@ -149,6 +150,9 @@ namespace Game.Tests
             w.Write("data".ToCharArray()); w.Write(200);
             for (int i = 0; i < 100; i++) w.Write((short)(i == 0 ? 16384 : 0));
             File.WriteAllBytes(Path.Combine(www, "cdn", "beep.wav"), wav.ToArray());
+            var white = new Texture2D(100, 100);
+            white.SetPixels(Enumerable.Repeat(Color.white, 10000).ToArray());
+            File.WriteAllBytes(Path.Combine(www, "cdn", "bg.png"), white.EncodeToPNG());
             return www;
         }
 
@@ -321,7 +325,8 @@ namespace Game.Tests
                 Assert.True(EngineLoop.RunUntil(() => wav.isDone, 10));
                 GlobalVar.HotUrl = cdn;
                 LuaTable r = Lua("Net", cdn, server.BaseUrl, "http://127.0.0.1:" + GameServer.FreePort() + "/cdn/notice.txt", wav);
-                Assert.True(EngineLoop.RunUntil(() => Global("got") != null && Global("saved") != null && Global("failed") != null
+                Run((IEnumerator)r["poster"]);
+                Assert.True(EngineLoop.RunUntil(() => Global("got") != null && Global("saved") != null && Global("failed") != null && Global("poster") != null
                     && Directory.Exists(Path.Combine(www, "logs")), 10));
 
                 Assert.Equal("公告 v1", r["text"]);
@@ -338,6 +343,7 @@ namespace Game.Tests
                 Assert.Equal((100, 8000), (clip.samples, clip.frequency));
                 Assert.Equal(new object[] { true, "牌局", true, true, "wifi", cdn }, new[] { r["isUrl"], r["plain"], r["wifi"], r["net"], r["kind"], r["base"] });
                 Assert.Matches(@"^\d+\.\d+\.\d+\.\d+$", (string)r["ip"]);
+                Assert.Equal("远程", CommonToolTests.DecodeQR(((Texture2D)Global("poster")).EncodeToPNG()));
                 Assert.Equal("crash at 12:00", File.ReadAllText(Directory.GetFiles(Path.Combine(www, "logs")).Single()));
                 Assert.Equal(false, r["ok"]);
             }
