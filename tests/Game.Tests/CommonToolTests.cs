@@ -205,6 +205,7 @@ namespace Game.Tests
             finally
             {
                 Application.internetReachability = was;
+                CommonTool.RefreshClientIP();
             }
         }
 
