@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using LuaInterface;
+using System.Linq;
 using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
@@ -174,67 +174,125 @@ namespace Game.Tests
             Assert.Equal("spin", go.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
         }
 
-        const string LuaLog = "log = {} " +
-            "function onStart(c, name, arg) log[#log + 1] = 'start ' .. name .. ' ' .. arg end " +
-            "function onEnd(c, name, arg) log[#log + 1] = 'end ' .. name .. ' ' .. arg end";
+        /// <summary>Starts the game's Lua as the version check does, with this main.lua in persistent data.</summary>
+        internal static void StartLua(string persistent, string script)
+        {
+            Core.Singleton<LuaManager>.DestroyInstance();
+            string path = System.IO.Path.Combine(persistent, "HotFixRes/lua/main.lua");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+            System.IO.File.WriteAllText(path, script);
+            GameControl.Instance.StartGame();
+        }
 
-        static string Log(LuaState lua) => (string)lua.DoString("return table.concat(log, ';')")[0];
+        internal static object Lua(string funcName, params object[] args) => LuaManager.Instance().CallFunction(funcName, args);
+
+        const string SpineLua = @"
+            log = {}
+            function Main() end
+            local function started(c, name, arg) log[#log + 1] = 'start ' .. name .. ' ' .. arg end
+            local function ended(c, name, arg) log[#log + 1] = 'end ' .. name .. ' ' .. arg end
+            function PlaySpine(spine)
+                spine:StartCallBack(started, 'x')
+                spine:EndCallBack(ended, 'y', 0.2)
+                spine:InitFadeOrScale(true, false, 0.3)
+                spine:PlayAnimation('idle')
+            end
+            function PlayAll(call, name, loop)
+                call:StartCallBack(started, 'a')
+                call:EndCallBack(ended, 'b')
+                call:InitFadeOrScale(false, true, 0.5)
+                call:RestartPlayAllAnimation(name, loop)
+            end
+            function Log() return table.concat(log, ';') end";
 
         [Fact]
-        public void SpineGraphic_TellsLuaStartAndEnd_EndAfterDelayAndFade()
+        public void SpineGraphic_FromLua_TellsStartAndEnd_EndAfterDelayAndFade()
         {
             GameObject go = SpineObject(typeof(LuaSpineSkeletonGraphic));
             go.SetActive(true);
-            var spine = go.GetComponent<LuaSpineSkeletonGraphic>();
-            using (var lua = new LuaState())
-            {
-                lua.DoString(LuaLog);
-                spine.StartCallBack(lua.GetFunction("onStart"), "x");
-                spine.EndCallBack(lua.GetFunction("onEnd"), "y", 0.2f);
-                spine.InitFadeOrScale(true, false, 0.3f);
-                spine.PlayAnimation("idle");    // 0.25 s long
-                Assert.Equal("start idle y", Log(lua));
+            StartLua(Persistent, SpineLua);
+            Lua("PlaySpine", go.GetComponent<LuaSpineSkeletonGraphic>());    // idle: 0.25 s
+            Assert.Equal("start idle y", Lua("Log"));
 
-                Frames(11);     // complete at 0.25 s, the delay ends at 0.45 s, the fade runs
-                CanvasGroup group = go.GetComponent<CanvasGroup>();
-                Assert.InRange(group.alpha, 0.01f, 0.99f);
-                Assert.Equal("start idle y", Log(lua));
-                Frames(7);
-                Assert.Equal(0f, group.alpha);
-                Assert.Equal("start idle y;end idle y", Log(lua));
+            Frames(11);     // complete at 0.25 s, the delay ends at 0.45 s, the fade runs
+            CanvasGroup group = go.GetComponent<CanvasGroup>();
+            Assert.InRange(group.alpha, 0.01f, 0.99f);
+            Assert.Equal("start idle y", Lua("Log"));
+            Frames(7);
+            Assert.Equal(0f, group.alpha);
+            Assert.Equal("start idle y;end idle y", Lua("Log"));
 
-                spine.PlayAnimation();          // the first animation, and the alpha back
-                Assert.Equal(1f, group.alpha);
-                Assert.Equal("appear", go.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
-            }
+            go.GetComponent<LuaSpineSkeletonGraphic>().PlayAnimation();     // the first animation, and the alpha back
+            Assert.Equal(1f, group.alpha);
+            Assert.Equal("appear", go.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
         }
 
         [Fact]
-        public void SpineCall_PlaysOnEverySkeleton_TellsLuaAfterScalingAway()
+        public void SpineCall_FromLua_PlaysOnEverySkeleton_TellsEndAfterScalingAway()
         {
             GameObject go = SpineObject(typeof(SpineSkeletonGraphicCall));
             GameObject other = SpineObject();
             other.transform.SetParent(go.transform);
             other.SetActive(true);
             go.SetActive(true);
-            var call = go.GetComponent<SpineSkeletonGraphicCall>();
-            using (var lua = new LuaState())
-            {
-                lua.DoString(LuaLog);
-                call.StartCallBack(lua.GetFunction("onStart"), "a");
-                call.EndCallBack(lua.GetFunction("onEnd"), "b");
-                call.InitFadeOrScale(false, true, 0.5f);
-                call.RestartPlayAllAnimation("appear", false);
-                Assert.Equal("appear", other.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
-                Assert.Equal("start appear b", Log(lua));
+            StartLua(Persistent, SpineLua);
+            Lua("PlayAll", go.GetComponent<SpineSkeletonGraphicCall>(), "appear", false);
+            Assert.Equal("appear", other.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
+            Assert.Equal("start appear b", Lua("Log"));
 
-                Frames(22);     // 0.5 s of animation, then 0.5 s of scaling
-                Assert.Equal(Vector3.zero, go.transform.localScale);
-                Assert.Equal("start appear b;end appear b", Log(lua));
+            Frames(22);     // 0.5 s of animation, then 0.5 s of scaling
+            Assert.Equal(Vector3.zero, go.transform.localScale);
+            Assert.Equal("start appear b;end appear b", Lua("Log"));
 
-                call.RestartPlayAllAnimation("idle", true);
-                Assert.Equal(Vector3.one, go.transform.localScale);
-            }
+            Lua("PlayAll", go.GetComponent<SpineSkeletonGraphicCall>(), "idle", true);
+            Assert.Equal(Vector3.one, go.transform.localScale);
+        }
+
+        [Fact]
+        public void Chart_HoldsTheDataLuaGaveIt()
+        {
+            var chart = new GameObject("chart", typeof(RectTransform)).AddComponent<XCharts.BaseChart>();
+            chart.AddSerie(XCharts.SerieType.Line, "sales");    // the series a chart prefab comes with
+            chart.AddSerie(XCharts.SerieType.Bar, "cost");
+            chart.AddData("cost", 99f);
+            StartLua(Persistent, @"
+                function Main() end
+                function FillChart(chart)
+                    chart:ClearData()
+                    chart:AddData('sales', 12.5)
+                    chart:AddData(0, 3, 'b')
+                    chart:UpdateData('sales', 0, 13)
+                    chart:UpdateDataName(0, 0, 'a')
+                    chart:AddData(1, 4, 5)
+                    chart:SetActive('cost', false)
+                    return chart:IsActive('cost')
+                end");
+
+            Assert.Equal(false, Lua("FillChart", chart));
+            XCharts.Serie sales = chart.series.list[0], cost = chart.series.list[1];
+            Assert.Equal(new[] { "a 0,13", "b 1,3" }, sales.data.ConvertAll(d => d.name + " " + string.Join(",", d.data)));
+            Assert.Equal(new[] { 4f, 5f }, cost.data.Single().data);
+            Assert.False(cost.show);
+        }
+
+        [Fact]
+        public void EmissionAndTweenEnums_FromLua()
+        {
+            ParticleSystem ps = new GameObject("ps").AddComponent<ParticleSystem>();
+            StartLua(Persistent, @"
+                function Main() end
+                function Emit(em)
+                    em.enabled = false
+                    em.rateOverTimeMultiplier = 5
+                    em.burstCount = 2
+                    local anim = DG.Tweening.DOTweenAnimation
+                    return tostring(anim.AnimationType.Fade) .. ' ' .. tostring(anim.TargetType.IntToEnum(2))
+                end");
+
+            Assert.Equal("Fade CanvasGroup", Lua("Emit", ps.emission));
+            Assert.False(ps.emission.enabled);
+            Assert.Equal(5f, ps.emission.rateOverTime.constant);
+            Assert.Equal(2, ps.emission.burstCount);
         }
     }
 }
