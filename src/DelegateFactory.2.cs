@@ -351,5 +351,6 @@ public partial class DelegateFactory {
     DG_Tweening_Core_DOGetter_long_Event(func) ;a=f.Call;f.method=a.Method;return a;}else{var f=new
     DG_Tweening_Core_DOGetter_long_Event(func,self) ;a=f.CallWithSelf;f.method=a.Method;return a;}}bool Check_DG_Tweening_Core_DOGetter_long
     (System.IntPtr L,int pos){return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<long>),L,pos);
-    }
+    }void Push_DG_Tweening_Core_DOGetter_long(System.IntPtr L,DG.Tweening.Core.DOGetter<long>
+    o){LuaInterface.ToLua.Push(L,o);}
 }

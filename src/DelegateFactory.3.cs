@@ -6,6 +6,1302 @@ using LuaInterface;
 public partial class DelegateFactory
 {
     #region Static Event
+    public DG.Tweening.Core.DOSetter<System.Int64> DG_Tweening_Core_DOSetter_long(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_long_Event target = new DG_Tweening_Core_DOSetter_long_Event(func, self);
+            DG.Tweening.Core.DOSetter<System.Int64> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_long_Event target = new DG_Tweening_Core_DOSetter_long_Event(func);
+            DG.Tweening.Core.DOSetter<System.Int64> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_long(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<System.Int64>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_long(IntPtr L, DG.Tweening.Core.DOSetter<System.Int64> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<System.UInt64> DG_Tweening_Core_DOGetter_ulong(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(ulong);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_ulong_Event target = new DG_Tweening_Core_DOGetter_ulong_Event(func, self);
+            DG.Tweening.Core.DOGetter<System.UInt64> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_ulong_Event target = new DG_Tweening_Core_DOGetter_ulong_Event(func);
+            DG.Tweening.Core.DOGetter<System.UInt64> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_ulong(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<System.UInt64>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_ulong(IntPtr L, DG.Tweening.Core.DOGetter<System.UInt64> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<System.UInt64> DG_Tweening_Core_DOSetter_ulong(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_ulong_Event target = new DG_Tweening_Core_DOSetter_ulong_Event(func, self);
+            DG.Tweening.Core.DOSetter<System.UInt64> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_ulong_Event target = new DG_Tweening_Core_DOSetter_ulong_Event(func);
+            DG.Tweening.Core.DOSetter<System.UInt64> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_ulong(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<System.UInt64>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_ulong(IntPtr L, DG.Tweening.Core.DOSetter<System.UInt64> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<System.String> DG_Tweening_Core_DOGetter_string(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(string);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_string_Event target = new DG_Tweening_Core_DOGetter_string_Event(func, self);
+            DG.Tweening.Core.DOGetter<System.String> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_string_Event target = new DG_Tweening_Core_DOGetter_string_Event(func);
+            DG.Tweening.Core.DOGetter<System.String> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_string(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<System.String>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_string(IntPtr L, DG.Tweening.Core.DOGetter<System.String> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<System.String> DG_Tweening_Core_DOSetter_string(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_string_Event target = new DG_Tweening_Core_DOSetter_string_Event(func, self);
+            DG.Tweening.Core.DOSetter<System.String> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_string_Event target = new DG_Tweening_Core_DOSetter_string_Event(func);
+            DG.Tweening.Core.DOSetter<System.String> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_string(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<System.String>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_string(IntPtr L, DG.Tweening.Core.DOSetter<System.String> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<UnityEngine.Vector2> DG_Tweening_Core_DOGetter_UnityEngine_Vector2(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(UnityEngine.Vector2);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Vector2> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Vector2> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Vector2(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector2>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector2(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector2> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<UnityEngine.Vector2> DG_Tweening_Core_DOSetter_UnityEngine_Vector2(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Vector2> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Vector2> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Vector2(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector2>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector2(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector2> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<UnityEngine.Vector3> DG_Tweening_Core_DOGetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(UnityEngine.Vector3);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Vector3> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Vector3> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Vector3(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector3>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector3(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector3> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<UnityEngine.Vector3> DG_Tweening_Core_DOSetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Vector3> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Vector3> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Vector3(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector3>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector3(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector3> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<UnityEngine.Vector4> DG_Tweening_Core_DOGetter_UnityEngine_Vector4(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(UnityEngine.Vector4);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Vector4> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Vector4> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Vector4(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector4>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector4(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector4> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<UnityEngine.Vector4> DG_Tweening_Core_DOSetter_UnityEngine_Vector4(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Vector4> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Vector4> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Vector4(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector4>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector4(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector4> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(UnityEngine.Quaternion);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<UnityEngine.Color> DG_Tweening_Core_DOGetter_UnityEngine_Color(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(UnityEngine.Color);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Color> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Color> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Color(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Color>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Color(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Color> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<UnityEngine.Color> DG_Tweening_Core_DOSetter_UnityEngine_Color(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Color> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Color> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Color(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Color>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Color(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Color> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<UnityEngine.Rect> DG_Tweening_Core_DOGetter_UnityEngine_Rect(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(UnityEngine.Rect);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Rect> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Rect> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Rect(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Rect>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Rect(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Rect> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<UnityEngine.Rect> DG_Tweening_Core_DOSetter_UnityEngine_Rect(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Rect> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Rect> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Rect(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Rect>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Rect(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Rect> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(UnityEngine.RectOffset);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.TweenCallback DG_Tweening_TweenCallback(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_TweenCallback_Event target = new DG_Tweening_TweenCallback_Event(func, self);
+            DG.Tweening.TweenCallback result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_TweenCallback_Event target = new DG_Tweening_TweenCallback_Event(func);
+            DG.Tweening.TweenCallback result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_TweenCallback(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.TweenCallback), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_TweenCallback(IntPtr L, DG.Tweening.TweenCallback o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.TweenCallback<System.Int32> DG_Tweening_TweenCallback_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_TweenCallback_int_Event target = new DG_Tweening_TweenCallback_int_Event(func, self);
+            DG.Tweening.TweenCallback<System.Int32> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_TweenCallback_int_Event target = new DG_Tweening_TweenCallback_int_Event(func);
+            DG.Tweening.TweenCallback<System.Int32> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_TweenCallback_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.TweenCallback<System.Int32>), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_TweenCallback_int(IntPtr L, DG.Tweening.TweenCallback<System.Int32> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.EaseFunction DG_Tweening_EaseFunction(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0, param1, param2, param3) =>
+            {
+                return default(float);
+            };
+        }
+        else if (flag)
+        {
+            DG_Tweening_EaseFunction_Event target = new DG_Tweening_EaseFunction_Event(func, self);
+            DG.Tweening.EaseFunction result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DG_Tweening_EaseFunction_Event target = new DG_Tweening_EaseFunction_Event(func);
+            DG.Tweening.EaseFunction result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_EaseFunction(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.EaseFunction), L, pos);
+    }
+
+
+    private void Push_DG_Tweening_EaseFunction(IntPtr L, DG.Tweening.EaseFunction o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public System.Action<DG.Tweening.DOTweenAnimation> System_Action_DG_Tweening_DOTweenAnimation(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            System_Action_DG_Tweening_DOTweenAnimation_Event target = new System_Action_DG_Tweening_DOTweenAnimation_Event(func, self);
+            System.Action<DG.Tweening.DOTweenAnimation> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            System_Action_DG_Tweening_DOTweenAnimation_Event target = new System_Action_DG_Tweening_DOTweenAnimation_Event(func);
+            System.Action<DG.Tweening.DOTweenAnimation> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Action_DG_Tweening_DOTweenAnimation(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<DG.Tweening.DOTweenAnimation>), L, pos);
+    }
+
+
+    private void Push_System_Action_DG_Tweening_DOTweenAnimation(IntPtr L, System.Action<DG.Tweening.DOTweenAnimation> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public System.Action<DG.Tweening.DOTweenPath> System_Action_DG_Tweening_DOTweenPath(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            System_Action_DG_Tweening_DOTweenPath_Event target = new System_Action_DG_Tweening_DOTweenPath_Event(func, self);
+            System.Action<DG.Tweening.DOTweenPath> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            System_Action_DG_Tweening_DOTweenPath_Event target = new System_Action_DG_Tweening_DOTweenPath_Event(func);
+            System.Action<DG.Tweening.DOTweenPath> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Action_DG_Tweening_DOTweenPath(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<DG.Tweening.DOTweenPath>), L, pos);
+    }
+
+
+    private void Push_System_Action_DG_Tweening_DOTweenPath(IntPtr L, System.Action<DG.Tweening.DOTweenPath> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.Camera.CameraCallback UnityEngine_Camera_CameraCallback(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_Camera_CameraCallback_Event target = new UnityEngine_Camera_CameraCallback_Event(func, self);
+            UnityEngine.Camera.CameraCallback result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_Camera_CameraCallback_Event target = new UnityEngine_Camera_CameraCallback_Event(func);
+            UnityEngine.Camera.CameraCallback result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_Camera_CameraCallback(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Camera.CameraCallback), L, pos);
+    }
+
+
+    private void Push_UnityEngine_Camera_CameraCallback(IntPtr L, UnityEngine.Camera.CameraCallback o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.RectTransform.ReapplyDrivenProperties UnityEngine_RectTransform_ReapplyDrivenProperties(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_RectTransform_ReapplyDrivenProperties_Event target = new UnityEngine_RectTransform_ReapplyDrivenProperties_Event(func, self);
+            UnityEngine.RectTransform.ReapplyDrivenProperties result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_RectTransform_ReapplyDrivenProperties_Event target = new UnityEngine_RectTransform_ReapplyDrivenProperties_Event(func);
+            UnityEngine.RectTransform.ReapplyDrivenProperties result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_RectTransform_ReapplyDrivenProperties(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.RectTransform.ReapplyDrivenProperties), L, pos);
+    }
+
+
+    private void Push_UnityEngine_RectTransform_ReapplyDrivenProperties(IntPtr L, UnityEngine.RectTransform.ReapplyDrivenProperties o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.Application.AdvertisingIdentifierCallback UnityEngine_Application_AdvertisingIdentifierCallback(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0, param1, param2) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_Application_AdvertisingIdentifierCallback_Event target = new UnityEngine_Application_AdvertisingIdentifierCallback_Event(func, self);
+            UnityEngine.Application.AdvertisingIdentifierCallback result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_Application_AdvertisingIdentifierCallback_Event target = new UnityEngine_Application_AdvertisingIdentifierCallback_Event(func);
+            UnityEngine.Application.AdvertisingIdentifierCallback result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.AdvertisingIdentifierCallback), L, pos);
+    }
+
+
+    private void Push_UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L, UnityEngine.Application.AdvertisingIdentifierCallback o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.Application.LowMemoryCallback UnityEngine_Application_LowMemoryCallback(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_Application_LowMemoryCallback_Event target = new UnityEngine_Application_LowMemoryCallback_Event(func, self);
+            UnityEngine.Application.LowMemoryCallback result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_Application_LowMemoryCallback_Event target = new UnityEngine_Application_LowMemoryCallback_Event(func);
+            UnityEngine.Application.LowMemoryCallback result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_Application_LowMemoryCallback(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.LowMemoryCallback), L, pos);
+    }
+
+
+    private void Push_UnityEngine_Application_LowMemoryCallback(IntPtr L, UnityEngine.Application.LowMemoryCallback o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.Application.LogCallback UnityEngine_Application_LogCallback(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0, param1, param2) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_Application_LogCallback_Event target = new UnityEngine_Application_LogCallback_Event(func, self);
+            UnityEngine.Application.LogCallback result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_Application_LogCallback_Event target = new UnityEngine_Application_LogCallback_Event(func);
+            UnityEngine.Application.LogCallback result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_Application_LogCallback(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.LogCallback), L, pos);
+    }
+
+
+    private void Push_UnityEngine_Application_LogCallback(IntPtr L, UnityEngine.Application.LogCallback o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public System.Action<System.Boolean> System_Action_bool(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            System_Action_bool_Event target = new System_Action_bool_Event(func, self);
+            System.Action<System.Boolean> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            System_Action_bool_Event target = new System_Action_bool_Event(func);
+            System.Action<System.Boolean> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Action_bool(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<System.Boolean>), L, pos);
+    }
+
+
+    private void Push_System_Action_bool(IntPtr L, System.Action<System.Boolean> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public System.Func<System.Boolean> System_Func_bool(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return () =>
+            {
+                return default(bool);
+            };
+        }
+        else if (flag)
+        {
+            System_Func_bool_Event target = new System_Func_bool_Event(func, self);
+            System.Func<System.Boolean> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            System_Func_bool_Event target = new System_Func_bool_Event(func);
+            System.Func<System.Boolean> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Func_bool(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Func<System.Boolean>), L, pos);
+    }
+
+
+    private void Push_System_Func_bool(IntPtr L, System.Func<System.Boolean> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.AudioClip.PCMReaderCallback UnityEngine_AudioClip_PCMReaderCallback(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_AudioClip_PCMReaderCallback_Event target = new UnityEngine_AudioClip_PCMReaderCallback_Event(func, self);
+            UnityEngine.AudioClip.PCMReaderCallback result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_AudioClip_PCMReaderCallback_Event target = new UnityEngine_AudioClip_PCMReaderCallback_Event(func);
+            UnityEngine.AudioClip.PCMReaderCallback result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_AudioClip_PCMReaderCallback(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.AudioClip.PCMReaderCallback), L, pos);
+    }
+
+
+    private void Push_UnityEngine_AudioClip_PCMReaderCallback(IntPtr L, UnityEngine.AudioClip.PCMReaderCallback o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.AudioClip.PCMSetPositionCallback UnityEngine_AudioClip_PCMSetPositionCallback(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_AudioClip_PCMSetPositionCallback_Event target = new UnityEngine_AudioClip_PCMSetPositionCallback_Event(func, self);
+            UnityEngine.AudioClip.PCMSetPositionCallback result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_AudioClip_PCMSetPositionCallback_Event target = new UnityEngine_AudioClip_PCMSetPositionCallback_Event(func);
+            UnityEngine.AudioClip.PCMSetPositionCallback result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.AudioClip.PCMSetPositionCallback), L, pos);
+    }
+
+
+    private void Push_UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L, UnityEngine.AudioClip.PCMSetPositionCallback o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.Events.UnityAction<System.Single> UnityEngine_Events_UnityAction_float(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_Events_UnityAction_float_Event target = new UnityEngine_Events_UnityAction_float_Event(func, self);
+            UnityEngine.Events.UnityAction<System.Single> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_Events_UnityAction_float_Event target = new UnityEngine_Events_UnityAction_float_Event(func);
+            UnityEngine.Events.UnityAction<System.Single> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_Events_UnityAction_float(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction<System.Single>), L, pos);
+    }
+
+
+    private void Push_UnityEngine_Events_UnityAction_float(IntPtr L, UnityEngine.Events.UnityAction<System.Single> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public UnityEngine.Events.UnityAction<System.Boolean> UnityEngine_Events_UnityAction_bool(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+
+            };
+        }
+        else if (flag)
+        {
+            UnityEngine_Events_UnityAction_bool_Event target = new UnityEngine_Events_UnityAction_bool_Event(func, self);
+            UnityEngine.Events.UnityAction<System.Boolean> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            UnityEngine_Events_UnityAction_bool_Event target = new UnityEngine_Events_UnityAction_bool_Event(func);
+            UnityEngine.Events.UnityAction<System.Boolean> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_Events_UnityAction_bool(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction<System.Boolean>), L, pos);
+    }
+
+
+    private void Push_UnityEngine_Events_UnityAction_bool(IntPtr L, UnityEngine.Events.UnityAction<System.Boolean> o)
+    {
+        ToLua.Push(L, o);
+    }
+
+    public System.Func<UnityEngine.UI.ILayoutElement, System.Single> System_Func_UnityEngine_UI_ILayoutElement_float(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return (param0) =>
+            {
+                return default(float);
+            };
+        }
+        else if (flag)
+        {
+            System_Func_UnityEngine_UI_ILayoutElement_float_Event target = new System_Func_UnityEngine_UI_ILayoutElement_float_Event(func, self);
+            System.Func<UnityEngine.UI.ILayoutElement, System.Single> result = target.CallWithSelf;
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            System_Func_UnityEngine_UI_ILayoutElement_float_Event target = new System_Func_UnityEngine_UI_ILayoutElement_float_Event(func);
+            System.Func<UnityEngine.UI.ILayoutElement, System.Single> result = target.Call;
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Func_UnityEngine_UI_ILayoutElement_float(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Func<UnityEngine.UI.ILayoutElement, System.Single>), L, pos);
+    }
+
+
+    private void Push_System_Func_UnityEngine_UI_ILayoutElement_float(IntPtr L, System.Func<UnityEngine.UI.ILayoutElement, System.Single> o)
+    {
+        ToLua.Push(L, o);
+    }
+
     public UnityEngine.UI.InputField.OnValidateInput UnityEngine_UI_InputField_OnValidateInput(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)

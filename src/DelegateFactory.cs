@@ -5,6 +5,11 @@ using LuaInterface;
 
 public partial class DelegateFactory
 {
+    public static void Init()
+    {
+        Register();
+    }
+
     public static void Register()
     {
         dict.Clear();

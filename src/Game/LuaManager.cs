@@ -76,8 +76,7 @@ namespace Game
             try
             {
                 LuaBinder.Bind(mLuaState);
-                // DelegateFactory.Init() is called here once DelegateFactory builds; until then a Lua
-                // function becomes a delegate by reflection.
+                DelegateFactory.Init();
             }
             catch (Exception e)
             {

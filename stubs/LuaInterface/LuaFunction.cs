@@ -139,6 +139,16 @@ namespace LuaInterface
             return (double)CheckResult(typeof(double));
         }
 
+        public string CheckString()
+        {
+            return (string)CheckResult(typeof(string));
+        }
+
+        public T CheckValue<T>()
+        {
+            return (T)CheckResult(typeof(T));
+        }
+
         // The next result read as t; a wrong type ends the call and throws.
         internal object CheckResult(Type t)
         {

@@ -25,7 +25,7 @@ namespace LuaInterface
             }
             switch (Type.GetTypeCode(o.GetType()))
             {
-                case TypeCode.SByte: case TypeCode.Byte: case TypeCode.Int16: case TypeCode.UInt16:
+                case TypeCode.Char: case TypeCode.SByte: case TypeCode.Byte: case TypeCode.Int16: case TypeCode.UInt16:
                 case TypeCode.Int32: case TypeCode.UInt32: case TypeCode.Int64: case TypeCode.UInt64:
                     LuaDLL.lua_pushinteger(L, Convert.ToInt64(o));
                     return;
