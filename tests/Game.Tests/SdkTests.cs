@@ -265,48 +265,26 @@ namespace Game.Tests
             Assert.Equal(-1, sdf_stand_in_post("KEY_WILL_TERMINATE", "{}"));
         }
 
-        static LuaState LuaWithSdkWraps()
+        /// <summary>Starts the game with this main.lua (after a log helper) in persistent data, where a hot update places it.</summary>
+        void StartGameWithMain(string script)
         {
-            var lua = new LuaState();
-            lua.Start();
-            lua.BeginModule(null);
-            Game_MonoSingleton_TalkingSDKAdManagerWrap.Register(lua);
-            TalkingSDKAdManagerWrap.Register(lua);
-            TalkingSDKAdBridgeWrap.Register(lua);
-            Core_Singleton_GroMoreRewardVideoManagerWrap.Register(lua);
-            Core_Singleton_GroMoreInterstitialAdManagerWrap.Register(lua);
-            Core_Singleton_GroMoreNativeManagerWrap.Register(lua);
-            Core_Singleton_GroMoreExpressFullScreenVideoAdManagerWrap.Register(lua);
-            GroMoreRewardVideoManagerWrap.Register(lua);
-            GroMoreInterstitialAdManagerWrap.Register(lua);
-            GroMoreNativeManagerWrap.Register(lua);
-            GroMoreExpressFullScreenVideoAdManagerWrap.Register(lua);
-            ApplePayBridgeWrap.Register(lua);
-            AlipayBridgeWrap.Register(lua);
-            LocationBridgeWrap.Register(lua);
-            SignInWithAppleWrap.Register(lua);
-            StartupAuthorizeWrap.Register(lua);
-            AndroidNativeAudioWrap.Register(lua);
-            lua.BeginModule("System");
-            lua.BeginModule("Collections");
-            lua.BeginModule("Generic");
-            System_Collections_Generic_List_stringWrap.Register(lua);
-            lua.EndModule();
-            lua.EndModule();
-            lua.EndModule();
-            lua.EndModule();
-            lua.DoString("log = {} function add(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring(select(i, ...)) end log[#log + 1] = table.concat(t, ' ') end");
-            return lua;
+            string path = System.IO.Path.Combine(Persistent, "HotFixRes/lua/main.lua");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+            System.IO.File.WriteAllText(path, "log = {} function add(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring(select(i, ...)) end log[#log + 1] = table.concat(t, ' ') end\n"
+                + "function Main() end function Log() return table.concat(log, '|') end\n" + script);
+            Singleton<LuaManager>.DestroyInstance();
+            GameControl.Instance.StartGame();
         }
 
-        static string[] LuaLog(LuaState lua) => ((string)lua.DoString("return table.concat(log, '|')")[0]).Split('|');
+        static object Lua(string funcName, params object[] args) => LuaManager.Instance().CallFunction(funcName, args);
+
+        static string[] LuaLog() => ((string)Lua("Log")).Split('|');
 
         [Fact]
         public void FromLua_AdsLoadShowAndReward_AndAFailedLoadReachesTheErrorHook()
         {
-            using (LuaState lua = LuaWithSdkWraps())
-            {
-                lua.DoString(@"
+            StartGameWithMain(@"
+                function Run()
                     local ads = TalkingSDKAdManager.Instance
                     ads.m_loadRewardVideoCallBack = function() add('loaded') ads:ShowExpressRewardAd() end
                     ads.m_completeRewardVideoCallBack = function() add('rewarded') end
@@ -324,11 +302,12 @@ namespace Game.Tests
                     inter:loadOrShowInterstitialAd('201', false, 0, 1, true, true, false)
                     local native = GroMoreNativeManager.Instance()
                     native.m_onRenderSuccess = function(w, h) add('native', w, h, native.hasAd) end
-                    native:loadOrShowNative('401', true, 300, 100, 0, 0, false, true, false)");
-                Frames(4);
-                Assert.Equal(new[] { "gm verify hall true gold 3 Showing", "full complete", "inter show 201", "native 300.0 100.0 true",
-                    "loaded", "rewarded", "closed", "error false" }, LuaLog(lua));
-            }
+                    native:loadOrShowNative('401', true, 300, 100, 0, 0, false, true, false)
+                end");
+            Lua("Run");
+            Frames(4);
+            Assert.Equal(new[] { "gm verify hall true gold 3 Showing", "full complete", "inter show 201", "native 300.0 100.0 true",
+                "loaded", "rewarded", "closed", "error false" }, LuaLog());
         }
 
         [Fact]
@@ -338,10 +317,8 @@ namespace Game.Tests
             System.IO.File.WriteAllBytes(sound, new byte[] { 1 });
             LocationHelper.Latitude = 22.5431;
             LocationHelper.Longitude = 114.0579;
-            using (LuaState lua = LuaWithSdkWraps())
-            {
-                lua["SOUND"] = sound;
-                lua.DoString(@"
+            StartGameWithMain(@"
+                function Run(SOUND)
                     ApplePayBridge.getInstance():iosAppPayForLua('t1', 'order-1', '{}', function(j) add('apple', j) end)
                     AlipayBridge.getInstance():AlipayToPayOrderForLua('{}', function(j) add('alipay', j) end)
                     SignInWithApple.Login(function(r, j) add('signin', r) end)
@@ -350,15 +327,18 @@ namespace Game.Tests
                     perms:Add('android.permission.CAMERA')
                     StartupAuthorize.getInstance():RequestPermission(perms, function(ok) add('permission', ok) end)
                     AndroidNativeAudio.makePool(4)
-                    snd = AndroidNativeAudio.load(SOUND, function(id) add('sound loaded', id == snd) end)");
-                Frames(2);
-                int stream = System.Convert.ToInt32(lua.DoString("st = AndroidNativeAudio.play(snd, 0.5) AndroidNativeAudio.pause(st) return st")[0]);
-                Assert.Equal(AndroidNativeAudio.StreamState.Paused, AndroidNativeAudio.Streams[stream].state);
-                lua.DoString("AndroidNativeAudio.releasePool() add('replay', AndroidNativeAudio.play(snd))");
-                Assert.Equal(new[] { "apple {\"result\":0,\"state\":\"failed\",\"error\":\"payment not made\"}", "signin 0",
-                    "alipay " + AlipayUtil.UNPAID, "location {\"code\":0,\"latitude\":22.5431,\"longitude\":114.0579,\"address\":\"\"}",
-                    "permission true", "sound loaded true", "replay 0" }, LuaLog(lua));
-            }
+                    snd = AndroidNativeAudio.load(SOUND, function(id) add('sound loaded', id == snd) end)
+                end
+                function PlayAndPause() local st = AndroidNativeAudio.play(snd, 0.5) AndroidNativeAudio.pause(st) return st end
+                function Release() AndroidNativeAudio.releasePool() add('replay', AndroidNativeAudio.play(snd)) end");
+            Lua("Run", sound);
+            Frames(2);
+            int stream = System.Convert.ToInt32(Lua("PlayAndPause"));
+            Assert.Equal(AndroidNativeAudio.StreamState.Paused, AndroidNativeAudio.Streams[stream].state);
+            Lua("Release");
+            Assert.Equal(new[] { "apple {\"result\":0,\"state\":\"failed\",\"error\":\"payment not made\"}", "signin 0",
+                "alipay " + AlipayUtil.UNPAID, "location {\"code\":0,\"latitude\":22.5431,\"longitude\":114.0579,\"address\":\"\"}",
+                "permission true", "sound loaded true", "replay 0" }, LuaLog());
         }
     }
 }
