@@ -110,11 +110,7 @@ namespace Game.Tests
 
         public CommonToolLuaTests()
         {
-            Singleton<LuaManager>.DestroyInstance();
-            Singleton<LuaManifest>.DestroyInstance();
-            string path = Path.Combine(Persistent, "HotFixRes/lua/main.lua");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, Main);
+            WriteMain(Main);
         }
 
         public override void Dispose()
@@ -127,11 +123,11 @@ namespace Game.Tests
 
         bool _started;
 
-        LuaTable Lua(string funcName, params object[] args)
+        new LuaTable Lua(string funcName, params object[] args)
         {
             if (!_started) GameControl.Instance.StartGame();
             _started = true;
-            return (LuaTable)LuaManager.Instance().CallFunction(funcName, args);
+            return (LuaTable)TestEnv.Lua(funcName, args);
         }
 
         static object Global(string name) => LuaManager.Instance().CallFunction("Global", name);

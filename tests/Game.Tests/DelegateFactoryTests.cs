@@ -47,18 +47,8 @@ namespace Game.Tests
 
         public DelegateFactoryTests()
         {
-            Singleton<LuaManager>.DestroyInstance();
-            Singleton<LuaManifest>.DestroyInstance();
             Singleton<GroMoreNativeManager>.DestroyInstance();
-            string path = Path.Combine(Persistent, "HotFixRes/lua/main.lua");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, Script);
-            GameControl.Instance.StartGame();
-        }
-
-        static object Lua(string funcName, params object[] args)
-        {
-            return LuaManager.Instance().CallFunction(funcName, args);
+            StartGame(Script);
         }
 
         static T Make<T>(string maker, bool withSelf = false, string tag = null) where T : Delegate

@@ -174,18 +174,6 @@ namespace Game.Tests
             Assert.Equal("spin", go.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
         }
 
-        /// <summary>Starts the game's Lua as the version check does, with this main.lua in persistent data.</summary>
-        internal static void StartLua(string persistent, string script)
-        {
-            Core.Singleton<LuaManager>.DestroyInstance();
-            string path = System.IO.Path.Combine(persistent, "HotFixRes/lua/main.lua");
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
-            System.IO.File.WriteAllText(path, script);
-            GameControl.Instance.StartGame();
-        }
-
-        internal static object Lua(string funcName, params object[] args) => LuaManager.Instance().CallFunction(funcName, args);
-
         const string SpineLua = @"
             log = {}
             function Main() end
@@ -210,7 +198,7 @@ namespace Game.Tests
         {
             GameObject go = SpineObject(typeof(LuaSpineSkeletonGraphic));
             go.SetActive(true);
-            StartLua(Persistent, SpineLua);
+            StartGame(SpineLua);
             Lua("PlaySpine", go.GetComponent<LuaSpineSkeletonGraphic>());    // idle: 0.25 s
             Assert.Equal("start idle y", Lua("Log"));
 
@@ -235,7 +223,7 @@ namespace Game.Tests
             other.transform.SetParent(go.transform);
             other.SetActive(true);
             go.SetActive(true);
-            StartLua(Persistent, SpineLua);
+            StartGame(SpineLua);
             Lua("PlayAll", go.GetComponent<SpineSkeletonGraphicCall>(), "appear", false);
             Assert.Equal("appear", other.GetComponent<SkeletonGraphic>().AnimationState.GetCurrent(0).Animation.Name);
             Assert.Equal("start appear b", Lua("Log"));
@@ -255,7 +243,7 @@ namespace Game.Tests
             chart.AddSerie(XCharts.SerieType.Line, "sales");    // the series a chart prefab comes with
             chart.AddSerie(XCharts.SerieType.Bar, "cost");
             chart.AddData("cost", 99f);
-            StartLua(Persistent, @"
+            StartGame(@"
                 function Main() end
                 function FillChart(chart)
                     chart:ClearData()
@@ -279,7 +267,7 @@ namespace Game.Tests
         public void EmissionAndTweenEnums_FromLua()
         {
             ParticleSystem ps = new GameObject("ps").AddComponent<ParticleSystem>();
-            StartLua(Persistent, @"
+            StartGame(@"
                 function Main() end
                 function Emit(em)
                     em.enabled = false

@@ -13,9 +13,6 @@ namespace Game.Tests
     {
         public LaunchTests()
         {
-            Singleton<GlobalConfig>.DestroyInstance();
-            Singleton<AppSDKConfig>.DestroyInstance();
-            Singleton<ResourceManager>.DestroyInstance();
             UnityPlayer.currentActivity = new Activity();
         }
 

@@ -18,8 +18,6 @@ namespace Game.Tests
 
         public LuaManagerTests()
         {
-            Singleton<LuaManager>.DestroyInstance();
-            Singleton<LuaManifest>.DestroyInstance();
             LuaManager.ENABLE_GC_COLLECT = true;
             Application.logMessageReceived += OnLog;
         }
@@ -34,26 +32,6 @@ namespace Game.Tests
         void OnLog(string message, string stack, LogType type)
         {
             log.Add(type + " " + message);
-        }
-
-        /// <summary>Places main.lua where a hot update writes Lua files.</summary>
-        void WriteMain(string script)
-        {
-            string path = Path.Combine(Persistent, "HotFixRes/lua/main.lua");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, script);
-        }
-
-        /// <summary>Starts the game as the version check does, with this main.lua in persistent data.</summary>
-        void StartGame(string script)
-        {
-            WriteMain(script);
-            GameControl.Instance.StartGame();
-        }
-
-        static object Lua(string funcName, params object[] args)
-        {
-            return LuaManager.Instance().CallFunction(funcName, args);
         }
 
         [Fact]

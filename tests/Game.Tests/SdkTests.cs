@@ -22,7 +22,6 @@ namespace Game.Tests
         {
             UnityPlayer.currentActivity = new Activity();
             TalkingAdPlugin.Reset();
-            Singleton<AppSDKConfig>.DestroyInstance();
             Singleton<GroMoreSdkManager>.DestroyInstance();
             Singleton<GroMoreRewardVideoManager>.DestroyInstance();
             Singleton<GroMoreInterstitialAdManager>.DestroyInstance();
@@ -268,15 +267,9 @@ namespace Game.Tests
         /// <summary>Starts the game with this main.lua (after a log helper) in persistent data, where a hot update places it.</summary>
         void StartGameWithMain(string script)
         {
-            string path = System.IO.Path.Combine(Persistent, "HotFixRes/lua/main.lua");
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
-            System.IO.File.WriteAllText(path, "log = {} function add(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring(select(i, ...)) end log[#log + 1] = table.concat(t, ' ') end\n"
+            StartGame("log = {} function add(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring(select(i, ...)) end log[#log + 1] = table.concat(t, ' ') end\n"
                 + "function Main() end function Log() return table.concat(log, '|') end\n" + script);
-            Singleton<LuaManager>.DestroyInstance();
-            GameControl.Instance.StartGame();
         }
-
-        static object Lua(string funcName, params object[] args) => LuaManager.Instance().CallFunction(funcName, args);
 
         static string[] LuaLog() => ((string)Lua("Log")).Split('|');
 

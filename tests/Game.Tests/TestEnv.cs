@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Core;
 using UnityEngine;
 using Xunit;
 
@@ -7,7 +8,10 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>A fresh engine and an empty persistent-data folder for each test; Assets can be copied to change data.</summary>
+    /// <summary>
+    /// A fresh start for each test: engine, the singletons a start creates, an empty persistent-data folder;
+    /// Assets can be copied to change data.
+    /// </summary>
     public class TestEnv : IDisposable
     {
         public static readonly string RepoAssets = FindAssets();
@@ -22,6 +26,32 @@ namespace Game.Tests
             Directory.CreateDirectory(Persistent);
             Application.persistentDataPath = Persistent;
             Application.platform = RuntimePlatform.Android;
+            Singleton<GlobalConfig>.DestroyInstance();
+            Singleton<AppSDKConfig>.DestroyInstance();
+            Singleton<ResourceManager>.DestroyInstance();
+            Singleton<LuaManager>.DestroyInstance();
+            Singleton<LuaManifest>.DestroyInstance();
+        }
+
+        /// <summary>Places main.lua where a hot update writes Lua files, so it runs in place of the shipped one.</summary>
+        protected void WriteMain(string script)
+        {
+            string path = Path.Combine(Persistent, "HotFixRes/lua/main.lua");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, script);
+        }
+
+        /// <summary>Starts the game as the version check does (GameControl.StartGame), with this main.lua.</summary>
+        protected void StartGame(string script)
+        {
+            WriteMain(script);
+            GameControl.Instance.StartGame();
+        }
+
+        /// <summary>Calls a global function of the running entry script and gives its first result.</summary>
+        protected static object Lua(string funcName, params object[] args)
+        {
+            return LuaManager.Instance().CallFunction(funcName, args);
         }
 
         static string FindAssets()

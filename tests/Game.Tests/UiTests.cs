@@ -91,7 +91,6 @@ namespace Game.Tests
         [Fact]
         public void CanvasSonRootAdapt_SizesToTheConfiguredScreen()
         {
-            Singleton<GlobalConfig>.DestroyInstance();
             RectTransform node = Ui("root", Canvas, 10, 10, typeof(CanvasSonRootAdapt));
             Frames(1);
             Assert.Equal(new Vector2(1280, 720), node.sizeDelta);

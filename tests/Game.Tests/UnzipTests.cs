@@ -65,9 +65,6 @@ namespace Game.Tests
 
         internal static void Boot(Action buildLaunchScene)
         {
-            Singleton<GlobalConfig>.DestroyInstance();
-            Singleton<AppSDKConfig>.DestroyInstance();
-            Singleton<ResourceManager>.DestroyInstance();
             UnityPlayer.currentActivity = new Activity();
             SceneManager.AddScene("launch", buildLaunchScene);
             // An empty TestMain: the program's holds the version check, which writes its own progress on the launch UI.

@@ -66,9 +66,6 @@ namespace Game.Tests
 
         static void Boot()
         {
-            Singleton<GlobalConfig>.DestroyInstance();
-            Singleton<AppSDKConfig>.DestroyInstance();
-            Singleton<ResourceManager>.DestroyInstance();
             SceneManager.AddScene("launch", Program.BuildLaunchScene);
             SceneManager.AddScene("TestMain", Program.BuildMainScene);
             EngineLoop.Boot("launch");

@@ -32,7 +32,6 @@ namespace Game.Tests
         [Fact]
         public void VideoLaunch_PlaysTheVideo_LoadsTheLuaManifest_ThenReachesTestMain()
         {
-            Singleton<LuaManifest>.DestroyInstance();
             string ab = Path.Combine(Persistent, "HotFixRes/m_root/mainhall/luamanifest.ab");
             Directory.CreateDirectory(Path.GetDirectoryName(ab));
             using (ZipArchive zip = ZipFile.Open(ab, ZipArchiveMode.Create))

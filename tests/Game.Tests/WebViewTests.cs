@@ -24,7 +24,7 @@ namespace Game.Tests
             function Log() return table.concat(log, ';') end
             function Message(i) return messages[i] end";
 
-        static bool Logged(int n) => EngineLoop.RunUntil(() => System.Convert.ToInt32(EffectsTests.Lua("Count")) >= n, 10f);
+        static bool Logged(int n) => EngineLoop.RunUntil(() => System.Convert.ToInt32(Lua("Count")) >= n, 10f);
 
         [Fact]
         public void WebView_ReportsFinishedWithStatus_ErrorForMissingPage_AndMessages()
@@ -34,19 +34,19 @@ namespace Game.Tests
             File.WriteAllText(Path.Combine(www, "cdn", "notice.html"), "<html>notice</html>");
             using (var server = new GameServer(www, GameServer.FreePort()))
             {
-                EffectsTests.StartLua(Persistent, WebLua);
+                StartGame(WebLua);
                 string page = server.BaseUrl + "/cdn/notice.html", missing = server.BaseUrl + "/cdn/missing.html";
-                object view = EffectsTests.Lua("OpenPage", new GameObject("web", typeof(RectTransform)), page);
+                object view = Lua("OpenPage", new GameObject("web", typeof(RectTransform)), page);
                 Assert.True(Logged(1));
-                Assert.Equal("finished 200 " + page, EffectsTests.Lua("Log"));
+                Assert.Equal("finished 200 " + page, Lua("Log"));
 
-                EffectsTests.Lua("Go", view, missing);
+                Lua("Go", view, missing);
                 Assert.True(Logged(3));
-                Assert.Equal("finished 200 " + page + ";error 404 Not Found;finished 404 " + missing, EffectsTests.Lua("Log"));
+                Assert.Equal("finished 200 " + page + ";error 404 Not Found;finished 404 " + missing, Lua("Log"));
 
-                EffectsTests.Lua("Go", view, "uniwebview://close?reason=done%21");
+                Lua("Go", view, "uniwebview://close?reason=done%21");
                 Frames(1);
-                var message = (UniWebViewMessage)EffectsTests.Lua("Message", 1);
+                var message = (UniWebViewMessage)Lua("Message", 1);
                 Assert.Equal("close", message.Path);
                 Assert.Equal("done!", message.Args["reason"]);
             }
@@ -55,10 +55,10 @@ namespace Game.Tests
         [Fact]
         public void WebView_NoServer_ReportsAConnectError()
         {
-            EffectsTests.StartLua(Persistent, WebLua);
-            EffectsTests.Lua("OpenPage", new GameObject("web"), "http://127.0.0.1:" + GameServer.FreePort() + "/");
+            StartGame(WebLua);
+            Lua("OpenPage", new GameObject("web"), "http://127.0.0.1:" + GameServer.FreePort() + "/");
             Assert.True(Logged(1));
-            Assert.StartsWith("error -6 ", (string)EffectsTests.Lua("Log"));
+            Assert.StartsWith("error -6 ", (string)Lua("Log"));
         }
     }
 }
