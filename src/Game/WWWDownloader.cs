@@ -103,15 +103,7 @@ namespace Game
         /// <summary>The body of a GET as text; empty when it failed.</summary>
         public static string HttpDownload(string url)
         {
-            using (UnityWebRequest request = DownloadSync(url))
-            {
-                if (request.result != UnityWebRequest.Result.Success)
-                {
-                    Debug.LogError("HttpDownload " + url + ": " + request.error);
-                    return string.Empty;
-                }
-                return request.downloadHandler.text;
-            }
+            return TextOf(UnityWebRequest.Get(url), "HttpDownload");
         }
 
         /// <summary>The JSON text that a GET asking for JSON answers; empty when it failed.</summary>
@@ -119,11 +111,17 @@ namespace Game
         {
             UnityWebRequest request = UnityWebRequest.Get(url);
             request.SetRequestHeader("Accept", "application/json");
+            return TextOf(request, "GetJsonStr");
+        }
+
+        /// <summary>Sends the request, waits, and gives the body's text; empty (and logged) when it failed.</summary>
+        private static string TextOf(UnityWebRequest request, string caller)
+        {
             using (Wait(request))
             {
                 if (request.result != UnityWebRequest.Result.Success)
                 {
-                    Debug.LogError("GetJsonStr " + url + ": " + request.error);
+                    Debug.LogError(caller + " " + request.url + ": " + request.error);
                     return string.Empty;
                 }
                 return request.downloadHandler.text;
