@@ -17,21 +17,20 @@ public class AppSDKConfig : Singleton<AppSDKConfig>
     public Dictionary<string, AppSmallChannelConfig> SmallChannelConfigDic = new Dictionary<string, AppSmallChannelConfig>();
     public string CHANNEL = string.Empty;
     public string AdCode = string.Empty;
-    public bool IsInited { get; private set; }
 
     /// <summary>Reads the channel and its tables; the callback gets whether the channel has a row.</summary>
     public void Init(Action<bool> callBack)
     {
         ReadChannel();
         UpdateConfig();
-        IsInited = GetCurrentChannelConfig() != null;
-        if (!IsInited)
+        bool inited = GetCurrentChannelConfig() != null;
+        if (!inited)
         {
             Debug.LogError("AppSDKConfig: no row for channel " + CHANNEL + " in " + CHANNEL_TABLE);
         }
         if (callBack != null)
         {
-            callBack(IsInited);
+            callBack(inited);
         }
     }
 

@@ -513,12 +513,10 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
         }
         else
         {
-            if (GetHsPopForceChooseUpdateUI(md5ApkName))
-            {// The download prompt shows once a day, like the install prompt above.
-                HallHotUpate("common");
-                return;
+            if (!GetHsPopForceChooseUpdateUI(md5ApkName))
+            {
+                SetHsPopForceChooseUpdateUI(md5ApkName);
             }
-            SetHsPopForceChooseUpdateUI(md5ApkName);
             if (CommonTool.IsWifi)
             {
                 PopUpInHall.ShowPopupInHall("发现新版本\n是否立即下载", () =>

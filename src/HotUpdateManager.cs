@@ -3,6 +3,7 @@ using LitJson;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using XCharts;
 
 public class HotUpdateManager : MonoBehaviour
 {

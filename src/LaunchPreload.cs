@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Core;
 using Game;
+using UnityEngine.Networking;
 using System.Security.Cryptography;
 using UnityEngine.SceneManagement;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using DG.Tweening;
 using LitJson;
 using LuaInterface;
 using UnityEngine;

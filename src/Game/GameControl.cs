@@ -12,15 +12,8 @@ namespace Game
         /// <summary>True on the first start after the package was installed or replaced.</summary>
         public static bool IsGameFirstEntry { get; set; }
 
-        public bool IsStarted { get; private set; }
-
         public void StartGame()
         {
-            if (IsStarted)
-            {
-                return;
-            }
-            IsStarted = true;
             Log.LogDebug.Print("GameControl.StartGame first entry:" + IsGameFirstEntry);
             LuaManager luaManager = LuaManager.Instance();
             if (luaManager.InitLuaEnvironment(this))

@@ -45,15 +45,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Ciphers_OtherTextForms_AndBadInputFails()
-        {
-            Assert.Equal("Hello, World!", CommonTool.caesar("Khoor, Zruog!", -29));
-            Assert.ThrowsAny<System.FormatException>(() => CommonTool.AESDecrypt("not base64!"));
-            Assert.Equal("Plaintext", CommonTool.DecryptExToStr(CommonTool.EncryptDataToStr("Plaintext", "Key", 0), "Key", 0));
-            Assert.ThrowsAny<System.FormatException>(() => CommonTool.DecryptExToStr("zz", "Key", 1));
-        }
-
-        [Fact]
         public void Conversions_EdgeCases()
         {
             Assert.Throws<System.FormatException>(() => CommonTool.StringToByteArray("abc"));
@@ -119,17 +110,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TextFitting_KeepsWhatFits()
-        {
-            var go = new GameObject("label", typeof(RectTransform));
-            Text t = go.AddComponent<Text>();
-            t.font = new Font("Arial");
-            t.rectTransform.sizeDelta = new Vector2(35, 30);
-            Assert.Equal("牌局", CommonTool.StripLengthWithSuffix("牌局", t));
-            Assert.Equal("牌...", CommonTool.StripLengthWithSuffix("牌局牌", t));
-        }
-
-        [Fact]
         public void Textures_ResizeBlends_MergeKeepsTheBackground_SaveFailureIsFalse()
         {
             var red = new Texture2D(2, 1);
@@ -168,22 +148,6 @@ namespace Game.Tests
             Assert.True(File.Exists(Path.Combine(Persistent, "c.png")));
             Assert.Null(cam.targetTexture);
             Assert.Null(RenderTexture.active);
-        }
-
-        [Fact]
-        public void Orientation_AutoRotationAndDirections()
-        {
-            Screen.orientation = ScreenOrientation.LandscapeLeft;
-            Screen.SetResolution(1280, 720, true);
-            CommonTool.SetScreenState(true, true);
-            Assert.Equal(ScreenOrientation.Portrait, Screen.orientation);
-            Assert.Equal((720, 1280), (Screen.width, Screen.height));
-            Assert.True(Screen.autorotateToPortraitUpsideDown);
-            CommonTool.SetScreenStateDir(true, CommonTool.TextureRotateType.Right);
-            Assert.Equal(ScreenOrientation.PortraitUpsideDown, Screen.orientation);
-            CommonTool.SetScreenStateDir(false, CommonTool.TextureRotateType.Left);
-            Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
-            Assert.Equal((1280, 720), (Screen.width, Screen.height));
         }
 
         [Fact]

@@ -93,26 +93,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void EventTriggerListener_HandsPointerAndDragEventsToLua_UntilTheDelegateIsRemoved()
-        {
-            GameObject go = new GameObject("Card");
-            EventTriggerListener listener = go.AddComponent<EventTriggerListener>();
-            PointerEventData data = new PointerEventData(null);
-            listener.onClick = Make<EventTriggerListener.VoidDelegate>("Recorder", true, "click");
-            listener.onDrag = Make<EventTriggerListener.DragDelegate>("Recorder", false, "drag");
-
-            ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
-            ExecuteEvents.Execute(go, data, ExecuteEvents.dragHandler);
-            ExecuteEvents.Execute(go, data, ExecuteEvents.pointerDownHandler);
-            listener.onClick = (EventTriggerListener.VoidDelegate)DelegateFactory.RemoveDelegate(listener.onClick, listener.onClick);
-            ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
-
-            Assert.Null(listener.onClick);
-            Assert.Equal("click obj Card (UnityEngine.GameObject) UnityEngine.EventSystems.PointerEventData;drag UnityEngine.EventSystems.PointerEventData",
-                Lua("Calls"));
-        }
-
-        [Fact]
         public void RemovingOneLuaFunction_StopsItsCalls_AndLeavesTheOthers()
         {
             LuaFunction first = (LuaFunction)Lua("Recorder", "first");

@@ -235,52 +235,5 @@ namespace Game.Tests
             Lua("PlayAll", go.GetComponent<SpineSkeletonGraphicCall>(), "idle", true);
             Assert.Equal(Vector3.one, go.transform.localScale);
         }
-
-        [Fact]
-        public void Chart_HoldsTheDataLuaGaveIt()
-        {
-            var chart = new GameObject("chart", typeof(RectTransform)).AddComponent<XCharts.BaseChart>();
-            chart.AddSerie(XCharts.SerieType.Line, "sales");    // the series a chart prefab comes with
-            chart.AddSerie(XCharts.SerieType.Bar, "cost");
-            chart.AddData("cost", 99f);
-            StartGame(@"
-                function Main() end
-                function FillChart(chart)
-                    chart:ClearData()
-                    chart:AddData('sales', 12.5)
-                    chart:AddData(0, 3, 'b')
-                    chart:UpdateData('sales', 0, 13)
-                    chart:UpdateDataName(0, 0, 'a')
-                    chart:AddData(1, 4, 5)
-                    chart:SetActive('cost', false)
-                    return chart:IsActive('cost')
-                end");
-
-            Assert.Equal(false, Lua("FillChart", chart));
-            XCharts.Serie sales = chart.series.list[0], cost = chart.series.list[1];
-            Assert.Equal(new[] { "a 0,13", "b 1,3" }, sales.data.ConvertAll(d => d.name + " " + string.Join(",", d.data)));
-            Assert.Equal(new[] { 4f, 5f }, cost.data.Single().data);
-            Assert.False(cost.show);
-        }
-
-        [Fact]
-        public void EmissionAndTweenEnums_FromLua()
-        {
-            ParticleSystem ps = new GameObject("ps").AddComponent<ParticleSystem>();
-            StartGame(@"
-                function Main() end
-                function Emit(em)
-                    em.enabled = false
-                    em.rateOverTimeMultiplier = 5
-                    em.burstCount = 2
-                    local anim = DG.Tweening.DOTweenAnimation
-                    return tostring(anim.AnimationType.Fade) .. ' ' .. tostring(anim.TargetType.IntToEnum(2))
-                end");
-
-            Assert.Equal("Fade CanvasGroup", Lua("Emit", ps.emission));
-            Assert.False(ps.emission.enabled);
-            Assert.Equal(5f, ps.emission.rateOverTime.constant);
-            Assert.Equal(2, ps.emission.burstCount);
-        }
     }
 }

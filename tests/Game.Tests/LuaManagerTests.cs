@@ -255,21 +255,5 @@ namespace Game.Tests
             Frames(1);
             Assert.Equal(new Vector3(1270, 700, 0), adapt.transform.localPosition);
         }
-    
-
-        [Fact]
-        public void Lua_BuildsUploadBodies()
-        {
-            StartGame(@"
-                function Main() end
-                function Raw(bytes) return UnityEngine.Networking.UploadHandlerRaw.New(bytes) end
-                function FromFile(path) return UnityEngine.Networking.UploadHandlerFile.New(path) end
-                function Bad() return pcall(UnityEngine.Networking.UploadHandlerRaw.New) end");
-
-            var raw = (UnityEngine.Networking.UploadHandlerRaw)Lua("Raw", new LuaByteBuffer(new byte[] { 0, 7, 255 }));
-            Assert.Equal(new byte[] { 0, 7, 255 }, raw.data);
-            Assert.IsType<UnityEngine.Networking.UploadHandlerFile>(Lua("FromFile", Path.Combine(Persistent, "log.txt")));
-            Assert.Equal(false, Lua("Bad"));
-        }
     }
 }

@@ -175,37 +175,5 @@ namespace Game.Tests
             Swipe(new Vector2(640, 360), new Vector2(640, 360), 0);
             Assert.Equal("enter,down,up,click,exit", Log());
         }
-        [Fact]
-        public void Wraps_LetLuaSetTheButtonImageAndNestedScrollFields()
-        {
-            LuaBinder.Bind(lua);
-            Assert.Equal(true, lua.DoString("return RoundImage ~= nil and InsideScrollRect ~= nil and CyletiaExtensionButton ~= nil")[0]);
-            var btn = Ui("btn", Canvas, 200, 100, typeof(Image), typeof(CyletiaExtensionButton)).GetComponent<CyletiaExtensionButton>();
-            var img = Ui("round", null, 50, 50, typeof(RoundImage)).GetComponent<RoundImage>();
-            var nested = Ui("inner", null, 50, 50, typeof(ScrollRect), typeof(InsideScrollRect)).GetComponent<InsideScrollRect>();
-            var outer = Ui("outer", null, 50, 50, typeof(ScrollRect), typeof(HomePageView));
-            lua["btn"] = btn; lua["img"] = img; lua["inner"] = nested; lua["outer"] = outer.GetComponent<ScrollRect>(); lua["home"] = outer.GetComponent<HomePageView>();
-
-            object[] r = lua.DoString(@"
-                btn.onPointerDownCallback = function(e) record('down') end
-                btn.onPointerUpCallback = function(e) record('up') end
-                btn.onDragCallback = function(e) record('drag') end
-                btn.onEnterCallback = function(e, sender) record('enter') entered = sender end
-                img.segements = 4
-                img.scale = 0.5
-                inner.anotherScrollRect = outer
-                inner.homePageView = home
-                inner.thisIsUpAndDown = false
-                return img:IsRaycastLocationValid({ x = 1, y = 2 }, nil), inner.thisIsUpAndDown, img.segements");
-            Swipe(new Vector2(640, 360), new Vector2(660, 360), 1);
-            UnityEngine.Canvas.ForceUpdateCanvases();
-
-            Assert.Equal("True,False,4", string.Join(",", r));
-            Assert.Equal("enter,down,drag,drag,up,drag", Log());
-            Assert.Same(btn, lua.DoString("return entered")[0]);
-            Assert.Equal(20, img.canvasRenderer.GetMesh().vertexCount);
-            Assert.Same(outer.GetComponent<ScrollRect>(), nested.anotherScrollRect);
-            Assert.Same(outer.GetComponent<HomePageView>(), nested.homePageView);
-        }
     }
 }

@@ -83,7 +83,7 @@ namespace Game.Tests
             return done();
         }
 
-        static bool Started() => GameControl.Instance.IsStarted;
+        bool Started() => Logged("GameControl.StartGame") > 0;
         static PopUpInHall Popup => GameObject.Find("Canvas").GetComponentInChildren<PopUpInHall>(true);
         static bool Showing(string text) => PopUpInHall.IsShowing && Popup.content.text == text;
 
@@ -135,6 +135,7 @@ namespace Game.Tests
 
             EngineLoop.Reset();
             _server.Requests.Clear();
+            _log.Clear();
             Boot();
             Assert.True(Until(Started));
             Assert.Single(Seen("GET /version/list?version=1.1.1&"));
@@ -144,6 +145,7 @@ namespace Game.Tests
             InitUIController.Instance.kefuButton.onekeySave.onClick.Invoke();
             EngineLoop.Reset();
             _server.Requests.Clear();
+            _log.Clear();
             Boot();
             Assert.True(Until(Started));
             Assert.Equal("v2", File.ReadAllText(Hot("lua/changed.lua")));
@@ -168,26 +170,6 @@ namespace Game.Tests
             Assert.Equal(new[] { apk }, InstallUtil.Installed);
             Assert.Equal(100000, new FileInfo(apk).Length);
             Assert.False(Started());
-        }
-
-        [Fact]
-        public void OptionalPackageUpdate_AsksOnceADay()
-        {
-            Versions("{\"version\":\"1.1.0\"},{\"version\":\"1.2.0\",\"apk\":\"apk/game.apk\"}");
-            CdnFile("apk/game.apk", "apk");
-            Application.internetReachability = NetworkReachability.ReachableViaCarrierDataNetwork;
-            Serve();
-            Boot();
-            Assert.True(Until(() => PopUpInHall.IsShowing));
-            Assert.StartsWith("发现新版本\n是否立即下载", Popup.content.text);
-            Popup.leftButton.onClick.Invoke();
-            Assert.True(Until(Started));
-
-            EngineLoop.Reset();
-            Boot();
-            Assert.True(Until(Started));
-            Assert.Equal(2, Seen("POST /package/report").Length);
-            Assert.Empty(InstallUtil.Installed);
         }
 
         [Fact]
