@@ -26,7 +26,6 @@ public static class AndroidNativeAudio
 
     /// <summary>Stand-in only: whether a pool exists, the loaded sounds (id to file) and the streams.</summary>
     public static bool HasPool => s_maxStreams > 0;
-    public static IReadOnlyDictionary<int, string> Sounds => s_sounds;
     public static IReadOnlyDictionary<int, Stream> Streams => s_streams;
 
     public static void makePool(int maxStreams = 16)

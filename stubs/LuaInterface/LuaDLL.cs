@@ -15,8 +15,8 @@ namespace LuaInterface
         public const int LUA_RIDX_MAINTHREAD = 1;
         public const int LUA_RIDX_GLOBALS = 2;
         public const int LUA_MULTRET = -1;
-        public const int LUA_TNONE = -1, LUA_TNIL = 0, LUA_TBOOLEAN = 1, LUA_TLIGHTUSERDATA = 2, LUA_TNUMBER = 3,
-            LUA_TSTRING = 4, LUA_TTABLE = 5, LUA_TFUNCTION = 6, LUA_TUSERDATA = 7, LUA_TTHREAD = 8;
+        public const int LUA_TNIL = 0, LUA_TBOOLEAN = 1, LUA_TLIGHTUSERDATA = 2, LUA_TNUMBER = 3,
+            LUA_TSTRING = 4, LUA_TTABLE = 5, LUA_TFUNCTION = 6, LUA_TUSERDATA = 7;
         static readonly string[] typeNames = { "no value", "nil", "boolean", "userdata", "number", "string", "table", "function", "userdata", "thread" };
 
         // The message of the error that the running C# function reports; the trampoline raises it.
@@ -65,7 +65,6 @@ namespace LuaInterface
         public static int lua_upvalueindex(int i) { return LUA_REGISTRYINDEX - i; }
         public static void lua_pop(IntPtr L, int n) { lua_settop(L, -n - 1); }
         public static void lua_insert(IntPtr L, int idx) { lua_rotate(L, idx, 1); }
-        public static bool lua_isnil(IntPtr L, int idx) { return lua_type(L, idx) <= LUA_TNIL; }
         public static bool lua_toboolean(IntPtr L, int idx) { return lua_toboolean_(L, idx) != 0; }
         public static void lua_pushboolean(IntPtr L, bool b) { lua_pushboolean_(L, b ? 1 : 0); }
         public static string luaL_typename(IntPtr L, int idx) { return typeNames[lua_type(L, idx) + 1]; }

@@ -34,10 +34,6 @@ namespace LuaInterface
             return true;
         }
 
-        public string[] GetSearchPaths()
-        {
-            return searchPaths.ToArray();
-        }
 
         // "a.b", "a/b" and "a/b.lua" all name a/b.lua; a rooted existing path is taken as it is.
         public string FindFile(string fileName)

@@ -25,7 +25,6 @@ namespace Spine
         public float TrackTime { get; set; }
         public float TimeScale { get; set; } = 1f;
         public float AnimationEnd => Animation.Duration;
-        public bool IsComplete => TrackTime >= AnimationEnd;
         public override string ToString() => Animation.Name;
     }
 
@@ -68,14 +67,6 @@ namespace Spine
             return entry;
         }
 
-        public void ClearTrack(int trackIndex)
-        {
-            TrackEntry old = GetCurrent(trackIndex);
-            if (old == null) return;
-            m_tracks[trackIndex] = null;
-            Enqueue(() => End, old);
-            Drain();
-        }
 
         public void Update(float delta)
         {

@@ -100,9 +100,6 @@ namespace UnityEngine
         public T Get<T>(string fieldName) => Convert<T>(GetMember(m_type, m_instance, fieldName));
         public void Set<T>(string fieldName, T val) => SetMember(m_type, m_instance, fieldName, val);
         public T GetStatic<T>(string fieldName) => Convert<T>(GetMember(m_type, null, fieldName));
-        public void SetStatic<T>(string fieldName, T val) => SetMember(m_type, null, fieldName, val);
-        public IntPtr GetRawObject() => IntPtr.Zero;
-        public IntPtr GetRawClass() => IntPtr.Zero;
         public virtual void Dispose() { }
     }
 

@@ -17,9 +17,7 @@ namespace UnityEngine
     }
     public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
     public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
-    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, Unknown = 42 }
     public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
-    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
 
     public static class Application
     {
@@ -56,7 +54,6 @@ namespace UnityEngine
             set { s_persistent = value?.TrimEnd('/'); }
         }
         public static string streamingAssetsPath => dataPath + "/StreamingAssets";
-        public static string temporaryCachePath => persistentDataPath + "/cache";
 
         static string FindAssets()
         {
@@ -68,17 +65,9 @@ namespace UnityEngine
         }
 
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
-        public static bool isEditor => false;
-        public static bool isPlaying => true;
-        public static bool isMobilePlatform => platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer;
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
         public static string version { get; set; } = "1.0.0";
         public static string identifier { get; set; } = "com.example.cardgame";
-        public static string productName { get; set; } = "CardGame";
-        public static string companyName { get; set; } = "";
-        public static string unityVersion => "2019.4.40f1";
-        public static SystemLanguage systemLanguage => SystemLanguage.ChineseSimplified;
         /// <summary>Settable by the host or a test.</summary>
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
@@ -93,7 +82,6 @@ namespace UnityEngine
         }
         public static void Quit(int exitCode) => Quit();
         public static void OpenURL(string url) { openedURLs.Add(url); Debug.Log("OpenURL " + url); }
-        public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback cb) { cb?.Invoke("", false, "not supported"); return false; }
 
         internal static void RaiseLog(string condition, string stack, LogType type)
         {
@@ -107,7 +95,6 @@ namespace UnityEngine
     public static class Debug
     {
         static readonly object s_lock = new object();
-        public static bool isDebugBuild => true;
 
         static void Write(LogType type, object message)
         {
@@ -118,13 +105,10 @@ namespace UnityEngine
         }
         public static void Log(object message) => Write(LogType.Log, message);
         public static void Log(object message, Object context) => Write(LogType.Log, message);
-        public static void LogFormat(string format, params object[] args) => Write(LogType.Log, string.Format(format, args));
         public static void LogWarning(object message) => Write(LogType.Warning, message);
         public static void LogWarning(object message, Object context) => Write(LogType.Warning, message);
-        public static void LogWarningFormat(string format, params object[] args) => Write(LogType.Warning, string.Format(format, args));
         public static void LogError(object message) => Write(LogType.Error, message);
         public static void LogError(object message, Object context) => Write(LogType.Error, message);
-        public static void LogErrorFormat(string format, params object[] args) => Write(LogType.Error, string.Format(format, args));
         public static void LogException(Exception e)
         {
             lock (s_lock) Console.WriteLine("[Exception] " + e);
@@ -138,7 +122,6 @@ namespace UnityEngine
         public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
     }
 
-    public struct Resolution { public int width, height, refreshRate; }
 
     /// <summary>A phone screen; width, height and dpi are settable by the host or a test.</summary>
     public static class Screen
@@ -173,15 +156,12 @@ namespace UnityEngine
         public static bool autorotateToPortraitUpsideDown { get; set; }
         public static bool autorotateToLandscapeLeft { get; set; } = true;
         public static bool autorotateToLandscapeRight { get; set; } = true;
-        public static int sleepTimeout { get; set; }
         public static bool fullScreen { get; set; } = true;
         public static Rect safeArea { get { return s_safe ?? new Rect(0, 0, width, height); } set { s_safe = value; } }
         static Rect? s_safe;
-        public static Resolution currentResolution => new Resolution { width = width, height = height, refreshRate = 60 };
         public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
 
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
     /// <summary>This machine's description, in the shape of a phone's.</summary>
     public static class SystemInfo
@@ -191,13 +171,6 @@ namespace UnityEngine
         public static string deviceUniqueIdentifier => "stand-in-" + Environment.MachineName;
         public static string operatingSystem => "Android OS (stand-in on " + Environment.OSVersion + ")";
         public static int systemMemorySize => (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024));
-        public static int processorCount => Environment.ProcessorCount;
-        public static string processorType => System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture.ToString();
-        public static string graphicsDeviceName => "none";
-        public static int graphicsMemorySize => 0;
-        public static DeviceType deviceType => DeviceType.Handheld;
-        public static float batteryLevel => 1f;
-        public static BatteryStatus batteryStatus => BatteryStatus.Full;
     }
     public enum BatteryStatus { Unknown = 0, Charging = 1, Discharging = 2, NotCharging = 3, Full = 4 }
 

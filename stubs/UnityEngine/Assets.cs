@@ -81,12 +81,10 @@ namespace UnityEngine
             return null;
         }
         public static AsyncOperation UnloadUnusedAssets() { GC.Collect(); return new AsyncOperation(); }
-        public static void UnloadAsset(Object asset) { }
     }
 
-    public class AssetBundle : Object, IDisposableAsset
+    public class AssetBundle : Object
     {
-        static readonly List<AssetBundle> s_loaded = new List<AssetBundle>();
         readonly Dictionary<string, byte[]> m_entries = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
 
         AssetBundle(string name, Stream zip)
@@ -106,18 +104,11 @@ namespace UnityEngine
             if (!File.Exists(path)) { Debug.LogError("Unable to open archive file: " + path); return null; }
             return Open(Path.GetFileName(path), File.ReadAllBytes(path));
         }
-        public static AssetBundle LoadFromMemory(byte[] binary) => Open("memory", binary);
         static AssetBundle Open(string name, byte[] data)
         {
-            try
-            {
-                var ab = new AssetBundle(name, new MemoryStream(data));
-                s_loaded.Add(ab);
-                return ab;
-            }
+            try { return new AssetBundle(name, new MemoryStream(data)); }
             catch (InvalidDataException) { Debug.LogError("Failed to read data for the AssetBundle '" + name + "'."); return null; }
         }
-        public static AssetBundle[] GetAllLoadedAssetBundles() => s_loaded.ToArray();
 
         string Find(string assetName)
         {
@@ -126,7 +117,6 @@ namespace UnityEngine
                 ?? m_entries.Keys.FirstOrDefault(k => Path.GetFileNameWithoutExtension(k).Equals(assetName, StringComparison.OrdinalIgnoreCase));
         }
         public bool Contains(string assetName) => Find(assetName) != null;
-        public string[] GetAllAssetNames() => m_entries.Keys.Select(k => k.ToLowerInvariant()).ToArray();
         public T LoadAsset<T>(string assetName) where T : Object => (T)LoadAsset(assetName, typeof(T));
         public Object LoadAsset(string assetName) => LoadAsset(assetName, typeof(Object));
         public Object LoadAsset(string assetName, Type type)
@@ -136,11 +126,7 @@ namespace UnityEngine
             Object o = AssetLoaders.Load(key, m_entries[key], type);
             return o != null && type.IsInstanceOfType(o) ? o : null;
         }
-        public T[] LoadAllAssets<T>() where T : Object =>
-            m_entries.Keys.Select(k => AssetLoaders.Load(k, m_entries[k], typeof(T))).OfType<T>().ToArray();
-        public void Unload(bool unloadAllLoadedObjects) { s_loaded.Remove(this); m_destroyed = true; }
-        public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (var ab in s_loaded.ToList()) ab.Unload(unloadAllObjects); }
-        void IDisposableAsset.OnDestroyAsset() => s_loaded.Remove(this);
+        public void Unload(bool unloadAllLoadedObjects) { m_destroyed = true; }
     }
 
     /// <summary>
@@ -264,9 +250,6 @@ namespace UnityEngine
         public static float GetFloat(string key) => GetFloat(key, 0f);
         public static float GetFloat(string key, float defaultValue) =>
             TryGet(key, JsonValueKind.Number, out var e) ? (float)e.GetDouble() : defaultValue;
-        public static bool HasKey(string key) { lock (s_lock) return Values().ContainsKey(key); }
-        public static void DeleteKey(string key) { lock (s_lock) { Values().Remove(key); Save(); } }
-        public static void DeleteAll() { lock (s_lock) { Values().Clear(); Save(); } }
         public static void Save()
         {
             lock (s_lock)

@@ -44,7 +44,5 @@ namespace UnityEngine
             Array.Copy(data, 0, m_data, offsetSamples * channels, Math.Min(data.Length, m_data.Length - offsetSamples * channels));
             return true;
         }
-        public bool LoadAudioData() => loadState == AudioDataLoadState.Loaded;
-        public bool UnloadAudioData() => true;
     }
 }

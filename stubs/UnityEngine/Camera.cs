@@ -6,7 +6,6 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         public delegate void CameraCallback(Camera cam);
-        public static CameraCallback onPreCull, onPreRender, onPostRender;
 
         public static Camera main
         {
@@ -19,10 +18,7 @@ namespace UnityEngine
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
         public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
         public Color backgroundColor { get; set; } = Color.black;
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
@@ -34,8 +30,6 @@ namespace UnityEngine
             RenderTexture target = targetTexture ?? RenderTexture.screen;
             if (clearFlags == CameraClearFlags.SolidColor || clearFlags == CameraClearFlags.Skybox) target.Clear(backgroundColor);
         }
-        public int pixelWidth => Screen.width;
-        public int pixelHeight => Screen.height;
         public float aspect => (float)Screen.width / Screen.height;
 
         float HalfHeightAt(float distance) =>
@@ -60,6 +54,5 @@ namespace UnityEngine
             return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
         }
         public Vector3 ViewportToScreenPoint(Vector3 vp) => new Vector3(vp.x * Screen.width, vp.y * Screen.height, vp.z);
-        public Vector3 ViewportToWorldPoint(Vector3 vp) => ScreenToWorldPoint(new Vector3(vp.x * Screen.width, vp.y * Screen.height, vp.z));
     }
 }

@@ -9,6 +9,5 @@ namespace UnityEngine
         public int advance { get; set; }
         public int glyphWidth { get; set; }
         public int glyphHeight { get; set; }
-        public int bearing { get; set; }
     }
 }

@@ -184,7 +184,7 @@ namespace UnityEngine
             }
             else if (o is Transform) DestroyNow(((Transform)o).gameObject);
             else if (o is Component c) { DestroyComponent(c); c.m_gameObject?.m_components.Remove(c); }
-            else { o.m_destroyed = true; (o as IDisposableAsset)?.OnDestroyAsset(); }
+            else o.m_destroyed = true;
         }
 
         static void DestroyComponent(Component c)
@@ -426,9 +426,6 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Implemented by stand-in assets that release something when destroyed.</summary>
-    internal interface IDisposableAsset { void OnDestroyAsset(); }
-
     public class YieldInstruction { }
 
     public sealed class Coroutine : YieldInstruction
@@ -485,7 +482,6 @@ namespace UnityEngine
         internal Func<float> m_progress;
         public bool isDone => m_isDone();
         public float progress => m_progress != null ? m_progress() : (isDone ? 1f : 0f);
-        public bool allowSceneActivation { get; set; } = true;
         public int priority { get; set; }
         public event Action<AsyncOperation> completed;
         internal void RaiseCompleted() => completed?.Invoke(this);
@@ -496,16 +492,11 @@ namespace UnityEngine
         static readonly Stopwatch s_clock = Stopwatch.StartNew();
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
-        public static float smoothDeltaTime => deltaTime;
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float timeSinceLevelLoad => time - s_levelStart;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime => time;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         public static float realtimeSinceStartup => (float)s_clock.Elapsed.TotalSeconds;
-        static float s_levelStart;
 
         internal static void Advance(float dt)
         {
@@ -515,6 +506,5 @@ namespace UnityEngine
             time += deltaTime;
             unscaledTime += dt;
         }
-        internal static void LevelLoaded() => s_levelStart = time;
     }
 }

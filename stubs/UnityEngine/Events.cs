@@ -14,7 +14,6 @@ namespace UnityEngine.Events
     {
         internal readonly List<Delegate> m_listeners = new List<Delegate>();
         public void RemoveAllListeners() => m_listeners.Clear();
-        public int GetPersistentEventCount() => 0;
         /// <summary>Stand-in only: how many runtime listeners are attached.</summary>
         public int ListenerCount => m_listeners.Count;
         protected void Add(Delegate d) { if (d != null) m_listeners.Add(d); }

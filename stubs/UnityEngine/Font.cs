@@ -17,7 +17,6 @@ namespace UnityEngine
         public int fontSize { get; private set; }
         public bool dynamic => true;
 
-        public static Font CreateDynamicFontFromOSFont(string fontname, int size) => new Font(fontname) { fontSize = size };
 
         public bool HasCharacter(char c) => !char.IsControl(c);
 

@@ -24,10 +24,6 @@ namespace UnityEngine
             }
             catch (JsonException e) { throw new ArgumentException("JSON parse error: " + e.Message); }
         }
-        public static void FromJsonOverwrite(string json, object target)
-        {
-            using (JsonDocument doc = JsonDocument.Parse(json)) Fill(doc.RootElement, target);
-        }
 
         public static string ToJson(object obj) => ToJson(obj, false);
         public static string ToJson(object obj, bool prettyPrint)

@@ -44,10 +44,6 @@ namespace UnityEngine
 
         public bool Create() => true;
         public void Release() { }
-        public bool IsCreated() => true;
-        public static RenderTexture GetTemporary(int width, int height) => new RenderTexture(width, height, 0);
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer) => new RenderTexture(width, height, depthBuffer);
-        public static void ReleaseTemporary(RenderTexture temp) { }
 
         /// <summary>Stand-in only: the colour at a pixel (x, y from the bottom-left), clear outside.</summary>
         public Color32 GetPixel(int x, int y) =>

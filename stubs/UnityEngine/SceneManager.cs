@@ -14,16 +14,9 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         internal string m_name;
-        internal int m_index;
         public string name => m_name;
-        public int buildIndex => m_index;
         public bool isLoaded => m_name != null;
         public bool IsValid() => m_name != null;
-        public GameObject[] GetRootGameObjects()
-        {
-            string n = m_name;
-            return Engine.Roots().Where(g => g.scene.m_name == n && !g.m_dontDestroy).ToArray();
-        }
         public static bool operator ==(Scene a, Scene b) => a.m_name == b.m_name;
         public static bool operator !=(Scene a, Scene b) => a.m_name != b.m_name;
         public override bool Equals(object o) => o is Scene s && s == this;
@@ -33,7 +26,7 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         static readonly List<KeyValuePair<string, Action>> s_build = new List<KeyValuePair<string, Action>>();
-        static Scene s_active = new Scene { m_name = "", m_index = -1 };
+        static Scene s_active = new Scene { m_name = "" };
         static string s_pending;
         static AsyncOperation s_pendingOp;
 
@@ -49,7 +42,6 @@ namespace UnityEngine.SceneManagement
         }
 
         public static int sceneCountInBuildSettings => s_build.Count;
-        public static int sceneCount => 1;
         public static Scene GetActiveScene() => s_active;
 
         public static void LoadScene(string sceneName) => LoadScene(sceneName, LoadSceneMode.Single);
@@ -62,17 +54,6 @@ namespace UnityEngine.SceneManagement
                 return;
             }
             s_pending = sceneName;
-        }
-        public static AsyncOperation LoadSceneAsync(string sceneName)
-        {
-            LoadScene(sceneName);
-            var op = new AsyncOperation();
-            bool done = false;
-            op.m_isDone = () => done;
-            s_pendingOp = op;
-            op.m_progress = () => done ? 1f : 0.9f;
-            op.completed += _ => done = true;
-            return op;
         }
 
         internal static void ProcessPending()
@@ -92,8 +73,7 @@ namespace UnityEngine.SceneManagement
             Engine.UnloadSceneObjects();
             if (old.isLoaded && old.m_name.Length > 0) sceneUnloaded?.Invoke(old);
             int index = s_build.FindIndex(p => p.Key == name);
-            s_active = new Scene { m_name = name, m_index = index };
-            Time.LevelLoaded();
+            s_active = new Scene { m_name = name };
             activeSceneChanged?.Invoke(old, s_active);
             if (index >= 0) s_build[index].Value?.Invoke();
             sceneLoaded?.Invoke(s_active, LoadSceneMode.Single);
@@ -103,7 +83,7 @@ namespace UnityEngine.SceneManagement
         {
             s_pending = null;
             s_pendingOp = null;
-            s_active = new Scene { m_name = "", m_index = -1 };
+            s_active = new Scene { m_name = "" };
         }
     }
 }

@@ -118,7 +118,6 @@ namespace UnityEngine.UI
         public int fontSize { get; set; } = 14;
         public Font font { get; set; }
         public FontStyle fontStyle { get; set; }
-        public bool supportRichText { get; set; } = true;
 
         /// <summary>One quad per visible character (top-left, top-right, bottom-right, bottom-left), lines from the top-left.</summary>
         protected override void OnPopulateMesh(VertexHelper vh)
@@ -198,8 +197,6 @@ namespace UnityEngine.UI
         [Serializable] public class ButtonClickedEvent : UnityEvent { }
         [SerializeField] ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
         public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
-        /// <summary>Stand-in only: a click as the event system would deliver it.</summary>
-        public void Click() { if (IsInteractable()) m_OnClick.Invoke(); }
         public virtual void OnPointerClick(PointerEventData eventData)
         {
             if (eventData.button != PointerEventData.InputButton.Left || !IsActive() || !IsInteractable()) return;
