@@ -27,7 +27,6 @@ namespace UnityEngine
 
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
-        public static event LowMemoryCallback lowMemory;
         public static event Action quitting;
 
         static string s_dataPath;
@@ -89,7 +88,6 @@ namespace UnityEngine
             if (Thread.CurrentThread == Engine.MainThread) logMessageReceived?.Invoke(condition, stack, type);
             else Engine.s_mainQueue.Enqueue(() => logMessageReceived?.Invoke(condition, stack, type));
         }
-        internal static void RaiseLowMemory() => lowMemory?.Invoke();
     }
 
     public static class Debug

@@ -171,25 +171,13 @@ namespace UnityEngine.UI
     public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler
     {
         [SerializeField] bool m_Interactable = true;
-        bool m_PointerInside, m_PointerDown;
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
         public virtual bool IsInteractable() => m_Interactable && isActiveAndEnabled;
-        protected bool IsPressed() => IsActive() && m_PointerDown && m_PointerInside;
-        protected bool IsHighlighted() => IsActive() && m_PointerInside && !m_PointerDown;
 
-        public virtual void OnPointerDown(PointerEventData eventData)
-        {
-            if (eventData.button != PointerEventData.InputButton.Left) return;
-            m_PointerDown = true;
-        }
-        public virtual void OnPointerUp(PointerEventData eventData)
-        {
-            if (eventData.button != PointerEventData.InputButton.Left) return;
-            m_PointerDown = false;
-        }
-        public virtual void OnPointerEnter(PointerEventData eventData) { m_PointerInside = true; }
-        public virtual void OnPointerExit(PointerEventData eventData) { m_PointerInside = false; }
-        protected override void OnDisable() { m_PointerDown = false; m_PointerInside = false; }
+        public virtual void OnPointerDown(PointerEventData eventData) { }
+        public virtual void OnPointerUp(PointerEventData eventData) { }
+        public virtual void OnPointerEnter(PointerEventData eventData) { }
+        public virtual void OnPointerExit(PointerEventData eventData) { }
     }
 
     public class Button : Selectable, IPointerClickHandler
