@@ -34,7 +34,7 @@ public class GroMoreNativeManager : Singleton<GroMoreNativeManager>, ABUAdLoadCa
     private bool mIsMiddle;
     private bool mIsBottom;
 
-    /// <summary>Shows the cached ad when asked to and there is one; loads one otherwise.</summary>
+    /// <summary>Shows the cached ad of this id when asked to and there is one; loads one otherwise.</summary>
     public void loadOrShowNative(string id, bool show, int width, int height, int x, int y, bool isMiddle, bool isBottom, bool rotate)
     {
         needShow = show;
@@ -43,7 +43,7 @@ public class GroMoreNativeManager : Singleton<GroMoreNativeManager>, ABUAdLoadCa
         mY = y;
         mIsMiddle = isMiddle;
         mIsBottom = isBottom;
-        if (show && hasAd && mNativeAd.IsReady())
+        if (show && hasAd && mNativeAd.IsReady() && id == mCodeId)
         {
             ShowNative();
             return;

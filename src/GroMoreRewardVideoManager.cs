@@ -42,13 +42,9 @@ public class GroMoreRewardVideoManager : Singleton<GroMoreRewardVideoManager>, A
         LoadRewardAd(BDposId, groMoreGroup, BDitemId, BDitemName, BDuid, is_fromGame);
     }
 
-    /// <summary>Drops the previous video and loads a new one for the slot; a load under way is left to end.</summary>
+    /// <summary>Drops the previous video, also one still loading, and loads a new one for the slot.</summary>
     public void LoadRewardAd(string androidSlotID, string groMoreGroup, int BDitemId, string BDitemName, string BDuid, bool is_fromGame)
     {
-        if (m_adState == AdState.Loading)
-        {
-            return;
-        }
         cleanad();
         mGroMoreGroup = groMoreGroup;
         ABUAdSlot slot = GroMoreSdkManager.NewSlot(androidSlotID, BDitemId);

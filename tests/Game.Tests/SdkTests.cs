@@ -118,6 +118,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void GroMoreRewardVideo_ARequestDuringALoad_IsTheOneShownAndRewarded()
+        {
+            GroMoreRewardVideoManager ads = GroMoreRewardVideoManager.Instance();
+            ads.m_onAdShow = (g, adn, ecpm, rit) => _log.Add("show " + g + " " + rit);
+            ads.m_onRewardVerify = (g, ok, name, amount, extra) => _log.Add("verify " + g + " " + name + " " + amount + " " + extra);
+
+            ads.loadOrShowVideo("first", false, "1001", 1, "gold", "u1", false);
+            ads.loadOrShowVideo("second", true, "1002", 9, "diamond", "u1", true);
+            Frames(3);
+            Assert.Equal(new[] { "show second 1002", "verify second diamond 9 True" }, _log);
+        }
+
+        [Fact]
         public void GroMoreRewardVideo_BadSlotReachesTheErrorHook_AndShowFails()
         {
             GroMoreRewardVideoManager ads = GroMoreRewardVideoManager.Instance();
@@ -173,6 +186,19 @@ namespace Game.Tests
 
             ads.cleanView();
             Assert.False(ads.hasAd);
+        }
+
+        [Fact]
+        public void GroMoreNative_CachedAdOfAnotherId_IsNotShownForIt()
+        {
+            GroMoreNativeManager ads = GroMoreNativeManager.Instance();
+            ads.m_onAdShow = (id, adn, ecpm, rit) => _log.Add("show " + id + " " + rit);
+
+            ads.loadOrShowNative("601", false, 600, 200, 0, 0, true, false, false);
+            Frames(2);
+            ads.loadOrShowNative("602", true, 600, 200, 0, 0, true, false, false);
+            Frames(2);
+            Assert.Equal(new[] { "show 602 602" }, _log);
         }
 
         [Fact]
