@@ -1,12 +1,14 @@
 // The host's part of the program, as the engine would supply it: the launch scene (a "Canvas" and the
 // object carrying LauchController, both kept across scene loads), what scene "TestMain" holds, and the
 // frame loop run for the given time, in which the user taps each button whose label is given with --tap
-// (once, when it shows). Usage: Example --data DIR --seconds N [--tap LABEL]...
+// (once, when it shows). With --video the launch scene is the intro-video one (VideoLaunch) instead.
+// Usage: Example --data DIR --seconds N [--tap LABEL]... [--video]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using Game;
+using RenderHeads.Media.AVProVideo;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -18,20 +20,23 @@ public static class Program
         string data = null;
         float seconds = 10f;
         var taps = new List<string>();
-        for (int i = 0; i + 1 < args.Length; i += 2)
+        bool video = false;
+        for (int i = 0; i < args.Length; i++)
         {
-            if (args[i] == "--data") data = args[i + 1];
-            else if (args[i] == "--seconds") seconds = float.Parse(args[i + 1], CultureInfo.InvariantCulture);
-            else if (args[i] == "--tap") taps.Add(args[i + 1]);
+            if (args[i] == "--video") video = true;
+            else if (i + 1 == args.Length) break;
+            else if (args[i] == "--data") data = args[++i];
+            else if (args[i] == "--seconds") seconds = float.Parse(args[++i], CultureInfo.InvariantCulture);
+            else if (args[i] == "--tap") taps.Add(args[++i]);
         }
         if (data == null)
         {
-            Console.Error.WriteLine("usage: Example --data DIR --seconds N [--tap LABEL]...");
+            Console.Error.WriteLine("usage: Example --data DIR --seconds N [--tap LABEL]... [--video]");
             return 2;
         }
         Application.persistentDataPath = System.IO.Path.GetFullPath(data);
 
-        SceneManager.AddScene("launch", BuildLaunchScene);
+        SceneManager.AddScene("launch", video ? (Action)BuildVideoLaunchScene : BuildLaunchScene);
         SceneManager.AddScene("TestMain", BuildMainScene);
         EngineLoop.Boot("launch");
         EngineLoop.RunUntil(() => { Tap(taps); return false; }, seconds);
@@ -45,26 +50,49 @@ public static class Program
     /// <summary>The launch scene: the UI root and the launch controller.</summary>
     public static void BuildLaunchScene()
     {
-        var canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas), typeof(DontDestroyObject));
-        ((RectTransform)canvas.transform).sizeDelta = new Vector2(Screen.width, Screen.height);
+        BuildCanvas();
         new GameObject("Launch", typeof(DontDestroyObject), typeof(LauchController));
     }
 
-    /// <summary>Scene "TestMain": the object that runs the version check and update.</summary>
+    /// <summary>The intro-video launch scene: the UI root, a one-second video and VideoLaunch playing it.</summary>
+    public static void BuildVideoLaunchScene()
+    {
+        BuildCanvas();
+        MediaPlayer player = new GameObject("Video").AddComponent<MediaPlayer>();
+        player.m_Duration = 1f;
+        new GameObject("Launch").AddComponent<VideoLaunch>()._mediaPlayer = player;
+    }
+
+    /// <summary>The UI root, kept across scene loads, the size of the screen.</summary>
+    static void BuildCanvas()
+    {
+        var canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas), typeof(DontDestroyObject));
+        ((RectTransform)canvas.transform).sizeDelta = new Vector2(Screen.width, Screen.height);
+    }
+
+    /// <summary>Scene "TestMain": the game's camera and 2D root, and the object that runs the version check and update.</summary>
     public static void BuildMainScene()
     {
+        new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+        new GameObject("Sprite_Root2D");
         new GameObject("Main", typeof(CyletiaVersionUpdate));
     }
 
-    /// <summary>The user's taps: an active button under Canvas whose label is one of the given ones is clicked, once.</summary>
+    static HashSet<UnityEngine.UI.Button> s_shown = new HashSet<UnityEngine.UI.Button>();
+
+    /// <summary>The user's taps: an active button under Canvas whose label is one of the given ones is clicked, once,
+    /// when it is still there a frame after it showed (a user sees it before tapping).</summary>
     static void Tap(List<string> labels)
     {
         GameObject canvas = GameObject.Find("Canvas");
         if (canvas == null || labels.Count == 0) return;
-        foreach (var button in canvas.GetComponentsInChildren<UnityEngine.UI.Button>())
+        var buttons = canvas.GetComponentsInChildren<UnityEngine.UI.Button>();
+        var shownBefore = s_shown;
+        s_shown = new HashSet<UnityEngine.UI.Button>(buttons);
+        foreach (var button in buttons)
         {
             var label = button.GetComponentInChildren<UnityEngine.UI.Text>();
-            if (label != null && labels.Remove(label.text))
+            if (shownBefore.Contains(button) && label != null && labels.Remove(label.text))
             {
                 Console.WriteLine("== tap \"" + label.text + "\" ==");
                 button.onClick.Invoke();

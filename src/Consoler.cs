@@ -186,6 +186,15 @@ public class Consoler : MonoBehaviour
             logs.RemoveAt(0);
     }
 
+    /// <summary>The collected messages, oldest first, one a line: type, repeat count above 1, message.</summary>
+    public string GetLogText()
+    {
+        var text = new System.Text.StringBuilder();
+        foreach (LogInfo log in logs)
+            text.AppendLine(log.log_type + (log.count > 1 ? " [" + log.count + "] " : " ") + log.message);
+        return text.ToString();
+    }
+
     void InitGUIStyle()
     {
         non_style = new GUIStyle();

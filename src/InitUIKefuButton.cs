@@ -106,9 +106,13 @@ public class InitUIKefuButton : MonoBehaviour
         }
     }
 
+    /// <summary>Sends the log gathered since the start, with the product id, to the log server; the button
+    /// takes clicks again after 2 s.</summary>
     public void OnClickKefu()
     {
-
+        btnService.interactable = false;
+        WWWDownloader.WWWUploadLog(log_server_url, "product_id:" + product_id + "\n" + Consoler.ins.GetLogText());
+        StartCoroutine(EnableServiceBtn());
     }
 
     IEnumerator EnableServiceBtn()

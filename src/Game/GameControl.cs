@@ -22,6 +22,8 @@ namespace Game
             }
             IsStarted = true;
             Log.LogDebug.Print("GameControl.StartGame first entry:" + IsGameFirstEntry);
+            // The 2D camera and root are fitted to the screen before Lua places anything by anchor.
+            AdaptManager.Instance.Init();
             LuaManager luaManager = LuaManager.Instance();
             if (luaManager.InitLuaEnvironment(this))
             {

@@ -125,7 +125,7 @@ namespace Game.Tests
 
         new LuaTable Lua(string funcName, params object[] args)
         {
-            if (!_started) GameControl.Instance.StartGame();
+            if (!_started) StartGame(null);
             _started = true;
             return (LuaTable)TestEnv.Lua(funcName, args);
         }

@@ -37,7 +37,7 @@ namespace Game.Tests
         [Fact]
         public void StartGame_RunsTheShippedEntryScript()
         {
-            GameControl.Instance.StartGame();
+            StartGame(null);
             Assert.Contains("Log main.lua: Main", log);
         }
 
@@ -247,13 +247,24 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnchorAdapt_PlacesItsObjectAtTheAnchorPlusItsOffset()
+        public void Anchors_FromLuaAndAnchorAdapt_UseTheScreenFittedWhenTheGameStarts()
         {
-            AnchorAdapt adapt = new GameObject("Badge").AddComponent<AnchorAdapt>();
-            adapt.currentAnchor = Anchor.RightUp;
-            adapt.relativePosition = new Vector3(-10, -20, 0);
-            Frames(1);
-            Assert.Equal(new Vector3(1270, 700, 0), adapt.transform.localPosition);
+            Screen.width = 2340; Screen.height = 1080;
+            try
+            {
+                StartGame(@"
+                    function Main() end
+                    function Place(t) Game.LuaManager.Instance():SetObjPositionByAnchor(3, t, { x = -100, y = -50, z = 0 }) end");
+                Transform badge = new GameObject("Badge").transform;
+                Lua("Place", badge);
+                AnchorAdapt adapt = new GameObject("Corner").AddComponent<AnchorAdapt>();
+                adapt.currentAnchor = Anchor.RightDown;
+                adapt.relativePosition = new Vector3(-10, 20, 0);
+                Frames(1);
+                Assert.Equal(new Vector3(1460, 670, 0), badge.localPosition);
+                Assert.Equal(new Vector3(1550, 20, 0), adapt.transform.localPosition);
+            }
+            finally { Screen.width = 1280; Screen.height = 720; }
         }
     
 

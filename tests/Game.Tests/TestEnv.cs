@@ -41,10 +41,13 @@ namespace Game.Tests
             File.WriteAllText(path, script);
         }
 
-        /// <summary>Starts the game as the version check does (GameControl.StartGame), with this main.lua.</summary>
+        /// <summary>Starts the game as the version check does (GameControl.StartGame) among TestMain's camera and
+        /// 2D root, with this main.lua (null: the one already there).</summary>
         protected void StartGame(string script)
         {
-            WriteMain(script);
+            if (script != null) WriteMain(script);
+            new GameObject("Main Camera", typeof(Camera));
+            new GameObject("Sprite_Root2D");
             GameControl.Instance.StartGame();
         }
 

@@ -252,7 +252,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void CustomerServicePanel_ShowsVersion_AndOneKeyRepairDeletesHotFixRes()
+        public void CustomerServicePanel_ShowsVersion_SendsTheLog_AndOneKeyRepairDeletesHotFixRes()
         {
             Serve();
             Boot();
@@ -260,6 +260,15 @@ namespace Game.Tests
             InitUIKefuButton panel = InitUIController.Instance.kefuButton;
             Assert.False(panel.gameObject.activeSelf);
             Assert.Equal("版本号：1.1.0", panel.version.text);
+
+            InitUIController.Instance.SetKefuButtonVisible(true);
+            panel.btnService.onClick.Invoke();
+            Assert.False(panel.btnService.interactable);
+            string logs = Path.Combine(_www, "logs");
+            Assert.True(Until(() => Directory.Exists(logs) && panel.btnService.interactable));
+            string log = File.ReadAllText(Directory.GetFiles(logs).Single());
+            Assert.StartsWith("product_id:9999\n", log);
+            Assert.Contains("GameControl.StartGame", log);
 
             FileUtils.writeString(Hot("lua/x.lua"), "x");
             panel.onekeySave.onClick.Invoke();

@@ -1,7 +1,6 @@
 using System.IO;
 using System.IO.Compression;
 using Core;
-using RenderHeads.Media.AVProVideo;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -20,15 +19,6 @@ namespace Game.Tests
             return InitUIController.Instance.splashObj;
         }
 
-        /// <summary>The video launch scene: the UI root, a one-second intro video and VideoLaunch playing it.</summary>
-        static void BuildVideoScene()
-        {
-            new GameObject("Canvas", typeof(RectTransform), typeof(Canvas), typeof(DontDestroyObject));
-            var player = new GameObject("Video").AddComponent<MediaPlayer>();
-            player.m_Duration = 1f;
-            new GameObject("Launch").AddComponent<VideoLaunch>()._mediaPlayer = player;
-        }
-
         [Fact]
         public void VideoLaunch_PlaysTheVideo_LoadsTheLuaManifest_ThenReachesTestMain()
         {
@@ -38,7 +28,7 @@ namespace Game.Tests
             using (var w = new StreamWriter(zip.CreateEntry("lua_manifest.txt").Open()))
                 w.Write("main.lua\nz_global/CommonConfig.lua\n");
 
-            UnzipTests.Boot(BuildVideoScene);
+            UnzipTests.Boot(Program.BuildVideoLaunchScene);
             Assert.Equal("launch", SceneManager.GetActiveScene().name);
             File.Delete(ab);
             Assert.True(LuaManifest.Instance().HasLuaFile("z_global/CommonConfig.lua"));
