@@ -1,6 +1,7 @@
 // Stands in for ToLua's runtime: LuaBaseRef, LuaFunction and LuaTable, C# handles on Lua values kept in
 // the registry. The same Lua value always gives the same handle, counted: each hand-out needs one Dispose.
 // A disposed handle compares equal to null. Handles dropped without Dispose are released by LuaState.Collect.
+// Calling a function whose state was closed throws LuaException.
 using System;
 using System.Collections.Generic;
 
@@ -89,8 +90,10 @@ namespace LuaInterface
             get { return luaState.L; }
         }
 
+        // A function of a closed state cannot run: LuaException, never a read of the freed state.
         public void BeginPCall()
         {
+            if (L == IntPtr.Zero) throw new LuaException("the Lua state of this function was closed");
             calls.Add(LuaDLL.lua_gettop(L));
             luaState.PushTraceback();
             PushSelf(L);

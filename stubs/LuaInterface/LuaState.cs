@@ -1,6 +1,7 @@
 // Stands in for ToLua's runtime: LuaInterface.LuaState, a Lua 5.4 state (KeraLua's liblua54) with the
 // registration API of the generated wraps (modules, classes with base types, enums, static libraries),
-// C# objects as userdata, registry handles for Lua functions and tables, and running Lua code.
+// C# objects as userdata (arrays read with .Length and [i] from 0), Lua's typeof(Class), registry handles
+// for Lua functions and tables, and running Lua code.
 //
 // Errors: a Lua error must never longjmp across a .NET frame. Every C# function Lua can call goes through
 // one native trampoline that catches exceptions and, on an error (an exception, luaL_throw or
@@ -64,8 +65,13 @@ local function setter(cls, key)
     until cls == nil
 end
 local function index(obj, key)
-    local v, g = lookup(getmetatable(obj), key)
+    local cls = getmetatable(obj)
+    local v, g = lookup(cls, key)
     if g then return g(obj) end
+    if v == nil and type(key) == 'number' then
+        local geti = lookup(cls, '.geti')
+        if geti then return geti(obj, key) end
+    end
     if v == nil then error(""field or property '"" .. tostring(key) .. ""' does not exist"", 2) end
     return v
 end
@@ -135,6 +141,16 @@ return wrap, index, newindex, { __index = sindex, __newindex = snewindex }, trac
             RegFunction("__add", ToLua.op_EventAdd);
             RegFunction("__sub", ToLua.op_EventSub);
             EndTable();
+            // The class of arrays that wraps push: `arr.Length` and `arr[i]` (from 0, as in C#).
+            OpenTable(ClassRef(typeof(Array)));
+            registered.Add(typeof(Array));
+            RegFunction(".geti", ToLua.op_ArrayGet);
+            RegVar("Length", ToLua.get_ArrayLength, null);
+            EndTable();
+            PushGlobals(L);
+            PushFunction(TypeOf, true);
+            RawSetField(-2, "typeof");
+            LuaDLL.lua_pop(L, 1);
         }
 
         // Makes `require` find modules through LuaFileUtils.Instance (searched right after package.preload).
@@ -173,6 +189,24 @@ return wrap, index, newindex, { __index = sindex, __newindex = snewindex }, trac
         public void AddSearchPath(string path)
         {
             LuaFileUtils.Instance.AddSearchPath(path);
+        }
+
+        // Lua's typeof(Class): the System.Type whose class table Class is.
+        static int TypeOf(IntPtr L)
+        {
+            LuaState state = Get(L);
+            foreach (KeyValuePair<Type, int> c in state.classRefs)
+            {
+                PushRef(L, c.Value);
+                bool same = LuaDLL.lua_rawequal(L, 1, -1) != 0;
+                LuaDLL.lua_pop(L, 1);
+                if (same && state.registered.Contains(c.Key))
+                {
+                    ToLua.PushObject(L, c.Key);
+                    return 1;
+                }
+            }
+            return LuaDLL.luaL_throw(L, "typeof: a class expected, got " + LuaDLL.luaL_typename(L, 1));
         }
 
         // ---- running Lua ----

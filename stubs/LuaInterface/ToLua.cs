@@ -249,6 +249,20 @@ namespace LuaInterface
             return ChangeEvent(L, EventOp.Sub);
         }
 
+        // arr[i] and arr.Length of an array userdata.
+        internal static int op_ArrayGet(IntPtr L)
+        {
+            Array a = (Array)CheckObject(L, 1, typeof(Array));
+            Push(L, a.GetValue((int)LuaDLL.luaL_checknumber(L, 2)));
+            return 1;
+        }
+
+        internal static int get_ArrayLength(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, ((Array)CheckObject(L, 1, typeof(Array))).Length);
+            return 1;
+        }
+
         static int ChangeEvent(IntPtr L, EventOp op)
         {
             EventObject ev = (EventObject)CheckObject(L, 1, typeof(EventObject));

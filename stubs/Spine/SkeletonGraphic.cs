@@ -1,7 +1,7 @@
 // Stand-in for spine-unity's Spine.Unity.SkeletonGraphic (a skeleton shown as a UI graphic) and its
-// SkeletonDataAsset (the exported skeleton JSON). On Awake the graphic reads its data asset and makes its
-// Skeleton and AnimationState; every frame it moves the AnimationState on by Time.deltaTime times its
-// timeScale, unless frozen. Nothing is drawn.
+// SkeletonDataAsset (the exported skeleton JSON). On Awake, or when first read, the graphic reads its data
+// asset and makes its Skeleton and AnimationState; every frame it moves the AnimationState on by
+// Time.deltaTime times its timeScale, unless frozen. Nothing is drawn.
 using Spine;
 using UnityEngine;
 using UnityEngine.UI;
@@ -28,9 +28,13 @@ namespace Spine.Unity
         public float timeScale = 1f;
         public bool freeze;
 
-        public Skeleton Skeleton { get; private set; }
-        public Spine.AnimationState AnimationState { get; private set; }
-        public bool IsValid => Skeleton != null;
+        Skeleton m_skeleton;
+        Spine.AnimationState m_state;
+
+        /// <summary>Built when first read, as spine-unity initialises on demand (before Awake too).</summary>
+        public Skeleton Skeleton { get { Initialize(false); return m_skeleton; } }
+        public Spine.AnimationState AnimationState { get { Initialize(false); return m_state; } }
+        public bool IsValid => m_skeleton != null;
 
         protected virtual void Awake() => Initialize(false);
 
@@ -40,14 +44,14 @@ namespace Spine.Unity
             if (IsValid && !overwrite) return;
             SkeletonData data = skeletonDataAsset != null ? skeletonDataAsset.GetSkeletonData(false) : null;
             if (data == null) return;
-            Skeleton = new Skeleton(data);
-            AnimationState = new Spine.AnimationState(data);
+            m_skeleton = new Skeleton(data);
+            m_state = new Spine.AnimationState(data);
         }
 
         protected virtual void Update()
         {
-            if (freeze || AnimationState == null) return;
-            AnimationState.Update(Time.deltaTime * timeScale);
+            if (freeze || m_state == null) return;
+            m_state.Update(Time.deltaTime * timeScale);
         }
     }
 }

@@ -147,7 +147,8 @@ namespace UnityEngine
     /// Stand-in only: a prefab asset as JSON. A node is
     /// {"name": "...", "active": true, "rect": true, "components": [{"type": "Full.TypeName", "fields": {...}}], "children": [...]}.
     /// A field value "@path/to/child" (optionally ":TypeName") refers to a node of the same prefab ("@" is the
-    /// root); other values are set as they are. The tree is an asset: nothing in it runs until it is instantiated.
+    /// root); a TextAsset is given by its text; other values are set as they are. The tree is an asset: nothing
+    /// in it runs until it is instantiated.
     /// </summary>
     public static class PrefabAsset
     {

@@ -61,6 +61,7 @@ namespace UnityEngine
         {
             if (e.ValueKind == JsonValueKind.Null) return type.IsValueType ? Activator.CreateInstance(type) : null;
             if (type == typeof(string)) return e.ValueKind == JsonValueKind.String ? e.GetString() : e.GetRawText();
+            if (type == typeof(TextAsset) && e.ValueKind == JsonValueKind.String) return new TextAsset(e.GetString());
             if (type == typeof(bool)) return e.ValueKind == JsonValueKind.True || (e.ValueKind == JsonValueKind.Number && e.GetDouble() != 0);
             if (type.IsEnum) return Enum.ToObject(type, e.ValueKind == JsonValueKind.Number ? e.GetInt64() : 0);
             if (type.IsPrimitive || type == typeof(decimal))

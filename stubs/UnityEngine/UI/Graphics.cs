@@ -116,7 +116,8 @@ namespace UnityEngine.UI
         [SerializeField] protected string m_Text = "";
         public virtual string text { get { return m_Text; } set { m_Text = value ?? ""; SetVerticesDirty(); } }
         public int fontSize { get; set; } = 14;
-        public Font font { get; set; }
+        [SerializeField] Font m_Font;
+        public Font font { get { return m_Font; } set { m_Font = value; } }
         public FontStyle fontStyle { get; set; }
         public bool supportRichText { get; set; } = true;
 
