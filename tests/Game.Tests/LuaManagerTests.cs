@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Text.Json;
 using System.Threading;
 using Core;
 using LuaInterface;
@@ -270,6 +271,72 @@ namespace Game.Tests
             Assert.Equal(new byte[] { 0, 7, 255 }, raw.data);
             Assert.IsType<UnityEngine.Networking.UploadHandlerFile>(Lua("FromFile", Path.Combine(Persistent, "log.txt")));
             Assert.Equal(false, Lua("Bad"));
+        }
+
+        [Fact]
+        public void Lua_ReachesThePanelsComponentsAndTheValuesTheWrapsHandIt()
+        {
+            string ab = Path.Combine(Persistent, "HotFixRes/m_root/mine/ui.ab"), shot = Path.Combine(Persistent, "rect.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(ab));
+            var skeleton = new { type = "Spine.Unity.SkeletonGraphic", fields = new { skeletonDataAsset = new { skeletonJSON = EffectsTests.SpineJson } } };
+            var prefab = new { name = "Panel", children = new object[] {
+                new { name = "Hero", rect = true, components = new object[] { new { type = "LuaSpineSkeletonGraphic" }, skeleton } },
+                new { name = "Label", rect = true, components = new[] { new { type = "UnityEngine.UI.Text", fields = new { m_Font = new { } } } } },
+                new { name = "List", children = new[] { new { name = "a" } } } } };
+            using (ZipArchive zip = ZipFile.Open(ab, ZipArchiveMode.Create))
+            using (StreamWriter w = new StreamWriter(zip.CreateEntry("mine/ui/Panel.prefab").Open()))
+                w.Write(JsonSerializer.Serialize(prefab));
+            StartGame(@"
+                log, T = {}, Game.CommonTool
+                local function add(...) local t = {...} for i = 1, select('#', ...) do t[i] = tostring(t[i]) end log[#log + 1] = table.concat(t, ' ') end
+                function Main() end
+                function Build(shot, bg)
+                    Game.LuaManager.Instance():CreateUIPanel(nil, 'mine/ui/Panel.prefab', function(go)
+                        local spine = T.Child(go, 'Hero'):GetComponent(typeof(LuaSpineSkeletonGraphic))
+                        spine:StartCallBack(function(c, name) add('start', name) end, '')
+                        spine:EndCallBack(function(c, name) add('end', name) if name == 'appear' then spine:PlayAnimation('idle') end end, '')
+                        spine:PlayAnimation('appear')
+                        T.SetTextWithEllipsis(T.Child(go, 'Label'):GetComponent('Text'), '牌局牌局牌局牌局')
+                        T.ClearChild(T.Child(go, 'List').transform)
+                        local mono = go:AddComponent(typeof(MonoStateCallBack))
+                        mono:StartCoroutine(T.CaptureScreenRect(shot, UnityEngine.Rect.New(0, 0, 100, 50), 100, 50, true))
+                        T.GenerateQRImage('bg', bg, 60)
+                        mono:StartCoroutine(T.MergeQRTexture(bg, 'qr', 30, {x = 0, y = 0}, false, function(t) merged = t end))
+                        local names, d, bytes = spine:GetAnimationNameList(), T.StringToDictionary('a=1&b=2'), T.StringToByteArray('0aff')
+                        add(names.Length, names[2], d:get_Item('b'), d:ContainsKey('c'), d.Count, bytes[1], go:GetComponent(typeof(ScreenAdapt)), pcall(go.GetComponent, go, 1))
+                        UniWebViewManager.Instance():CreateUniWebView(go, function(v, m) add(m.Path, m.Args:get_Item('order')) end, nil):Load('uniwebview://pay?order=7')
+                    end)
+                end
+                function Log() return table.concat(log, '|') end
+                function Merged() return merged end");
+
+            Lua("Build", shot, Path.Combine(Persistent, "bg.png"));
+            Frames(20);
+
+            Assert.Equal("start appear|3 spin 2 false 2 255 nil false invalid arguments to method: UnityEngine.GameObject.GetComponent|pay 7|end appear|start idle|end idle", Lua("Log"));
+            Transform panel = GameObject.Find("Panel").transform;
+            Assert.Equal("牌局牌局牌...", panel.Find("Label").GetComponent<Text>().text);
+            Assert.Equal(0, panel.Find("List").childCount);
+            var png = new Texture2D(2, 2);
+            Assert.True(png.LoadImage(File.ReadAllBytes(shot)));
+            Assert.Equal((100, 50), (png.width, png.height));
+            Assert.IsType<Texture2D>(Lua("Merged"));
+        }
+
+        [Fact]
+        public void AnAdCallbackHeldPastReInitLua_IsLoggedAsALuaError_AndTheGameRunsOn()
+        {
+            StartGame(@"
+                function Main() end
+                function One() return 1 end
+                function Hold() TalkingSDKAdManager.Instance.m_loadRewardVideoCallBack = function() end Game.LuaManager.Instance():ReInitLua() end");
+            Lua("Hold");
+            Frames(1);
+            TalkingSDKAdManager.Instance.LoadExpressRewardAd("900001", "vertical", "gold", 1, "u1", "");
+            Frames(3);
+
+            Assert.Contains(log, l => l.StartsWith("Exception") && l.Contains("the Lua state of this function was closed"));
+            Assert.Equal(1.0, Lua("One"));
         }
     }
 }
