@@ -135,7 +135,7 @@ namespace Game.Tests
 
             EngineLoop.Reset();
             _server.Requests.Clear();
-            _log.Clear();
+            lock (_log) _log.Clear();
             Boot();
             Assert.True(Until(Started));
             Assert.Single(Seen("GET /version/list?version=1.1.1&"));
@@ -145,7 +145,7 @@ namespace Game.Tests
             InitUIController.Instance.kefuButton.onekeySave.onClick.Invoke();
             EngineLoop.Reset();
             _server.Requests.Clear();
-            _log.Clear();
+            lock (_log) _log.Clear();
             Boot();
             Assert.True(Until(Started));
             Assert.Equal("v2", File.ReadAllText(Hot("lua/changed.lua")));
