@@ -1,7 +1,8 @@
 // The host's part of the program, as the engine would supply it: the launch scene (a "Canvas" and the
 // object carrying LauchController, both kept across scene loads), what scene "TestMain" holds, and the
 // frame loop run for the given time, in which the user taps each button whose label is given with --tap
-// (once, when it shows). With --video the launch scene is the intro-video one (VideoLaunch) instead.
+// (once, when it shows and takes clicks). With --video the launch scene is the intro-video one (VideoLaunch)
+// instead.
 // Usage: Example --data DIR --seconds N [--tap LABEL]... [--video]
 using System;
 using System.Collections.Generic;
@@ -70,18 +71,21 @@ public static class Program
         ((RectTransform)canvas.transform).sizeDelta = new Vector2(Screen.width, Screen.height);
     }
 
-    /// <summary>Scene "TestMain": the game's camera and 2D root, and the object that runs the version check and update.</summary>
+    /// <summary>Scene "TestMain": the game's 2D camera (orthographic, half the design height high) and 2D root,
+    /// and the object that runs the version check and update.</summary>
     public static void BuildMainScene()
     {
-        new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+        Camera cam = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" }.GetComponent<Camera>();
+        cam.orthographic = true;
+        cam.orthographicSize = AdaptManager.BASE_SCREEN_HEIGHT / 2;
         new GameObject("Sprite_Root2D");
         new GameObject("Main", typeof(CyletiaVersionUpdate));
     }
 
     static HashSet<UnityEngine.UI.Button> s_shown = new HashSet<UnityEngine.UI.Button>();
 
-    /// <summary>The user's taps: an active button under Canvas whose label is one of the given ones is clicked, once,
-    /// when it is still there a frame after it showed (a user sees it before tapping).</summary>
+    /// <summary>The user's taps: an active button under Canvas that takes clicks and whose label is one of the given ones
+    /// is clicked, once, when it is still there a frame after it showed (a user sees it before tapping).</summary>
     static void Tap(List<string> labels)
     {
         GameObject canvas = GameObject.Find("Canvas");
@@ -92,7 +96,7 @@ public static class Program
         foreach (var button in buttons)
         {
             var label = button.GetComponentInChildren<UnityEngine.UI.Text>();
-            if (shownBefore.Contains(button) && label != null && labels.Remove(label.text))
+            if (shownBefore.Contains(button) && button.IsInteractable() && label != null && labels.Remove(label.text))
             {
                 Console.WriteLine("== tap \"" + label.text + "\" ==");
                 button.onClick.Invoke();

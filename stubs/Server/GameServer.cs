@@ -17,6 +17,7 @@ using System.Text;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace StandIn.Server
@@ -30,6 +31,7 @@ namespace StandIn.Server
         public readonly List<string> Requests = new List<string>();
         public Action<string> Log = _ => { };
         readonly HttpListener m_listener = new HttpListener();
+        int m_logCount;
         static readonly JsonSerializerOptions s_json = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
         public GameServer(string root, int port)
@@ -154,14 +156,14 @@ namespace StandIn.Server
                 : new JsonObject { ["code"] = 1, ["data"] = entry.DeepClone() };
         }
 
-        /// <summary>Keeps the log (a form's "log" field, or the whole body) in logs/.</summary>
+        /// <summary>Keeps the log (a form's "log" field, or the whole body) in logs/, each upload in its own file.</summary>
         JsonObject LogUpload(string contentType, string body)
         {
             if (contentType != null && contentType.StartsWith("application/x-www-form-urlencoded"))
                 body = System.Web.HttpUtility.ParseQueryString(body ?? "")["log"] ?? body;
             string dir = Path.Combine(Root, "logs");
             Directory.CreateDirectory(dir);
-            string name = DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".log";
+            string name = DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Interlocked.Increment(ref m_logCount) + ".log";
             File.WriteAllText(Path.Combine(dir, name), body ?? "");
             return new JsonObject { ["code"] = 1, ["file"] = "logs/" + name };
         }

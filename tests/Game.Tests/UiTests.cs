@@ -47,13 +47,13 @@ namespace Game.Tests
             Events.PointerUp(to);
         }
 
+        /// <summary>The game's 2D camera: scene TestMain's (without its version check), fitted to the screen as the start does.</summary>
         protected static Camera ScreenCamera()
         {
-            var cam = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" }.GetComponent<Camera>();
-            cam.orthographic = true;
-            cam.orthographicSize = 360;
-            cam.transform.position = new Vector3(640, 360, -10);
-            return cam;
+            Program.BuildMainScene();
+            UnityEngine.Object.DestroyImmediate(GameObject.Find("Main"));
+            AdaptManager.Instance.Init();
+            return Camera.main;
         }
     }
 
@@ -65,7 +65,7 @@ namespace Game.Tests
         {
             Screen.width = 2340; Screen.height = 1080;
             Camera cam = ScreenCamera();
-            Transform root = new GameObject("Sprite_Root2D").transform;
+            Transform root = GameObject.Find("Sprite_Root2D").transform;
             var badge = new GameObject("badge").transform;
             badge.position = new Vector3(1200, 650, 0);
 
