@@ -1,5 +1,5 @@
-// The host's part of the program, as the engine would supply it: the launch scene (a "Canvas" and the
-// object carrying LauchController, both kept across scene loads), what scene "TestMain" holds, and the
+// The host's part of the program, as the engine would supply it: the launch scene (a "Canvas" kept across
+// scene loads and the object carrying LauchController), what scene "TestMain" holds, and the
 // frame loop run for the given time, in which the user taps each button whose label is given with --tap
 // (once, when it shows and takes clicks). With --video the launch scene is the intro-video one (VideoLaunch)
 // instead.
@@ -52,7 +52,7 @@ public static class Program
     public static void BuildLaunchScene()
     {
         BuildCanvas();
-        new GameObject("Launch", typeof(DontDestroyObject), typeof(LauchController));
+        new GameObject("Launch", typeof(LauchController));
     }
 
     /// <summary>The intro-video launch scene: the UI root, a one-second video and VideoLaunch playing it.</summary>

@@ -67,13 +67,12 @@ public class Consoler : MonoBehaviour
     readonly Rect title_bar_rect = new Rect(0, 0, 10000, 20);
 
     /// <summary>
-    /// The screen size is read once, when the component is created. window_log_stack_height is
-    /// static, so it is already 200 here, and the list window fills the screen above the 200-pixel
-    /// stack pane.
+    /// The screen size is read once, in Awake (the engine refuses it in a field initializer). The
+    /// list window fills the screen above the 200-pixel stack pane.
     /// </summary>
-    Rect window_rect = new Rect(0, 0, Screen.width, Screen.height - window_log_stack_height);
+    Rect window_rect;
 
-    Rect window_log_stack_rect = new Rect(0, Screen.height - window_log_stack_height, Screen.width, window_log_stack_height);
+    Rect window_log_stack_rect;
 
     GUIStyle non_style, text_white_style, text_yellow_style, text_red_style, text_wrap_style;
     Vector2 scroll_position;
@@ -93,6 +92,8 @@ public class Consoler : MonoBehaviour
 
     void Awake()
     {
+        window_rect = new Rect(0, 0, Screen.width, Screen.height - window_log_stack_height);
+        window_log_stack_rect = new Rect(0, Screen.height - window_log_stack_height, Screen.width, window_log_stack_height);
         // Subscribed in Awake and removed in OnDestroy, so a destroyed console stops receiving
         // messages.
         Application.logMessageReceived += AddLog;

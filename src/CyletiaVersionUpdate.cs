@@ -467,7 +467,7 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
         {
             for (int i = 0; i < APP_INFO.certificateDomainList.Length; i++)
             {
-                if (certificateDomain.Contains(APP_INFO.certificateDomainList[i]))
+                if (certificateDomain == APP_INFO.certificateDomainList[i] || certificateDomain.EndsWith("." + APP_INFO.certificateDomainList[i]))
                 {
                     return true;
                 }
@@ -513,10 +513,12 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
         }
         else
         {
-            if (!GetHsPopForceChooseUpdateUI(md5ApkName))
-            {
-                SetHsPopForceChooseUpdateUI(md5ApkName);
+            if (GetHsPopForceChooseUpdateUI(md5ApkName))
+            {// Asked already today.
+                HallHotUpate("common");
+                return;
             }
+            SetHsPopForceChooseUpdateUI(md5ApkName);
             if (CommonTool.IsWifi)
             {
                 PopUpInHall.ShowPopupInHall("发现新版本\n是否立即下载", () =>
@@ -833,7 +835,7 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
             catch (Exception)
             {
                 InitUIController.Instance.SetKefuButtonVisible(true, "版本信息解析失败");
-                throw;
+                downloadstate = DownloadState.DownloadFailed;
             }
         }
         if (downloadstate == DownloadState.DownloadSucceed)

@@ -22,7 +22,7 @@ using ICSharpCode.SharpZipLib.Zip;
     public static int GetFilesCount(string zipfilepath)
     {
         int filesCount = 0;
-        ZipFile zipStream = new ZipFile(zipfilepath);
+        using ZipFile zipStream = new ZipFile(zipfilepath);
         foreach (ZipEntry ent in zipStream)
         {
             if (ent.IsFile)
@@ -100,6 +100,7 @@ using ICSharpCode.SharpZipLib.Zip;
                     catch (System.Exception ex)
                     {
                         Log.LogDebug.PrintError($"[ZipUtility.UnzipFile]: {ex.ToString()}");
+                        throw;
                     }
                 }
                 count++;
@@ -108,6 +109,7 @@ using ICSharpCode.SharpZipLib.Zip;
         catch (System.Exception e)
         {
             e.ToString();
+            throw;
         }
         finally
         {

@@ -17,6 +17,7 @@ public class DelayProcessing : MonoBehaviour
     {
         set 
         {
+            m_delayFunction?.Dispose();
             m_delayFunction = value;
             // The coroutine runs on the shared Core.Coroutine host, so it outlives this object;
             // OnDestroy stops it.

@@ -36,6 +36,8 @@ public class LauchController : MonoBehaviour
         mLaunchPreloader = this.gameObject.AddComponent<LaunchPreload>();
         mLaunchPreloader.StartPreload();
 
+        // Kept across the load below, so that OnFinish still runs.
+        DontDestroyOnLoad(gameObject);
         if (mLaunchPreloader.IsDone)
         {
             Debug.Log("切换场景000***************************************");

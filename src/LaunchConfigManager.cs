@@ -57,6 +57,7 @@ public class LaunchConfigManager : MonoBehaviour
         {
             LogDebug.PrintError(request.error);
         }
+        request.Dispose();
     }
 
     void Update()

@@ -62,10 +62,15 @@ public class SignInWithApple
         };
         // JsonUtility writes the public fields, and the enum is written as its number.
         var str = JsonUtility.ToJson(userInfo);
-        s_LoginCompletedCallback(result, str);
-        // Cleared only after the callback returns. If the callback throws, the field stays set and
-        // every later Login throws.
-        s_LoginCompletedCallback = null;
+        // Cleared even if the callback throws, so a later Login can start.
+        try
+        {
+            s_LoginCompletedCallback(result, str);
+        }
+        finally
+        {
+            s_LoginCompletedCallback = null;
+        }
     }
 
     public static void Login(LuaFunction callback)

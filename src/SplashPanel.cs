@@ -24,7 +24,7 @@ public class SplashPanel : MonoBehaviour
     {
         mMainCanvasGroup = GetComponent<CanvasGroup>();
         mFrameCanvasGroup = transform.Find("frame").GetComponent<CanvasGroup>();
-        // The frame starts hidden, so a Show on the frame fades it in from nothing.
+        // The frame starts hidden until a Show.
         mFrameCanvasGroup.alpha = 0;
     }
 
@@ -67,6 +67,8 @@ public class SplashPanel : MonoBehaviour
         if (isTweenRoot)
         {
             mTweenTarget = mMainCanvasGroup;
+            // The frame fades in with the whole panel.
+            mFrameCanvasGroup.alpha = 1f;
         }
         else
         {

@@ -49,6 +49,7 @@ namespace Game
             if (textAsset == null || string.IsNullOrEmpty(textAsset.text))
             {
                 Log.LogDebug.PrintError("LuaManifest.LoadManifest() TextAsset is not exsits or empty");
+                bundle.Unload(true);
                 return;
             }
 

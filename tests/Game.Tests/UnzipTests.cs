@@ -159,8 +159,13 @@ namespace Game.Tests
             string outDir = Path.Combine(Persistent, "out");
             DecompressZip.DecZip(new DecompressZip.ZipUnit { zipPath = zip, zipOutPath = outDir, password = "pass123" });
             AssertTree(outDir);
+            // Counting closes the archive again: it can be replaced.
+            Assert.Equal(Files.Length, DecompressZip.GetFilesCount(zip));
+            File.Create(zip).Dispose();
 
             Assert.ThrowsAny<Exception>(() => DecompressZip.DecZip(new DecompressZip.ZipUnit { zipPath = Corrupt("bad.zip"), zipOutPath = outDir }));
+            zip = MakeZip(Path.Combine(Persistent, "secret2.zip"), "pass123");
+            Assert.ThrowsAny<Exception>(() => DecompressZip.DecZip(new DecompressZip.ZipUnit { zipPath = zip, zipOutPath = outDir, password = "wrong" }));
         }
 
         [Fact]

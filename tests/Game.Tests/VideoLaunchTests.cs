@@ -50,6 +50,8 @@ namespace Game.Tests
             Assert.Equal(0.5f, group.alpha, 3);
             Frames(5);
             Assert.Equal(1f, group.alpha);
+            // The frame's content shows with the panel.
+            Assert.Equal(1f, splash.transform.Find("frame").GetComponent<CanvasGroup>().alpha);
             Frames(9);
             Assert.True(splash != null);
             // At 1 s the panel fades out over 0.2 s (4 frames at 20 fps) and destroys itself.

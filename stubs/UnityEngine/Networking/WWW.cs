@@ -34,5 +34,7 @@ namespace UnityEngine
             m_request.isDone && m_request.downloadHandler.data != null ? DownloadHandlerAudioClip.Decode(url, m_request.downloadHandler.data, audioType) : null;
 
         public override bool keepWaiting => !m_request.isDone;
+
+        public void Dispose() => m_request.Dispose();
     }
 }
