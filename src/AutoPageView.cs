@@ -58,7 +58,7 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     /// </summary>
     public static int m_especiallyIndex = 0; //特殊模式的标志更新player值 时间 1 2
     public static bool m_isTurn = false;
-    private int m_activeObjNum = 0;
+    private int m_activeObjNum = -1;
     private float m_pressDownPos; // 按下的x坐标
     private float m_pressUpPos;  // 抬起的x坐标
     void Start()
@@ -97,7 +97,8 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
                 }
             }
         }
-        // Pages are laid out only on the first turn request; later turns reuse that layout.
+        // Pages are laid out on the first turn request or drag that finds shown children; later turns
+        // reuse that layout, and a turn waits until there are pages.
         if (m_isTurn && !m_isDrag)
         {
               UpdatePages();
@@ -130,6 +131,7 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         m_pressUpPos = eventData.position.x;
         m_isDrag = false;
         m_isrelease = true;
+        UpdatePages();
         FindMinTarget();
         m_isSliding = true;
         UpDataNowIndicator();
@@ -188,14 +190,14 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         // makes the pages loop.
         if (Math.Abs(m_targethorizontal - 0) <= m_lerpHorizontal)
         {
-            scrollRect.content.GetChild(m_activeObjNum).gameObject.transform.SetAsFirstSibling();
+            GetActiveChild(m_activeObjNum).SetAsFirstSibling();
             scrollRect.horizontalNormalizedPosition = m_targethorizontal + m_interHorizontal;
             m_targethorizontal += m_interHorizontal;
          
         }
         if (Math.Abs(m_targethorizontal - 1) <= m_lerpHorizontal)
         {
-            scrollRect.content.GetChild(0).gameObject.transform.SetAsLastSibling();
+            GetActiveChild(0).SetAsLastSibling();
             scrollRect.horizontalNormalizedPosition = m_targethorizontal - m_interHorizontal;
             m_targethorizontal -= m_interHorizontal;
         }
@@ -216,17 +218,17 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         // Rounds to the nearest child. With 4 children the step is 1/3, so a target of 0.66 gives
         // (int)(1.98+0.5) = 2.
         int t_index = (int)(m_targethorizontal / m_interHorizontal + 0.5f);       
-        GameObject t_tagetObj = scrollRect.content.GetChild(t_index).gameObject; 
+        GameObject t_tagetObj = GetActiveChild(t_index).gameObject; 
         String t_objName = t_tagetObj.transform.name;
-        // The page comes from the first number 1..m_activeObjNum+1 found in the child's name, so
-        // children must carry their page number. The page is that number minus one; it is kept for
-        // currentPage and reported.
-        for(int i=1; i <= m_activeObjNum+1; i++)
+        // The page comes from the largest number m_activeObjNum+1..1 found in the child's name, so
+        // children must carry their page number and "page10" is not read as 1. The page is that
+        // number minus one; it is kept for currentPage and reported to OnPageChanged when it is set.
+        for(int i=m_activeObjNum+1; i >= 1; i--)
         {
             if (t_objName.Contains(i.ToString()))
             {
                 currentPageIndex = i - 1;
-                OnPageChanged(pages.Count, i-1);
+                OnPageChanged?.Invoke(pages.Count, i-1);
                 return;
             }
         }
@@ -236,7 +238,7 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     /// </summary>
     private void UpdatePages()
     {
-        // Runs once per instance; later calls return immediately.
+        // Runs once per instance that finds shown children; later calls return immediately.
         if(m_isFristIn)
         {
             m_isFristIn = false;
@@ -256,6 +258,7 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         }
         if (t_childCount <= 0)
         {
+            m_isFristIn = true;
             return;
         }
       
@@ -269,11 +272,10 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 
         }
         t_childCount = t_openChildBoot;
-        // This counts every child minus one, whether active or not, while pages holds only the
-        // active children.
-        m_activeObjNum = scrollRect.content.childCount - 1;
+        // Like pages and the layout, this counts only the active children.
+        m_activeObjNum = t_childCount - 1;
         if (t_childCount == 0)
-        { }
+        { m_isFristIn = true; }
         else
         {
             pages.Clear();
@@ -292,6 +294,21 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
             m_interHorizontal = 1 / (float)m_activeObjNum;
         }
 
+    }
+    /// <summary>
+    /// The index-th active child of the content, as the layout places them.
+    /// </summary>
+    private Transform GetActiveChild(int index)
+    {
+        for (int i = 0; i < scrollRect.content.childCount; i++)
+        {
+            Transform t_child = scrollRect.content.GetChild(i);
+            if (t_child.gameObject.activeSelf && index-- == 0)
+            {
+                return t_child;
+            }
+        }
+        return null;
     }
     public void ToPage()
     {

@@ -257,10 +257,7 @@ namespace Game
             }
             else
             { 
-                if (shouldScrollDirection == scrollDirection)
-                { 
-                    base.OnEndDrag(eventData);
-                }
+                base.OnEndDrag(eventData);
 
                 if (E_DRAG_CATCH_ACTION_NORM.EDCAN_DISTANCE == penetrateActionNorm && hsPenetrateAction)
                 {
@@ -450,6 +447,10 @@ namespace Game
             if (null == MScrollRect)
             {
                 MScrollRect = scrollRootTrans.gameObject.AddComponent<MScrollRect>();
+            }
+            else if (MScrollRect.initialized)
+            {
+                return MScrollRect;
             }
 
             MScrollRect.scrollRectTrans = scrollRootTrans;

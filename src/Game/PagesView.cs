@@ -349,6 +349,11 @@ namespace Game
 
         public void ChangePage(int index, bool showMoveProgress)
         {
+            if (null == m_arrPagePos)
+            {
+                return;
+            }
+
             m_bAutoMoving = showMoveProgress;
 
             m_targetPos = m_arrPagePos[index];

@@ -68,7 +68,10 @@ namespace Game.Tests
             (RectTransform root, GameObject template) = ViewAndTemplate();
             var turned = new List<int>();
             PagesView view = PagesView.CreatePagesView(root, template, i => turned.Add(i), true);
-            for (int i = 0; i < 4; i++) view.AddChild(Ui("p" + i, null, 100, 100));
+            view.AddChild(Ui("p0", null, 100, 100));
+            // With one page there is nowhere to go.
+            view.ChangePage(0, false);
+            for (int i = 1; i < 4; i++) view.AddChild(Ui("p" + i, null, 100, 100));
 
             view.ChangePage(1, false);
             Assert.Equal(2 / 3f, view.verticalNormalizedPosition, 3);

@@ -119,6 +119,8 @@ namespace Game.Tests
             Assert.Equal(300f, list.content.rect.height);
             Assert.Equal(-250f, rows[2].anchoredPosition.y);
 
+            // Made again on the same node, the list is kept as it is.
+            Assert.Same(list, MScrollRect.CreateMScrollRect(root, MScrollRect.E_SCROLL_DIRECTION.ESD_VERTICAL));
             list.AddChild(rows[4]);
             Frames(1);
             Swipe(new Vector2(640, 300), new Vector2(640, 425), 5);
@@ -380,15 +382,15 @@ namespace Game.Tests
             Assert.False(off.activeSelf);
         }
 
-        /// <summary>A 100x100 horizontal scroll view at the screen centre with four pages "page1".."page4".</summary>
-        (ScrollRect, AutoPageView) Carousel()
+        /// <summary>A 100x100 horizontal scroll view at the screen centre with pages "page1".."page4" (or as many as asked).</summary>
+        (ScrollRect, AutoPageView) Carousel(int count = 4)
         {
             RectTransform view = Ui("view", Canvas, 100, 100, typeof(Image), typeof(ScrollRect));
-            RectTransform content = Ui("content", view, 400, 100);
+            RectTransform content = Ui("content", view, 100 * count, 100);
             content.anchorMin = content.anchorMax = content.pivot = new Vector2(0, 0.5f);
             var layout = content.gameObject.AddComponent<HorizontalLayoutGroup>();
             layout.childControlWidth = layout.childControlHeight = layout.childForceExpandWidth = layout.childForceExpandHeight = false;
-            for (int i = 1; i <= 4; i++) Ui("page" + i, content, 100, 100);
+            for (int i = 1; i <= count; i++) Ui("page" + i, content, 100, 100);
             var scroll = view.GetComponent<ScrollRect>();
             scroll.content = content;
             scroll.vertical = false;
@@ -429,6 +431,59 @@ namespace Game.Tests
             Assert.Equal(2 / 3f, scroll.horizontalNormalizedPosition, 3);
             Assert.Equal((4, 3), reports.Last());
             Assert.Equal(3, pages.currentPage);
+        }
+
+        [Fact]
+        public void AutoPageView_SnapsBeforeAnyTurnRequest_AndTurnsOnceItsPagesCome()
+        {
+            var logged = new List<LogType>();
+            Application.LogCallback onLog = (message, stack, type) => logged.Add(type);
+            Application.logMessageReceived += onLog;
+            (ScrollRect scroll, AutoPageView pages) = Carousel();
+            Frames(1);
+
+            // No turn asked for yet and no page handler set: a swipe still snaps to the next page.
+            Swipe(new Vector2(640, 360), new Vector2(450, 360));
+            Frames(12);
+            Application.logMessageReceived -= onLog;
+            Assert.Equal(1 / 3f, scroll.horizontalNormalizedPosition, 3);
+            Assert.Equal(1, pages.currentPage);
+            Assert.DoesNotContain(LogType.Exception, logged);
+            UnityEngine.Object.DestroyImmediate(scroll.gameObject);
+
+            // A turn asked for while the content is empty is made once the pages are there.
+            (scroll, pages) = Carousel();
+            List<Transform> children = Enumerable.Range(0, 4).Select(i => scroll.content.GetChild(i)).ToList();
+            children.ForEach(c => c.SetParent(null, false));
+            AutoPageView.SetToTurnPage(0, true);
+            Frames(2);
+            children.ForEach(c => c.SetParent(scroll.content, false));
+            Frames(12);
+            Assert.Equal(1 / 3f, scroll.horizontalNormalizedPosition, 3);
+            Assert.Equal(1, pages.currentPage);
+        }
+
+        [Fact]
+        public void AutoPageView_StepsOverShownPagesOnly_AndReadsTwoDigitPageNumbers()
+        {
+            (ScrollRect scroll, AutoPageView pages) = Carousel(11);
+            RectTransform hidden = Ui("spare", scroll.content, 100, 100);
+            hidden.SetSiblingIndex(5);
+            hidden.gameObject.SetActive(false);
+
+            // Eleven shown pages: a turn steps a tenth of the way.
+            AutoPageView.SetToTurnPage(0, true);
+            Frames(12);
+            Assert.Equal(0.1f, scroll.horizontalNormalizedPosition, 3);
+
+            // Two swipes to the right go back past page1 and round to page11.
+            for (int i = 0; i < 2; i++)
+            {
+                Swipe(new Vector2(640, 360), new Vector2(830, 360));
+                Frames(12);
+            }
+            Assert.Equal("page11", scroll.content.GetChild(1).name);
+            Assert.Equal(10, pages.currentPage);
         }
     }
 }
