@@ -462,6 +462,11 @@ public class MTextGradient : BaseMeshEffect
 
     public override void ModifyMesh(VertexHelper vh)
     {
+        // The graphic calls every modifier on it, so a disabled one leaves the mesh alone.
+        if (!IsActive())
+        {
+            return;
+        }
         // Order matters: a non-empty vertical list overwrites every vertex colour, replacing the
         // horizontal result.
         ModifyHorizontalMesh(vh);

@@ -259,7 +259,7 @@ namespace Game.Tests
         static Color32 Blue => new Color32(0, 0, 255, 255);
 
         [Fact]
-        public void MTextGradient_ColoursTheTextAcrossAndDown_TheSameAtEveryRebuild()
+        public void MTextGradient_ColoursTheTextAcrossAndDown_TheSameAtEveryRebuild_NotWhenDisabled()
         {
             RectTransform node = Ui("label", Canvas, 20, 20, typeof(MTextGradient));
             var text = node.GetComponent<Text>();
@@ -293,6 +293,26 @@ namespace Game.Tests
             Assert.Equal(green, mesh.colors32[2]);
             Assert.Equal(10f - 20f / 3f, mesh.vertices[2].y, 3);
             Assert.Equal(white, mesh.colors32[14]);
+
+            // Reversed down, every rebuild runs the same way, with two colours and with more.
+            gradient.verticalReverse = true;
+            foreach (var (list, top) in new[] { (new List<Color32> { Red, Blue }, Red), (gradient.colorVerticalList, white) })
+            {
+                gradient.colorVerticalList = list;
+                for (int i = 0; i < 2; i++)
+                {
+                    text.SetVerticesDirty();
+                    UnityEngine.Canvas.ForceUpdateCanvases();
+                    Assert.Equal(top, text.canvasRenderer.GetMesh().colors32[0]);
+                }
+            }
+
+            // Disabled, it leaves the text as the text draws it.
+            gradient.enabled = false;
+            UnityEngine.Canvas.ForceUpdateCanvases();
+            mesh = text.canvasRenderer.GetMesh();
+            Assert.Equal(4, mesh.vertexCount);
+            Assert.All(mesh.colors32, c => Assert.Equal(new Color32(255, 255, 255, 255), c));
         }
 
         [Fact]

@@ -1,8 +1,8 @@
 // Stand-in for the uGUI visual components (UnityEngine.UI): Graphic, Text, Image and the Selectable/Button
 // input widgets. They hold their state and raise their events; there is no renderer. A graphic marked
 // dirty rebuilds its mesh when the canvases update (once a frame, or Canvas.ForceUpdateCanvases): its
-// OnPopulateMesh fills a VertexHelper, every IMeshModifier on the object modifies it, and the result
-// goes to the CanvasRenderer. Text's mesh does not use its font: each character is a box fontSize/2 wide and fontSize high.
+// OnPopulateMesh fills a VertexHelper, every IMeshModifier on the object (enabled or not, as in uGUI)
+// modifies it, and the result goes to the CanvasRenderer. Text's mesh does not use its font: each character is a box fontSize/2 wide and fontSize high.
 using System;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -64,8 +64,7 @@ namespace UnityEngine.UI
             var vh = new VertexHelper();
             Rect r = rectTransform.rect;
             if (r.width >= 0 && r.height >= 0) OnPopulateMesh(vh);
-            foreach (IMeshModifier m in GetComponents<IMeshModifier>())
-                if (!(m is Behaviour b) || b.isActiveAndEnabled) m.ModifyMesh(vh);
+            foreach (IMeshModifier m in GetComponents<IMeshModifier>()) m.ModifyMesh(vh);
             var mesh = new Mesh();
             vh.FillMesh(mesh);
             canvasRenderer.SetMesh(mesh);
