@@ -25,7 +25,7 @@ namespace Game
 
         void OnValidate()
         {
-            if (target)
+            if (target && cam)
                 SetTarget(target);
         }
 

@@ -597,7 +597,7 @@ namespace Game
                 Destroy(childTrans.gameObject);
             }
 
-            return true;
+            return 0 <= findIndex;
         }
 
         public bool RemoveChildAtIndex(int childIndex)

@@ -57,6 +57,7 @@ namespace Game
                 return null;
             }
 
+            pagesView.m_luaFuncPageChange?.Dispose();
             pagesView.m_luaFuncPageChange = luafunc;
 
             return pagesView;
