@@ -1,6 +1,6 @@
 using System;
 using Core;
-using FenvaDex.Union;
+using ByteDance.Union;
 
 /// <summary>
 /// Interstitial ads through the GroMore SDK. A load may show the ad as soon as it is cached (needShow).

@@ -1,6 +1,6 @@
 using System;
 using Core;
-using FenvaDex.Union;
+using ByteDance.Union;
 
 /// <summary>
 /// Native (feed) ads through the GroMore SDK, rendered at the size asked for and placed in the middle,

@@ -1,6 +1,6 @@
 using System;
 using Core;
-using FenvaDex.Union;
+using ByteDance.Union;
 
 /// <summary>
 /// Reward videos through the GroMore SDK. A load may show the video as soon as it is cached (isShow).

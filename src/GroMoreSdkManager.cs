@@ -1,5 +1,5 @@
 using Core;
-using FenvaDex.Union;
+using ByteDance.Union;
 using UnityEngine;
 
 /// <summary>

@@ -7,7 +7,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     public abstract class ABUAd<TCallback> where TCallback : ABUAdInteractionCallback
     {

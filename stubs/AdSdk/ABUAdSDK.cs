@@ -1,6 +1,6 @@
-// Stand-in for the GroMore (ABU) ad mediation SDK's C# side, under the namespace that the project's copy
-// of the SDK uses (FenvaDex.Union): the SDK's start-up and the settings of an ad request (its slot).
-namespace FenvaDex.Union
+// Stand-in for the GroMore (ABU) ad mediation SDK's C# side, under the SDK's own namespace
+// (ByteDance.Union): the SDK's start-up and the settings of an ad request (its slot).
+namespace ByteDance.Union
 {
     public static class ABUAdSDK
     {

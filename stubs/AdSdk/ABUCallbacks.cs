@@ -1,6 +1,6 @@
 // Stand-in for the GroMore (ABU) SDK's callback interfaces: what an ad reports while it loads and while
 // it is on screen.
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     public interface ABUAdLoadCallback
     {

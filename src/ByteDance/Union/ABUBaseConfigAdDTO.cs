@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     public class ABUBaseConfigAdDTO
     {

@@ -1,7 +1,7 @@
 using LitJson;
 using UnityEngine;
 
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     public class PangleTools
     {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     /// <summary>
     /// 通用错误码对象, 字段含义如下:

@@ -1,5 +1,5 @@
 #if !UNITY_EDITOR_OSX
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
 #if !UNITY_IOS
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     /// <summary>
     /// 分享到抖音的result对象, 字段含义如下:

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     /// <summary>
     /// 抖音儿童防沉迷的result对象, 字段含义如下:

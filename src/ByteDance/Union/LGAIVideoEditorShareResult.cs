@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     /// <summary>
     /// 一键分享到剪映生成AI视频的result对象, 字段含义如下:

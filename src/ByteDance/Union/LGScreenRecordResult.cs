@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace FenvaDex.Union
+namespace ByteDance.Union
 {
     /// <summary>
     /// 启动录屏的result对象, 字段含义如下:
