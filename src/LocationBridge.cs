@@ -33,11 +33,11 @@ public class LocationBridge
     private LocationBridge()
     {
         baiduUtil = new AndroidJavaClass(AndroidClassName_BaiduUtil);
-        AndroidIOSMessageManager aIOSmsgMrg = AndroidIOSMessageManager.getInstance();
+        AndroidIOSMessageManager manager = AndroidIOSMessageManager.getInstance();
         // The Java side reports back by messaging this GameObject name with u3dCallbackName. The
         // name is read from the live manager, so the field's initial value is always replaced.
-        androidMessageManagerName = aIOSmsgMrg.gameObject.name;
-        aIOSmsgMrg.onGetPositionFromAndroidBaiduCallBack += onGetPositionFromAndroidBaidu;
+        androidMessageManagerName = manager.gameObject.name;
+        manager.onGetPositionFromAndroidBaiduCallBack += onGetPositionFromAndroidBaidu;
     }
 
     public void startLocation(Action<string> callback)

@@ -35,15 +35,15 @@ public class TalkingSDKAdBridge
 #endif
     private TalkingSDKAdBridge()
     {
-        AndroidIOSMessageManager aIOSmsgMrg = AndroidIOSMessageManager.getInstance();
+        AndroidIOSMessageManager manager = AndroidIOSMessageManager.getInstance();
 
 #if UNITY_IOS
         StartDelegate.SetJsonMessageHandlerCallback(JsonMessageHandler);
 #endif
 #if UNITY_ANDROID
-        androidMessageManagerName = aIOSmsgMrg.gameObject.name;
-        AndroidJavaClass baiduUtil = new AndroidJavaClass(AndroidClassName_UnionUtil);
-        TalkingSDKAdUtil = baiduUtil.CallStatic<AndroidJavaObject>("getTalkingSDKAdManager");
+        androidMessageManagerName = manager.gameObject.name;
+        AndroidJavaClass unionUtil = new AndroidJavaClass(AndroidClassName_UnionUtil);
+        TalkingSDKAdUtil = unionUtil.CallStatic<AndroidJavaObject>("getTalkingSDKAdManager");
 #endif
 
     }
@@ -76,14 +76,14 @@ public class TalkingSDKAdBridge
         }
 #endif
     }
-    public void LoadNativeExpressFeedAd(string ad_id, INativeExpressAdListener iRewardVideoAdListener)
+    public void LoadNativeExpressFeedAd(string ad_id, INativeExpressAdListener nativeExpressAdListener)
     {
 #if UNITY_ANDROID
         if (TalkingSDKAdUtil != null)
         {
             
             Debug.LogError("TalkingSDKAdBridge->LoadNativeExpressFeedAd->Call:" + ad_id);
-            TalkingSDKAdUtil.Call("LoadNativeExpressFeedAd", ad_id, iRewardVideoAdListener);
+            TalkingSDKAdUtil.Call("LoadNativeExpressFeedAd", ad_id, nativeExpressAdListener);
         }
         else
         {
@@ -91,13 +91,13 @@ public class TalkingSDKAdBridge
         }
 #endif
     }
-    public void ShowNativeExpressFeedAd(float width,float height,float scale,float xClip,float yClip,bool isMiddle,bool isBottom, bool rotate,AndroidJavaObject activity,INativeExpressAdListener iRewardVideoAdListener)
+    public void ShowNativeExpressFeedAd(float width,float height,float scale,float xClip,float yClip,bool isMiddle,bool isBottom, bool rotate,AndroidJavaObject activity,INativeExpressAdListener nativeExpressAdListener)
     {
 #if UNITY_ANDROID
         if (TalkingSDKAdUtil != null)
         {
             Debug.LogError("TalkingSDKAdBridge->ShowNativeExpressFeedAd->Call:");
-            TalkingSDKAdUtil.Call("ShowNativeExpressFeedAd", width, height, scale, xClip, yClip, isMiddle, isBottom, rotate, activity, iRewardVideoAdListener);
+            TalkingSDKAdUtil.Call("ShowNativeExpressFeedAd", width, height, scale, xClip, yClip, isMiddle, isBottom, rotate, activity, nativeExpressAdListener);
         }
         else
         {
