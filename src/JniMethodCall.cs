@@ -52,7 +52,6 @@ public class JniMethodCall : Singleton<JniMethodCall>
         try
         {
             strKey = Marshal.PtrToStringAnsi(key);
-            strValue = "{}";
             strValue = Marshal.PtrToStringAnsi(value);
 
             if (string.IsNullOrEmpty(strKey))
@@ -63,7 +62,7 @@ public class JniMethodCall : Singleton<JniMethodCall>
             // Only the terminate key is acted on; any other key is ignored.
             if (KEY_WILL_TERMINATE == strKey)
             {
-                Game.SocketManager.Instance.Close();
+                SocketManager.Instance.Close();
             }
         }
         catch (Exception e)
@@ -111,7 +110,7 @@ public class JniMethodCall : Singleton<JniMethodCall>
     {
         while (true)
         {
-            System.Threading.Thread.Sleep(1000);
+            Thread.Sleep(1000);
             mainThreadSynContext.Post(OnConnected, null);
         }
     }
