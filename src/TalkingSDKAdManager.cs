@@ -156,8 +156,8 @@ public class TalkingSDKAdManager : MonoSingleton<TalkingSDKAdManager>
     {
         if (activity == null)
         {
-            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+            AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
         }
         return activity;
     }
