@@ -51,21 +51,12 @@ public class SignInWithApple
     [AOT.MonoPInvokeCallback(typeof(LoginCompleted))]
     private static void LoginCompletedCallback(int result, [MarshalAs(UnmanagedType.Struct)] UserInfo info)
     {
-        var userInfo = new UserInfo()
-        {
-            idToken = info.idToken,
-            displayName = info.displayName,
-            email = info.email,
-            userId = info.userId,
-            error = info.error,
-            userDetectionStatus = info.userDetectionStatus
-        };
         // JsonUtility writes the public fields, and the enum is written as its number.
-        var str = JsonUtility.ToJson(userInfo);
+        string userInfoJson = JsonUtility.ToJson(info);
         // Cleared even if the callback throws, so a later Login can start.
         try
         {
-            s_LoginCompletedCallback(result, str);
+            s_LoginCompletedCallback(result, userInfoJson);
         }
         finally
         {
