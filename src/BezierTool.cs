@@ -11,8 +11,8 @@ public class BezierTool :Singleton<BezierTool>
     /// <param name="baseCount">  插值 </param>
     public List<Vector3> GetTrackPoint(Vector3[] track, int baseCount = 12)
     {
-        List<Vector3> post = new List<Vector3>();
-        Vector3[] vector3s = PathControlPointGenerator(track);
+        List<Vector3> points = new List<Vector3>();
+        Vector3[] controlPoints = PathControlPointGenerator(track);
 
         // Samples run from t=0 to t=1, both ends included, so the path starts on the first point
         // and ends on the last; 4 points with baseCount 12 give 49 points.
@@ -20,10 +20,9 @@ public class BezierTool :Singleton<BezierTool>
         for (int i=0 ; i<= TNum ; i++)
         {
             float t = (float)i / TNum;
-            Vector3 pixel = Interp(vector3s, t);
-            post.Add(pixel);
+            points.Add(Interp(controlPoints, t));
         }
-        return post;
+        return points;
     }
 
     /// <summary>
@@ -32,30 +31,25 @@ public class BezierTool :Singleton<BezierTool>
     public Vector3[] PathControlPointGenerator(Vector3[] path)
     {
 
-        Vector3[] v3;
         int offset = 2;
-        v3 = new Vector3[path.Length + offset]; 
-        System.Array.Copy(path, 0, v3, 1, path.Length);
+        Vector3[] controlPoints = new Vector3[path.Length + offset];
+        System.Array.Copy(path, 0, controlPoints, 1, path.Length);
 
         // A phantom point mirrored past each end lets the curve reach the first and last real
         // points; this needs at least two points.
-        v3[0] = v3[1] + (v3[1] - v3[2]);
+        controlPoints[0] = controlPoints[1] + (controlPoints[1] - controlPoints[2]);
     
-        v3[v3.Length - 1] = v3[v3.Length - 2] + (v3[v3.Length - 2] - v3[v3.Length - 3]);
+        controlPoints[controlPoints.Length - 1] = controlPoints[controlPoints.Length - 2] + (controlPoints[controlPoints.Length - 2] - controlPoints[controlPoints.Length - 3]);
 
         // When the path starts and ends on the same point, the phantoms wrap to the neighbours so
         // the closed loop stays smooth.
-        if (v3[1] == v3[v3.Length - 2])
+        if (controlPoints[1] == controlPoints[controlPoints.Length - 2])
         {
-            Vector3[] tmpLoopSpline = new Vector3[v3.Length];
-            System.Array.Copy(v3, tmpLoopSpline, v3.Length);
-            tmpLoopSpline[0] = tmpLoopSpline[tmpLoopSpline.Length - 3];
-            tmpLoopSpline[tmpLoopSpline.Length - 1] = tmpLoopSpline[2];
-            v3 = new Vector3[tmpLoopSpline.Length];
-            System.Array.Copy(tmpLoopSpline, v3, tmpLoopSpline.Length);
+            controlPoints[0] = controlPoints[controlPoints.Length - 3];
+            controlPoints[controlPoints.Length - 1] = controlPoints[2];
         }
 
-        return (v3);
+        return controlPoints;
     }
 
     public Vector3 Interp(Vector3[] pos, float t)
