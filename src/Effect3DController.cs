@@ -49,33 +49,33 @@ public class Effect3DController : MonoBehaviour
     public void Play(int pos, System.Action callback)
     {
         List<Vector3> Paths = new List<Vector3>();
-        List<Transform> v3 = null;
+        List<Transform> waypoints = null;
         // 0 is the middle, 1 left, 2 top, 3 right; any other value logs an error and nothing
         // moves.
         if (pos == 0)
         {
-            v3 = mypaths;
+            waypoints = mypaths;
         }
         else if (pos == 1)
         {
-            v3 = leftpaths;
+            waypoints = leftpaths;
         }
         else if (pos == 2)
         {
-            v3 = toppaths;
+            waypoints = toppaths;
         }
         else if (pos == 3)
         {
-            v3 = rightpaths;
+            waypoints = rightpaths;
         }
         else
         {
             LogDebug.PrintError("播放位置错误");
             return;
         }
-        for (int i = 0; i < v3.Count; i++)
+        for (int i = 0; i < waypoints.Count; i++)
         {
-            Paths.Add(v3[i].position);
+            Paths.Add(waypoints[i].position);
         }
 
         startMove(Paths, callback);
@@ -113,15 +113,15 @@ public class Effect3DController : MonoBehaviour
 
     IEnumerator move(System.Action callback)
     {
-        Vector3 currV3 = besizerPoss[0];
+        Vector3 target = besizerPoss[0];
         int i = 0;
         int max = besizerPoss.Count;
         while (besizerPoss.Count > 0)
         {
-            currV3 = besizerPoss[0];
+            target = besizerPoss[0];
             // speed is units per second, scaled by the curve at the fraction of points already
             // reached, so the curve shapes the pace along the path.
-            effect.position = Vector3.MoveTowards(effect.position, currV3, speed * curve.Evaluate((float)i / max) * Time.deltaTime);
+            effect.position = Vector3.MoveTowards(effect.position, target, speed * curve.Evaluate((float)i / max) * Time.deltaTime);
             //方向
             if (besizerPoss.Count > 1 && isDirection)
             {
@@ -129,7 +129,7 @@ public class Effect3DController : MonoBehaviour
             }
             // A point counts as reached within 0.001 units; only then the next one becomes the
             // target, and the callback fires after the last.
-            if (Vector3.Distance(effect.position, currV3) < 0.001f)
+            if (Vector3.Distance(effect.position, target) < 0.001f)
             {
                 besizerPoss.RemoveAt(0);
                 i++;
@@ -151,31 +151,31 @@ public class Effect3DController : MonoBehaviour
             if (index++ % 10 == 0)
             {
                 List<Vector3> Paths = new List<Vector3>();
-                List<Transform> v3 = null;
+                List<Transform> waypoints = null;
                 if (pos == 0)
                 {
-                    v3 = mypaths;
+                    waypoints = mypaths;
                 }
                 else if (pos == 1)
                 {
-                    v3 = leftpaths;
+                    waypoints = leftpaths;
                 }
                 else if (pos == 2)
                 {
-                    v3 = toppaths;
+                    waypoints = toppaths;
                 }
                 else if (pos == 3)
                 {
-                    v3 = rightpaths;
+                    waypoints = rightpaths;
                 }
                 else
                 {
                     LogDebug.PrintError("播放位置错误");
                     return;
                 }
-                for (int i = 0; i < v3.Count; i++)
+                for (int i = 0; i < waypoints.Count; i++)
                 {
-                    Paths.Add(v3[i].position);
+                    Paths.Add(waypoints[i].position);
                 }
                 besizerPoss.Clear();
                 besizerPoss = BezierTool.Instance().GetTrackPoint(Paths.ToArray(), 12);
