@@ -8,10 +8,10 @@ public class PSScale : MonoBehaviour
     public float particleScale = 1;
 
     public bool alsoScaleGameobject = true;
-    ParticleSystem[] ps;
+    ParticleSystem[] particleSystems;
     void Awake()
     {             
-        ps = transform.GetComponentsInChildren<ParticleSystem>();
+        particleSystems = transform.GetComponentsInChildren<ParticleSystem>();
 
         if (alsoScaleGameobject)
         {
@@ -32,13 +32,13 @@ public class PSScale : MonoBehaviour
         {
             transform.localScale = Vector3.one * particleScale;
         }
-        foreach (ParticleSystem singlPs in ps)
+        foreach (ParticleSystem system in particleSystems)
         {
-            var main = singlPs.main;
+            var main = system.main;
             // Local mode makes each system use only its own transform scale, so the scale of this
             // object and of its parents does not multiply into it.
             main.scalingMode = ParticleSystemScalingMode.Local;
-            singlPs.transform.localScale = new Vector3(particleScale, particleScale, particleScale);
+            system.transform.localScale = new Vector3(particleScale, particleScale, particleScale);
         }
     }
 }

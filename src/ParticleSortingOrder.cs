@@ -6,19 +6,19 @@ public class ParticleSortingOrder : MonoBehaviour
 
     public string layername;
 
-    Renderer[] psArray;
+    Renderer[] renderers;
 
     /// <summary>
     /// Applied once. Renderers added later, or inactive at Awake, keep their own order and layer.
     /// </summary>
     void Awake()
     {
-        psArray = GetComponentsInChildren<Renderer>();
+        renderers = GetComponentsInChildren<Renderer>();
 
-        foreach (Renderer sr in psArray)
+        foreach (Renderer childRenderer in renderers)
         {
-            sr.sortingOrder = order;
-            sr.sortingLayerName = layername;
+            childRenderer.sortingOrder = order;
+            childRenderer.sortingLayerName = layername;
         }
     }
 }
