@@ -155,15 +155,13 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     /// </summary>
     public void FindMinTarget()
     {
-        float t_pressDownPos = m_pressDownPos;
-        float t_pressUpPos = m_pressUpPos;
         if(m_activeObjNum<=1)
         {
             return;
         }
         // Down minus up is positive when the finger moves left, which steps toward 1. A shorter
         // move leaves the target unchanged, so the view springs back.
-        if (t_pressDownPos - t_pressUpPos > m_changeImgMinDis)
+        if (m_pressDownPos - m_pressUpPos > m_changeImgMinDis)
         {
             if (Mathf.Abs(m_targethorizontal - 1) < m_lerpHorizontal)
             {
@@ -171,7 +169,7 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
             }
             m_targethorizontal += m_interHorizontal ;
         }
-        if (t_pressDownPos - t_pressUpPos < -m_changeImgMinDis)
+        if (m_pressDownPos - m_pressUpPos < -m_changeImgMinDis)
         {
             if (Mathf.Abs(m_targethorizontal - 0) < m_lerpHorizontal)
             {
@@ -217,15 +215,14 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
       
         // Rounds to the nearest child. With 4 children the step is 1/3, so a target of 0.66 gives
         // (int)(1.98+0.5) = 2.
-        int t_index = (int)(m_targethorizontal / m_interHorizontal + 0.5f);       
-        GameObject t_tagetObj = GetActiveChild(t_index).gameObject; 
-        String t_objName = t_tagetObj.transform.name;
+        int index = (int)(m_targethorizontal / m_interHorizontal + 0.5f);
+        string childName = GetActiveChild(index).name;
         // The page comes from the largest number m_activeObjNum+1..1 found in the child's name, so
         // children must carry their page number and "page10" is not read as 1. The page is that
         // number minus one; it is kept for currentPage and reported to OnPageChanged when it is set.
         for(int i=m_activeObjNum+1; i >= 1; i--)
         {
-            if (t_objName.Contains(i.ToString()))
+            if (childName.Contains(i.ToString()))
             {
                 currentPageIndex = i - 1;
                 OnPageChanged?.Invoke(pages.Count, i-1);
@@ -247,49 +244,48 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         {
             return;
         }
-        int t_childCount = 0;
+        int childCount = 0;
         if(m_especiallyIndex==2)
         {
-            t_childCount = 2;
+            childCount = 2;
         }
         else
         {
-            t_childCount = scrollRect.content.childCount;
+            childCount = scrollRect.content.childCount;
         }
-        if (t_childCount <= 0)
+        if (childCount <= 0)
         {
             m_isFristIn = true;
             return;
         }
       
-        int t_openChildBoot = 0;
-        for (int i = 0; i < t_childCount; i++)
+        int activeCount = 0;
+        for (int i = 0; i < childCount; i++)
         {
             if (scrollRect.content.GetChild(i).gameObject.activeSelf)
             {
-                t_openChildBoot++;
+                activeCount++;
             }
 
         }
-        t_childCount = t_openChildBoot;
         // Like pages and the layout, this counts only the active children.
-        m_activeObjNum = t_childCount - 1;
-        if (t_childCount == 0)
+        m_activeObjNum = activeCount - 1;
+        if (activeCount == 0)
         { m_isFristIn = true; }
         else
         {
             pages.Clear();
             //比如有3个子节点，则分别位于0,1/2,1
-            for (int i = 0; i < t_childCount; i++)
+            for (int i = 0; i < activeCount; i++)
             {
-                float t_pageSize = 0;
+                float pagePosition = 0;
 
-                if (t_childCount != 1)
+                if (activeCount != 1)
                 {
                     // For example, three active children give 0, 0.5 and 1.
-                    t_pageSize = (float)(i) / (float)(t_childCount - 1);
+                    pagePosition = (float)i / (activeCount - 1);
                 }
-                pages.Add(t_pageSize);
+                pages.Add(pagePosition);
             }
             m_interHorizontal = 1 / (float)m_activeObjNum;
         }
@@ -302,10 +298,10 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     {
         for (int i = 0; i < scrollRect.content.childCount; i++)
         {
-            Transform t_child = scrollRect.content.GetChild(i);
-            if (t_child.gameObject.activeSelf && index-- == 0)
+            Transform child = scrollRect.content.GetChild(i);
+            if (child.gameObject.activeSelf && index-- == 0)
             {
-                return t_child;
+                return child;
             }
         }
         return null;
@@ -319,9 +315,9 @@ public class AutoPageView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         m_isTurn = false;
 
     }
-    public static void SetToTurnPage(int num,bool isTurn)
+    public static void SetToTurnPage(int especiallyIndex,bool isTurn)
     {
-        m_especiallyIndex = num;
+        m_especiallyIndex = especiallyIndex;
         m_isTurn = isTurn;
     }
 
