@@ -171,7 +171,7 @@ public class MTextGradient : BaseMeshEffect
             // rounding leaves just past the last band's end). The loop below overrides it with the
             // first band whose [from, end] holds the value, so a value on a shared edge goes to the
             // lower band.
-            int startIndex = Mathf.Min((int)Mathf.FloorToInt((value - min) / (totalLen / partNum)), partNum - 1);
+            int startIndex = Mathf.Min(Mathf.FloorToInt((value - min) / (totalLen / partNum)), partNum - 1);
             // 在某一段最大最小范围内则直接使用所处索引
             for (int index = 0; index < data.Count; index++)
             {
@@ -270,7 +270,7 @@ public class MTextGradient : BaseMeshEffect
         {
             vh.PopulateUIVertex(ref uiVertex, i);
             float value = uiVertex.position.y;
-            int startIndex = Mathf.Min((int)Mathf.FloorToInt((value - min) / (totalLen / partNum)), partNum - 1);
+            int startIndex = Mathf.Min(Mathf.FloorToInt((value - min) / (totalLen / partNum)), partNum - 1);
             // 在某一段最大最小范围内则直接使用所处索引
             for (int index = 0; index < data.Count; index++)
             {
@@ -367,10 +367,10 @@ public class MTextGradient : BaseMeshEffect
             // from 1→5, odd from 2→4.
             for (int j = 0; j < partNum - 2; j++)
             {
-                UIVertex vertCreate = GenerateUIVertexByTwo(vert1, vert5, ((float)partNum - (float)j - 2) / ((float)partNum - 1));
+                UIVertex vertCreate = GenerateUIVertexByTwo(vert1, vert5, ((float)partNum - j - 2) / (partNum - 1));
                 vertCreate.color = colorVerticalList[j + 1];
                 createList.Add(vertCreate);
-                vertCreate = GenerateUIVertexByTwo(vert2, vert4, ((float)partNum - (float)j - 2) / ((float)partNum - 1));
+                vertCreate = GenerateUIVertexByTwo(vert2, vert4, ((float)partNum - j - 2) / (partNum - 1));
                 vertCreate.color = colorVerticalList[j + 1];
                 createList.Add(vertCreate);
             }
@@ -415,12 +415,12 @@ public class MTextGradient : BaseMeshEffect
 
         // Vertices per rebuilt glyph: partNum 4 gives 3 × 6 = 18, i.e. six triangles. All vertices
         // were added as consecutive triples, so triangles take them three at a time.
-        int num = (partNum - 1) * 2 * fragmentUIVert;
-        for (int vertStart = 0; vertStart< vh.currentVertCount; vertStart += num)
+        int glyphVertCount = (partNum - 1) * 2 * fragmentUIVert;
+        for (int vertStart = 0; vertStart< vh.currentVertCount; vertStart += glyphVertCount)
         {
-            for (int i = 0; i < num / 3; i++)
+            for (int i = 0; i < glyphVertCount / fragmentUIVert; i++)
             {
-                vh.AddTriangle(vertStart + 3 * i, vertStart + 3 * i + 1, vertStart + 3 * i + 2);
+                vh.AddTriangle(vertStart + fragmentUIVert * i, vertStart + fragmentUIVert * i + 1, vertStart + fragmentUIVert * i + 2);
             }
         }
         if (verticalReverse)
