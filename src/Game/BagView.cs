@@ -32,14 +32,14 @@ namespace Game
             }
 
             // If any later step fails, null is returned but the added component stays on the node.
-            BagView goInfoShowView = parentNode.gameObject.AddComponent<BagView>();
-            if (null == goInfoShowView)
+            BagView bagView = parentNode.gameObject.AddComponent<BagView>();
+            if (null == bagView)
             {
                 Log.LogDebug.PrintError("Add component BagView failed!");
                 return null;
             }
 
-            if (!goInfoShowView.Init(parentNode, pagePrefab, false))
+            if (!bagView.Init(parentNode, pagePrefab, false))
             {
                 Log.LogDebug.PrintError("Init Failed!");
                 return null;
@@ -47,17 +47,17 @@ namespace Game
 
             // This measures the item against the page size m_sonSize, which is why it runs after
             // Init. AddOnePage uses m_itemRootName, so it must be set before the first AddItem.
-            if (!goInfoShowView.InitItemInfor(itemPrefab))
+            if (!bagView.InitItemInfor(itemPrefab))
             {
                 Log.LogDebug.PrintError("InitItemInfor failed!");
                 return null;
             }
 
-            goInfoShowView.m_itemRootName = itemRootName;
+            bagView.m_itemRootName = itemRootName;
 
-            goInfoShowView.m_luaFuncPageChange = luaTurnPageCalll;
+            bagView.m_luaFuncPageChange = luaTurnPageCalll;
 
-            return goInfoShowView;
+            return bagView;
         }
 
         public List<Transform> ItemArr { get { return m_arrItems; } }
@@ -151,21 +151,13 @@ namespace Game
                 return true;
             }
 
-            int numOfItem = 0;
-            int curPageIndex = 0;
-            int newPageIndex = 0;
-            Transform item = null;
             // After the removal every later item's list index drops by one, so index
             // i*numOfOnePage-1 holds what was the first item of page i. Moving it to the end of
             // page i-1 keeps each page full and keeps child order equal to list order. With 6 per
             // page, 3 pages and 18 items, removing index 2 moves the items now at 5 and 11.
             for (int i = (pageIndex + 1); i < m_arrChild.Count; ++i)
             {
-                numOfItem = i * numOfOnePage - 1;
-                item = m_arrItems[numOfItem];
-                curPageIndex = i;
-                newPageIndex = i - 1;
-                if (!RemoveItem(item, curPageIndex, newPageIndex))
+                if (!RemoveItem(m_arrItems[i * numOfOnePage - 1], i, i - 1))
                 {
                     Log.LogDebug.PrintError("RemoveItem 删除后页面格子移位失败！");
                     return false;
@@ -388,21 +380,21 @@ namespace Game
                 return null;
             }
 
-            GridsContainer goGridsContainer = parentNode.GetComponent<GridsContainer>();
+            GridsContainer gridsContainer = parentNode.GetComponent<GridsContainer>();
             // Only one GridsContainer is allowed on a node.
-            if (null != goGridsContainer)
+            if (null != gridsContainer)
             {
                 Log.LogDebug.PrintError("CreateGridsContainer 重复挂载组件!");
                 return null;
             }
 
-            goGridsContainer = parentNode.gameObject.AddComponent<GridsContainer>();
-            if (!goGridsContainer.Init(parentNode, itemPrefab, isVertical))
+            gridsContainer = parentNode.gameObject.AddComponent<GridsContainer>();
+            if (!gridsContainer.Init(parentNode, itemPrefab, isVertical))
             {
                 return null;
             }
 
-            return goGridsContainer;
+            return gridsContainer;
         }
 
         protected override bool InitChildInfor()
