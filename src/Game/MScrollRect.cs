@@ -443,28 +443,28 @@ namespace Game
                 return null;
             }
 
-            MScrollRect MScrollRect = scrollRootTrans.GetComponent<MScrollRect>();
-            if (null == MScrollRect)
+            MScrollRect scrollRect = scrollRootTrans.GetComponent<MScrollRect>();
+            if (null == scrollRect)
             {
-                MScrollRect = scrollRootTrans.gameObject.AddComponent<MScrollRect>();
+                scrollRect = scrollRootTrans.gameObject.AddComponent<MScrollRect>();
             }
-            else if (MScrollRect.initialized)
+            else if (scrollRect.initialized)
             {
-                return MScrollRect;
+                return scrollRect;
             }
 
-            MScrollRect.scrollRectTrans = scrollRootTrans;
-            MScrollRect.mScrollRect = MScrollRect;
-            MScrollRect.scrollDirection = scrollDirection;
-            MScrollRect.shouldScrollDirection = scrollDirection;
+            scrollRect.scrollRectTrans = scrollRootTrans;
+            scrollRect.mScrollRect = scrollRect;
+            scrollRect.scrollDirection = scrollDirection;
+            scrollRect.shouldScrollDirection = scrollDirection;
 
-            if (!MScrollRect.Initialize())
+            if (!scrollRect.Initialize())
             {
-                DestroyObject(MScrollRect);
+                DestroyObject(scrollRect);
                 return null;
             }
 
-            return MScrollRect;
+            return scrollRect;
         }
 
         #endregion
