@@ -34,26 +34,25 @@ namespace Game
             //不考虑锚点和旋转
             Vector3[] worldCorners = new Vector3[4];
             rect.GetWorldCorners(worldCorners);
-            // max gathers the smallest corner x and y and min the largest, so min - max gives
-            // width and height in screen pixels.
-            Vector2 max = new Vector2(int.MaxValue, int.MaxValue);
-            Vector2 min = new Vector2(0, 0);
+            // The corners' smallest and largest screen x and y give the rectangle in screen pixels.
+            Vector2 bottomLeft = new Vector2(int.MaxValue, int.MaxValue);
+            Vector2 topRight = new Vector2(0, 0);
             for (int i = 0; i < worldCorners.Length; i++)
             {
                 worldCorners[i] = cam.WorldToScreenPoint(worldCorners[i]);
-                if (worldCorners[i].x < max.x)
-                    max.x = worldCorners[i].x;
-                if (worldCorners[i].y < max.y)
-                    max.y = worldCorners[i].y;
-                if (worldCorners[i].x > min.x)
-                    min.x = worldCorners[i].x;
-                if (worldCorners[i].y > min.y)
-                    min.y = worldCorners[i].y;
+                if (worldCorners[i].x < bottomLeft.x)
+                    bottomLeft.x = worldCorners[i].x;
+                if (worldCorners[i].y < bottomLeft.y)
+                    bottomLeft.y = worldCorners[i].y;
+                if (worldCorners[i].x > topRight.x)
+                    topRight.x = worldCorners[i].x;
+                if (worldCorners[i].y > topRight.y)
+                    topRight.y = worldCorners[i].y;
             }
             //长宽
-            Vector2 size = min - max;
+            Vector2 size = topRight - bottomLeft;
 
-            this.rect = new Rect(max, size);
+            this.rect = new Rect(bottomLeft, size);
             SetPosition(this.rect);
 
         }
