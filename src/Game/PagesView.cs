@@ -216,25 +216,25 @@ namespace Game
             }
 
             // 通过拖拽速度决断移动目标
-            bool checkSpeed = false;
-            int tempIndex = m_nowPage;
+            bool flicked = false;
+            int pageIndex = m_nowPage;
             if (m_isVertical)
             {
                 // An upward flick moves the content up and shows the next page below.
                 if (eventData.delta.y > FAST_MOVE_SPEED)
                 {
-                    if (tempIndex < (m_arrPagePos.Length - 1))
+                    if (pageIndex < (m_arrPagePos.Length - 1))
                     {
-                        checkSpeed = true;
-                        tempIndex++;
+                        flicked = true;
+                        pageIndex++;
                     }
                 }
                 else if (eventData.delta.y < -FAST_MOVE_SPEED)
                 {
-                    if (tempIndex > 0)
+                    if (pageIndex > 0)
                     {
-                        checkSpeed = true;
-                        tempIndex--;
+                        flicked = true;
+                        pageIndex--;
                     }
                 }
             }
@@ -242,25 +242,25 @@ namespace Game
             {
                 if (eventData.delta.x < -FAST_MOVE_SPEED)
                 {
-                    if (tempIndex < (m_arrPagePos.Length - 1))
+                    if (pageIndex < (m_arrPagePos.Length - 1))
                     {
-                        checkSpeed = true;
-                        tempIndex++;
+                        flicked = true;
+                        pageIndex++;
                     }
                 }
                 else if (eventData.delta.x > FAST_MOVE_SPEED)
                 {
-                    if (tempIndex > 0)
+                    if (pageIndex > 0)
                     {
-                        checkSpeed = true;
-                        tempIndex--;
+                        flicked = true;
+                        pageIndex--;
                     }
                 }
             }
 
-            if (checkSpeed) 
+            if (flicked) 
             {
-                ChangePage(tempIndex);
+                ChangePage(pageIndex);
                 return;
             }
 
@@ -283,12 +283,12 @@ namespace Game
                 if (abs <= minAbs)
                 {
                     minAbs = abs;
-                    tempIndex = i;
+                    pageIndex = i;
                 }
             }
 
             // 翻页
-            ChangePage(tempIndex);
+            ChangePage(pageIndex);
         }
 
         #endregion
