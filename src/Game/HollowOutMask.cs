@@ -89,7 +89,7 @@ namespace Game
             {
                 return false;
             }
-            Vector2 tmpPointerPos = ConvertPointerToRenderPos(pointerPos);
+            Vector2 renderPos = ConvertPointerToRenderPos(pointerPos);
 
             // 圆形遮罩 检测点击位置是否在可点击范围内
             if (maskType == ENUM_MASK_TYPE.EMT_CIRCLE)
@@ -100,7 +100,7 @@ namespace Game
                     {
                         Vector2 pos = new Vector2(maskCirclePos.x, maskCirclePos.y);
                         //判断触点是否在圆内
-                        if (Vector2.Distance(tmpPointerPos, pos) <= maskCirclePos.z)
+                        if (Vector2.Distance(renderPos, pos) <= maskCirclePos.z)
                         {
                             return true;
                         }
@@ -116,10 +116,10 @@ namespace Game
                         // e.g. hole (100, 320, 180, 180) accepts x from 100 to 280 and y from 320
                         // to 500, edges included.
                         if (
-                            tmpPointerPos.x <= maskCirclePos.x + maskCirclePos.z
-                            && tmpPointerPos.x >= maskCirclePos.x
-                            && tmpPointerPos.y >= maskCirclePos.y
-                            && tmpPointerPos.y <= maskCirclePos.y + maskCirclePos.w
+                            renderPos.x <= maskCirclePos.x + maskCirclePos.z
+                            && renderPos.x >= maskCirclePos.x
+                            && renderPos.y >= maskCirclePos.y
+                            && renderPos.y <= maskCirclePos.y + maskCirclePos.w
                             )
                         {
                             return true;
@@ -149,8 +149,8 @@ namespace Game
         /// <summary>
         /// 刷新遮罩
         /// </summary>
-        /// <param name="vector3"></param>
-        public void RefreshMask(Vector3 vector3, float r, bool mask, bool clear)
+        /// <param name="worldPos"></param>
+        public void RefreshMask(Vector3 worldPos, float r, bool mask, bool clear)
         {
             // A zero or negative radius falls back to 230.
             if (r <= 0)
@@ -165,8 +165,8 @@ namespace Game
 
             // Gives pixel coordinates with the origin at the bottom left, the same space as
             // pointer positions.
-            Vector2 localPos = camera.ViewportToScreenPoint(camera.WorldToViewportPoint(vector3));
-            Vector4 maskCirclePos = new Vector4(localPos.x, localPos.y, r, 0);
+            Vector2 screenPos = camera.ViewportToScreenPoint(camera.WorldToViewportPoint(worldPos));
+            Vector4 maskCirclePos = new Vector4(screenPos.x, screenPos.y, r, 0);
             maskCirclePosList.Add(maskCirclePos);
 
             // A duplicate hole still goes into the list, but only the first flag is kept.
@@ -185,8 +185,8 @@ namespace Game
         /// <summary>
         /// 刷新遮罩
         /// </summary>
-        /// <param name="vector3"></param>
-        public void RefreshMask(Vector3 vector3, float width, float height, bool mask, bool clear)
+        /// <param name="worldPos"></param>
+        public void RefreshMask(Vector3 worldPos, float width, float height, bool mask, bool clear)
         {
             // Only negative sizes fall back to 180. Zero is kept and gives a zero-width or
             // zero-height rectangle.
@@ -202,9 +202,9 @@ namespace Game
                 ClearHoles();
             maskType = ENUM_MASK_TYPE.EMT_RECTANGLE;
 
-            Vector2 localPos = camera.ViewportToScreenPoint(camera.WorldToViewportPoint(vector3));
+            Vector2 screenPos = camera.ViewportToScreenPoint(camera.WorldToViewportPoint(worldPos));
             // 如果是基于左下角点，所需要的
-            Vector4 maskRectPos = new Vector4(localPos.x, localPos.y - height, width, height);
+            Vector4 maskRectPos = new Vector4(screenPos.x, screenPos.y - height, width, height);
             // The given point is the top-left corner, e.g. (100, 500) with height 180 is stored
             // with bottom 320.
             maskCirclePosList.Add(maskRectPos);
@@ -224,19 +224,19 @@ namespace Game
         /// <summary>
         /// 刷新遮罩 圆形 清理之前的遮罩区域
         /// </summary>
-        /// <param name="vector3"></param>
-        public void RefreshMask(Vector3 vector3, float r, bool mask)
+        /// <param name="worldPos"></param>
+        public void RefreshMask(Vector3 worldPos, float r, bool mask)
         {
-            RefreshMask(vector3, r, mask, true);
+            RefreshMask(worldPos, r, mask, true);
         }
 
         /// <summary>
         /// 刷新遮罩 矩形 清理之前的遮罩区域
         /// </summary>
-        /// <param name="vector3"></param>
-        public void RefreshMask(Vector3 vector3, float width, float height, bool mask)
+        /// <param name="worldPos"></param>
+        public void RefreshMask(Vector3 worldPos, float width, float height, bool mask)
         {
-            RefreshMask(vector3, width, height, mask, true);
+            RefreshMask(worldPos, width, height, mask, true);
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace Game
             }
             this.maskType = maskType;
 
-            Vector2 localPos;
+            Vector2 screenPos;
             float x, y, z;
             float r = radius;
             float width = rectLen;
@@ -272,7 +272,7 @@ namespace Game
                     float.TryParse(maskJsonData[i]["x"].ToString(), out x);
                     float.TryParse(maskJsonData[i]["y"].ToString(), out y);
                     float.TryParse(maskJsonData[i]["z"].ToString(), out z);
-                    localPos = camera.ViewportToScreenPoint(camera.WorldToViewportPoint(new Vector3(x, y, z)));
+                    screenPos = camera.ViewportToScreenPoint(camera.WorldToViewportPoint(new Vector3(x, y, z)));
 
                     // 圆
                     if (maskType == ENUM_MASK_TYPE.EMT_CIRCLE)
@@ -301,12 +301,12 @@ namespace Game
                     // 圆
                     if (maskType == ENUM_MASK_TYPE.EMT_CIRCLE)
                     {
-                        maskPos = new Vector4(localPos.x, localPos.y, r, 0);
+                        maskPos = new Vector4(screenPos.x, screenPos.y, r, 0);
                     }
                     // 矩形
                     else if (maskType == ENUM_MASK_TYPE.EMT_RECTANGLE)
                     {
-                        maskPos = new Vector4(localPos.x, localPos.y - height, width, height);
+                        maskPos = new Vector4(screenPos.x, screenPos.y - height, width, height);
                     }
                     maskCirclePosList.Add(maskPos);
                     if (!maskCircleAvailableDic.ContainsKey(maskPos))
