@@ -41,9 +41,9 @@ public class LuaSpineSkeletonGraphic : MonoBehaviour
         {
             usespine.AnimationState.Start += StartCallBackToLua;
             usespine.AnimationState.Complete += OnCompleteEvent;
-            foreach (var v in usespine.Skeleton.Data.Animations)
+            foreach (var animation in usespine.Skeleton.Data.Animations)
             {
-                animationNameList.Add(v.Name);
+                animationNameList.Add(animation.Name);
             }
             localScale = transform.localScale;
         }

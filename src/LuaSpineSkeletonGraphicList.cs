@@ -34,10 +34,10 @@ public class LuaSpineSkeletonGraphicList : MonoBehaviour
         {
             usespine.AnimationState.Start += StartCallBackToLua;
             usespine.AnimationState.Complete += OnCompleteEvent;
-            foreach (var v in usespine.Skeleton.Data.Animations)
+            foreach (var animation in usespine.Skeleton.Data.Animations)
             {
-                animationNameList.Add(v.Name);
-                Debug.LogError("AnimationName:" +v.Name);
+                animationNameList.Add(animation.Name);
+                Debug.LogError("AnimationName:" +animation.Name);
             }
         }
     }
@@ -60,15 +60,15 @@ public class LuaSpineSkeletonGraphicList : MonoBehaviour
         return animationNameList.ToArray();
     }
 
-    public void PlayAnimation(int t_index)
+    public void PlayAnimation(int entryIndex)
     {
         // Past the last entry nothing new is set, so the last animation remains and index keeps
         // counting.
-        if (t_index >= ListGraphicListDatas.Count)
+        if (entryIndex >= ListGraphicListDatas.Count)
         {
             return;
         }
-        GraphicListData data = ListGraphicListDatas[t_index];
+        GraphicListData data = ListGraphicListDatas[entryIndex];
         // A null entry plays nothing and raises no Complete, so the sequence stops there.
         if (usespine != null && usespine.AnimationState != null&&data!=null)
         {
