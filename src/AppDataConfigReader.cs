@@ -81,68 +81,68 @@ public class AppDataConfigReader : Singleton<AppDataConfigReader>
             return;
         }
         text = text.Replace("\r\n", "\n");
-        string[] array = text.Split(new string[] { "\n" }, StringSplitOptions.None);
-        string text2 = null;
-        int num = 0;
-        string[] array2 = new string[0];
+        string[] lines = text.Split(new string[] { "\n" }, StringSplitOptions.None);
+        string line = null;
+        int lineIndex = 0;
+        string[] fieldNames = new string[0];
         // Split always returns at least one element, so reading index 0 is in range.
         do
         {
-            text2 = array[num];
+            line = lines[lineIndex];
             // Blank lines still count toward the index. A blank first line leaves the header
             // empty, and every row then keeps default fields.
-            if (text2 == null || text2.Length == 0)
+            if (line == null || line.Length == 0)
             {
-                num++;
+                lineIndex++;
                 continue;
             }
-            if (num == 0)
+            if (lineIndex == 0)
             {
-                array2 = text2.Split(new char[] { ',' });
-                num++;
+                fieldNames = line.Split(new char[] { ',' });
+                lineIndex++;
                 continue;
             }
-            if (num == 1 || num == 2)
+            if (lineIndex == 1 || lineIndex == 2)
             {
-                num++;
+                lineIndex++;
                 continue;
             }
 
             // A row with fewer cells than the header throws IndexOutOfRangeException. Extra cells
             // are ignored.
-            string[] inArr = text2.Split(new char[] { ',' });
-            System.Type type2 = typeof(T);
-            T inst = CreateInstance<T>(type2);
+            string[] cells = line.Split(new char[] { ',' });
+            System.Type rowType = typeof(T);
+            T inst = CreateInstance<T>(rowType);
             FieldInfo fieldInfo = null;
 
             int k = 0;
-            while (k < array2.Length)
+            while (k < fieldNames.Length)
             {
-                string text3 = array2[k];
+                string fieldName = fieldNames[k];
                 // Header names that match no public field, case-sensitively, are skipped.
-                fieldInfo = type2.GetField(text3);
+                fieldInfo = rowType.GetField(fieldName);
                 if (fieldInfo != null)
                 {
                     if (fieldInfo.FieldType.IsSubclassOf(typeof(Enum))
-                        && !string.IsNullOrEmpty(text3))
+                        && !string.IsNullOrEmpty(fieldName))
                     {
-                        if(Enum.IsDefined(fieldInfo.FieldType, inArr[k]))
+                        if(Enum.IsDefined(fieldInfo.FieldType, cells[k]))
                         {
-                            fieldInfo.SetValue(inst, Enum.Parse(fieldInfo.FieldType, inArr[k], true));
+                            fieldInfo.SetValue(inst, Enum.Parse(fieldInfo.FieldType, cells[k], true));
                         }
                         else
                         {
                             // An undefined enum name only logs, and the field keeps its default.
-                            UnityEngine.Debug.LogError(inArr[k].ToString() + "is not defined in " + fieldInfo.FieldType);
+                            UnityEngine.Debug.LogError(cells[k] + "is not defined in " + fieldInfo.FieldType);
                         }
                     }
                     else
                     {
-                        var valueString = inArr[k];
+                        var valueString = cells[k];
                         if (typeof(string) == fieldInfo.FieldType)
                         {
                             // Only string fields restore commas, e.g. "a##b" becomes "a,b".
-                            valueString = inArr[k].Replace("##", ",");
+                            valueString = cells[k].Replace("##", ",");
                         }
                         if (typeof(bool) == fieldInfo.FieldType)
                         {
@@ -165,14 +165,14 @@ public class AppDataConfigReader : Singleton<AppDataConfigReader>
 
             // For a duplicate ID the first row is kept, but ReadSuccess still runs on the dropped
             // one.
-            string item = inst.GetID();
-            if (!dic.ContainsKey(item))
+            string id = inst.GetID();
+            if (!dic.ContainsKey(id))
             {
-                dic.Add(item, inst);
+                dic.Add(id, inst);
             }
             inst.ReadSuccess();
-            num++;
-        } while (num < array.Length);
+            lineIndex++;
+        } while (lineIndex < lines.Length);
     }
     /// <summary>
     /// Null, or a value already of the target type, is returned unchanged, and "" gives null. It
