@@ -37,7 +37,7 @@ using UnityEngine;
                 {
                     zipper.SetEventListener(OnZipFileCb);
                     zipper.startUnZip(zipFilePath, Application.persistentDataPath + "/", null);
-                    InitUIController.Instance.uiLaunch.SetProgess((float)ZipComplete / (float)Math.Max(ZipCount, 1) * 0.5f, "正在解压文件，请稍等...");
+                    InitUIController.Instance.uiLaunch.SetProgess((float)ZipComplete / Math.Max(ZipCount, 1) * 0.5f, "正在解压文件，请稍等...");
                 }
             }
     }

@@ -21,11 +21,11 @@ public class Consoler : MonoBehaviour
                 _ins = FindObjectOfType<Consoler>();
                 if (_ins == null)
                 {
-                    var obj = new GameObject(string.Format("[MONO_SINGLETON<{0}>]",typeof(Consoler).Name));
+                    var holder = new GameObject(string.Format("[MONO_SINGLETON<{0}>]",typeof(Consoler).Name));
 
                     // 默认DontDestroyOnLoad
-                    DontDestroyOnLoad(obj);
-                    _ins = obj.AddComponent<Consoler>();
+                    DontDestroyOnLoad(holder);
+                    _ins = holder.AddComponent<Consoler>();
                 }
             }
             return _ins;

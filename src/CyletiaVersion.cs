@@ -170,11 +170,11 @@ public class AppInfo
         int.TryParse(LuaString(values, "ProductId"), out ProductId);
         log_url = LuaString(values, "log_url");
         launchConfigUrl = LuaString(values, "launchConfigUrl");
-        string list;
-        if (values.TryGetValue("certificateDomainList", out list))
+        string domainsText;
+        if (values.TryGetValue("certificateDomainList", out domainsText))
         {
             var domains = new List<string>();
-            foreach (Match m in Regex.Matches(list, @"""([^""]*)""|'([^']*)'"))
+            foreach (Match m in Regex.Matches(domainsText, @"""([^""]*)""|'([^']*)'"))
             {
                 domains.Add(m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value);
             }
