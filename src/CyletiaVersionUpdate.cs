@@ -67,10 +67,10 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
 
         APP_INFO = new AppInfo(OSSConfig);
         AppInfo apkAppInfo = new AppInfo(apkVersionConfig);
-        string apkDir3 = apkAppInfo.version;
-        Debug.LogError("apk 版本号：" + apkDir3);
+        string apkVersion = apkAppInfo.version;
+        Debug.LogError("apk 版本号：" + apkVersion);
 
-        VersionSplit version3 = new VersionSplit(apkDir3);
+        VersionSplit apkVersionSplit = new VersionSplit(apkVersion);
 
         if (string.IsNullOrEmpty(GetPlayerPres("curVersion")))
         {
@@ -80,17 +80,17 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
         else
             curVersion = GetPlayerPres("curVersion");
 
-        VersionSplit version2 = new VersionSplit(curVersion);
-        if (version3.bigVerison > version2.bigVerison)
+        VersionSplit savedVersionSplit = new VersionSplit(curVersion);
+        if (apkVersionSplit.bigVerison > savedVersionSplit.bigVerison)
         {
             //自动升级到新版本的apk
-            curVersion = apkDir3;
+            curVersion = apkVersion;
             SetPlayerPres("curVersion", curVersion);
-            curVersionSplit = version3;
+            curVersionSplit = apkVersionSplit;
         }
         else
         {
-            curVersionSplit = version2;
+            curVersionSplit = savedVersionSplit;
         }
     }
 
@@ -296,12 +296,12 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
             else if (state == HOT_UPDATE_STATE.ERROR)
             {
                 InitUIController.Instance.SetKefuButtonVisible(true, "下载失败");
-                string str = "下载资源失败，请检查网络";
+                string tip = "下载资源失败，请检查网络";
                 Action closeCb = () =>
                 {
                     GameControl.Instance.ApplicationQuit();
                 };
-                PopUpInHall.ShowPopupInHall(str, closeCb, () =>
+                PopUpInHall.ShowPopupInHall(tip, closeCb, () =>
                 {
                     PopUpInHall.Close();
                     HallHotUpate(moduleName);
@@ -640,9 +640,9 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
 
                         if (ServerVersionData.data.ContainsKey(midVer))
                         {
-                            var versionDataItem1 = ServerVersionData.data[midVer];
-                            GlobalVar.UpdateTime = versionDataItem1.updatetime;
-                            string hotUpdateVersion = versionDataItem1.curVersion;
+                            var localBigVersionData = ServerVersionData.data[midVer];
+                            GlobalVar.UpdateTime = localBigVersionData.updatetime;
+                            string hotUpdateVersion = localBigVersionData.curVersion;
                             int hotUpdateSmallVersion = int.Parse(hotUpdateVersion.Split('.')[2]);
                             if (hotUpdateVersion == curVersion)
                             {
@@ -791,12 +791,12 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
         query.channel_id = APP_INFO.channel;
         query.cur_version = curVersion;
         query.product_id = APP_INFO.ProductId;
-        string str = GetPlayerPres("ShowID");
-        if (str.Length == 0)
+        string showId = GetPlayerPres("ShowID");
+        if (showId.Length == 0)
         {
-            str = "0";
+            showId = "0";
         }
-        query.show_id = str;
+        query.show_id = showId;
         return JsonMapper.ToJson(query);
     }
     
@@ -820,15 +820,15 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
             Debug.LogError("游戏流程 请求包管成功=======访问成功======222 = " + data + "[" + System.DateTime.Now + "]");
             try
             {
-                JsonData result1 = JsonMapper.ToObject(data);//Json字符串解析为字典  
-                if (null != result1)
+                JsonData reply = JsonMapper.ToObject(data);//Json字符串解析为字典  
+                if (null != reply)
                 {
-                    int result = (int)result1["code"];
-                    if (result != 1)
+                    int code = (int)reply["code"];
+                    if (code != 1)
                     {
                         downloadstate = DownloadState.DownloadFailed;
-                        string error = (string)result1["msg"];
-                        Debug.LogError("游戏流程 请求包管失败=======访问失败======222 = " + result + "  error = " + error + "[" + System.DateTime.Now + "]");
+                        string error = (string)reply["msg"];
+                        Debug.LogError("游戏流程 请求包管失败=======访问失败======222 = " + code + "  error = " + error + "[" + System.DateTime.Now + "]");
                     }
                 }
             }
