@@ -77,7 +77,7 @@ public class DecUnZip
         {
             Log.LogDebug.PrintError("zip 文件不存在:" + zipPath);
             UnzipState = DownloadState.UnzipFailed;
-            OnZipFileCb(new object[] { "error" });
+            OnZipFileCb("error");
             return;
         }
         long zipSize = 0;
@@ -85,7 +85,7 @@ public class DecUnZip
         if (totalSize == -1)
         {
             UnzipState = DownloadState.UnzipFailed;
-            OnZipFileCb(new object[] { "error" });
+            OnZipFileCb("error");
             return;
         }
         curSize = 0;

@@ -37,7 +37,7 @@ using ICSharpCode.SharpZipLib.Zip;
     /// <param name="unit"></param>
     public static void DecZip(ZipUnit unit)
     {
-        int num = GetFilesCount(unit.zipPath);
+        int filesCount = GetFilesCount(unit.zipPath);
         string fileName;
         int count = 0;
         if(!Directory.Exists(unit.zipOutPath))
@@ -68,10 +68,10 @@ using ICSharpCode.SharpZipLib.Zip;
                         Log.LogDebug.PrintError("[ZipUtility.UnzipFile]: entry outside output folder: " + ent.Name);
                         continue;
                     }
-                    string p = Path.GetDirectoryName(fileName);
-                    if (!Directory.Exists(p))
+                    string folder = Path.GetDirectoryName(fileName);
+                    if (!Directory.Exists(folder))
                     {
-                        Directory.CreateDirectory(p);
+                        Directory.CreateDirectory(folder);
                     }
                     if (ent.IsDirectory)
                     {
