@@ -224,7 +224,7 @@ public class DownLoadTask
         float unzipprogress = 0;
         if (maxSize > 0)
         {
-            unzipprogress = (float)curSize * 1 / maxSize;
+            unzipprogress = (float)curSize / maxSize;
         }
         switch (state)
         {

@@ -68,9 +68,8 @@ public class HotDownLoader
         int CurNum = 0;
         while (true)
         {
-            int num = 0;
-            num = LoomMain.maxThreads - LoomMain.numThreads;//支持最多线程数
-            for (; num > 0; num--)
+            int freeThreads = LoomMain.maxThreads - LoomMain.numThreads;//支持最多线程数
+            for (; freeThreads > 0; freeThreads--)
             {
                 if (MaxNum == 0 || CurNum >= list.Count)//处理完所有资源，或当前任务全部执行  退出循环
                 {
