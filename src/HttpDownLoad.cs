@@ -37,9 +37,9 @@ public class HttpDownLoad
         HttpWebResponse httpWebRes = null;
         Stream httpStream = null;
         FileStream fs = null;
-        int len = 0;
+        int readCount = 0;
         long curLength = 0;
-        Byte[] by = new Byte[ReadLength];
+        Byte[] buffer = new Byte[ReadLength];
         long totalLength = getHttpLength(unit.downUrl);
         if(totalLength == -1)
         {
@@ -73,13 +73,13 @@ public class HttpDownLoad
             fs = new FileStream(unit.downTempPath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
             while (true)
             {
-                len = httpStream.Read(by, 0, by.Length);
-                if (len <= 0)
+                readCount = httpStream.Read(buffer, 0, buffer.Length);
+                if (readCount <= 0)
                 {
                     break;
                 }
-                fs.Write(by, 0, len);
-                curLength += len;
+                fs.Write(buffer, 0, readCount);
+                curLength += readCount;
             }
             fs.Flush();
             fs.Close();

@@ -28,12 +28,12 @@ public class HttpDownLoad_speed
                 Directory.CreateDirectory(Path.GetDirectoryName(unit.downTempPath));
                 using (FileStream fs = new FileStream(unit.downTempPath, FileMode.Create, FileAccess.Write))
                 {
-                    byte[] by = new byte[ReadLength];
-                    int len;
-                    while ((len = httpStream.Read(by, 0, by.Length)) > 0)
+                    byte[] buffer = new byte[ReadLength];
+                    int readCount;
+                    while ((readCount = httpStream.Read(buffer, 0, buffer.Length)) > 0)
                     {
-                        fs.Write(by, 0, len);
-                        curLength += len;
+                        fs.Write(buffer, 0, readCount);
+                        curLength += readCount;
                         float now = totalLength > 0 ? (float)curLength / totalLength : 0;
                         if (now - progress >= 0.01f)
                         {
