@@ -22,13 +22,13 @@ public class InitUIKefuButton : MonoBehaviour
         public int index;
         public string label;
         public string href;
-        public Property(string k, string v, bool h, int i, string l, string href)
+        public Property(string key, string value, bool hidden, int index, string label, string href)
         {
-            key = k;
-            value = v;
-            hidden = h;
-            index = i;
-            label = l;
+            this.key = key;
+            this.value = value;
+            this.hidden = hidden;
+            this.index = index;
+            this.label = label;
             this.href = href;
         }
     }
