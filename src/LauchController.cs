@@ -57,10 +57,10 @@ public class LauchController : MonoBehaviour
         if (Application.platform.Equals(RuntimePlatform.Android))
         {
 
-            using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-            using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+            using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                jo.Call("HideSplash");
+                activity.Call("HideSplash");
             }
         }
     }
@@ -69,15 +69,15 @@ public class LauchController : MonoBehaviour
     {
         GameControl.IsGameFirstEntry = false;
         string path = Path.Combine(Application.persistentDataPath, "version.txt");
-        long time = -1;
+        long storedIdentityId = -1;
         if (File.Exists(path))
         {
             string content = File.ReadAllText(path);
             if (!string.IsNullOrEmpty(content))
-                long.TryParse(content, out time);
+                long.TryParse(content, out storedIdentityId);
         }
 
-        if (time != Singleton<GlobalConfig>.Instance().app_identity_id)
+        if (storedIdentityId != Singleton<GlobalConfig>.Instance().app_identity_id)
         {
             try
             {

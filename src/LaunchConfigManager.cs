@@ -32,7 +32,7 @@ public class LaunchConfigManager : MonoBehaviour
 
     public void GetConfigInfo(){
 
-        StartCoroutine(AppLoad(sss));
+        StartCoroutine(AppLoad(queryJson));
 
     }
 
@@ -41,7 +41,7 @@ public class LaunchConfigManager : MonoBehaviour
     {
         // The payload is written with single quotes; swapping them for double quotes makes it
         // valid JSON before UTF-8 encoding.
-        byte[] postData = System.Text.Encoding.UTF8.GetBytes(sss.Replace("'","\"")); 
+        byte[] postData = System.Text.Encoding.UTF8.GetBytes(queryJson.Replace("'","\"")); 
 
          WWW request = new WWW(url,postData);
 
@@ -51,7 +51,7 @@ public class LaunchConfigManager : MonoBehaviour
         // logged either way.
         if (string.IsNullOrEmpty(request.error))
         { 
-           LogDebug.PrintError ("================" + request.text.ToString());
+           LogDebug.PrintError ("================" + request.text);
         }
         else
         {
@@ -64,7 +64,7 @@ public class LaunchConfigManager : MonoBehaviour
     {
         
     }
-    private string sss= "{'product_id':9999,'channel_id':1,'show_id':132145454,'device_id':'1.2','cur_version':'2.0.1.3','games_version':{'1':[{'module_name':'game_a','module_ver':'2.0.1.3'},{'module_name':'chengdumajiang','module_ver':'1.0.1'}],'2':[{'module_name':'chengdumajiang','module_ver':'1.0.1'}],'3':[{'module_name':'chengdumajiang','module_ver':'1.0.1'},{'module_name':'chengdumajiang','module_ver':'1.0.1'}]}}";
+    private string queryJson= "{'product_id':9999,'channel_id':1,'show_id':132145454,'device_id':'1.2','cur_version':'2.0.1.3','games_version':{'1':[{'module_name':'game_a','module_ver':'2.0.1.3'},{'module_name':'chengdumajiang','module_ver':'1.0.1'}],'2':[{'module_name':'chengdumajiang','module_ver':'1.0.1'}],'3':[{'module_name':'chengdumajiang','module_ver':'1.0.1'},{'module_name':'chengdumajiang','module_ver':'1.0.1'}]}}";
     // The launch-config server is the setting launchConfigUrl of CommonConfig.lua, which points at this machine.
     private string url { get { return new AppInfo(Game.FileUtils.getInstance().getTextFile("HotFixRes/lua/z_global/CommonConfig.lua")).launchConfigUrl; } }
 }
