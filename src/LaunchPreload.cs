@@ -51,23 +51,23 @@ public class LaunchPreload : MonoBehaviour
                     var child = mCanvasRoot.Find(prefab.name);
                     if (child)
                         Destroy(child.gameObject);
-                    GameObject obj = GameObject.Instantiate(prefab);
-                    obj.name = prefab.name;
+                    GameObject panel = GameObject.Instantiate(prefab);
+                    panel.name = prefab.name;
 
-                    Transform item = obj.transform;
-                    item.SetParent(mCanvasRoot);
-                    item.localScale = Vector3.one;
-                    item.localRotation = Quaternion.identity;
-                    item.localPosition = Vector3.zero;
+                    Transform panelTransform = panel.transform;
+                    panelTransform.SetParent(mCanvasRoot);
+                    panelTransform.localScale = Vector3.one;
+                    panelTransform.localRotation = Quaternion.identity;
+                    panelTransform.localPosition = Vector3.zero;
 
                     if (i == 0)
                     {
-                        Transform imgLogo = LaunchPreload.FindChild(item, "img_logo");
-                        Transform imgLogo1 = LaunchPreload.FindChild(item, "img_logo1");
-                        Transform imgLogo2 = LaunchPreload.FindChild(item, "img_logo2");
-                        Transform imgLogo3 = LaunchPreload.FindChild(item, "img_logo3");
-                        Transform imgLogo20000 = LaunchPreload.FindChild(item, "img_logo20000");
-                        Text zhuzuo = LaunchPreload.FindChild(item, "ZhuZuo").GetComponent<Text>();
+                        Transform imgLogo = LaunchPreload.FindChild(panelTransform, "img_logo");
+                        Transform imgLogo1 = LaunchPreload.FindChild(panelTransform, "img_logo1");
+                        Transform imgLogo2 = LaunchPreload.FindChild(panelTransform, "img_logo2");
+                        Transform imgLogo3 = LaunchPreload.FindChild(panelTransform, "img_logo3");
+                        Transform imgLogo20000 = LaunchPreload.FindChild(panelTransform, "img_logo20000");
+                        Text zhuzuo = LaunchPreload.FindChild(panelTransform, "ZhuZuo").GetComponent<Text>();
 
                         AppChannelConfig config = AppSDKConfig.Instance().GetCurrentChannelConfig();
                         AppSmallChannelConfig smallConfig = null;
@@ -125,15 +125,15 @@ public class LaunchPreload : MonoBehaviour
                         }
 
                     }
-                    if (obj.name == INIT_UI)
+                    if (panel.name == INIT_UI)
                     {
-                        item.SetAsFirstSibling();
-                        (item as RectTransform).sizeDelta = Vector2.zero;
+                        panelTransform.SetAsFirstSibling();
+                        (panelTransform as RectTransform).sizeDelta = Vector2.zero;
                     }
-                    else if (obj.name == SPLASH_UI)
+                    else if (panel.name == SPLASH_UI)
                     {
                         // 设置闪屏界面
-                        InitUIController.Instance.splashObj = obj.GetComponent<SplashPanel>();
+                        InitUIController.Instance.splashObj = panel.GetComponent<SplashPanel>();
                         InitUIController.Instance.ShowSplashObj(0.2f, 3.5f);
                     }
                     yield return new WaitForEndOfFrame();
@@ -150,13 +150,13 @@ public class LaunchPreload : MonoBehaviour
         Transform child = trans.Find(goName);
         if (child != null)
             return child;
-        Transform go = null;
+        Transform found = null;
         for (int i = 0; i < trans.childCount; i++)
         {
             child = trans.GetChild(i);
-            go = FindChild(child, goName);
-            if (go != null)
-                return go;
+            found = FindChild(child, goName);
+            if (found != null)
+                return found;
         }
         return null;
     }
