@@ -80,7 +80,7 @@ public class SplashPanel : MonoBehaviour
         mIsTweening = true;
         // duration is in seconds and must be above zero. At 30 fps with 0.5 s the step is 1/15, so
         // alpha reaches 1 after 15 frames.
-        mTweenStep = 1/ ((float)GetFrameRate() * duration);
+        mTweenStep = 1/ (GetFrameRate() * duration);
         
     }
 
@@ -99,7 +99,7 @@ public class SplashPanel : MonoBehaviour
         mTargetAlpha = 0f;
         mDelay = delay;
         mIsTweening = true;
-        mTweenStep = -1 / ((float)GetFrameRate() * duration);
+        mTweenStep = -1 / (GetFrameRate() * duration);
         // A fade-out always targets the root group, even if Show faded only the frame.
         mTweenTarget = mMainCanvasGroup;
     }
