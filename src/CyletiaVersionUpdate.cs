@@ -172,12 +172,12 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
         {
             return "";
         }
-        string tempStr = FileUtils.getString(file + "PlayerPres/temp_pres/" + name);
-        if (tempStr == null)
+        string stored = FileUtils.getString(file + "PlayerPres/temp_pres/" + name);
+        if (stored == null)
         {
             return "";
         }
-        return tempStr;
+        return stored;
     }
     #endregion
 
@@ -577,12 +577,12 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
 
     public DownUnit TransDownLoadUrl(string lpath,string version)
     {
-        DownUnit tempUnit = new DownUnit();
-        tempUnit.orgPath = lpath;
-        tempUnit.downUrl = GlobalVar.HotUrl + "/" + AppSDKConfig.Instance().CHANNEL + "/" + version + "/" + "HotFixRes/" + lpath + "?t=" + GlobalVar.UpdateTime;
-        tempUnit.downSavePath = FileUtils.getInstance().getWritablePath() + "/" + lpath;
-        tempUnit.downTempPath = tempUnit.downSavePath + ".temp";
-        return tempUnit;
+        DownUnit unit = new DownUnit();
+        unit.orgPath = lpath;
+        unit.downUrl = GlobalVar.HotUrl + "/" + AppSDKConfig.Instance().CHANNEL + "/" + version + "/" + "HotFixRes/" + lpath + "?t=" + GlobalVar.UpdateTime;
+        unit.downSavePath = FileUtils.getInstance().getWritablePath() + "/" + lpath;
+        unit.downTempPath = unit.downSavePath + ".temp";
+        return unit;
     }
     //获取下载文件清单
     public void GetDownLoadFileList(string version,string moduleName, Action<float, string, DownloadState> cb)
@@ -632,10 +632,10 @@ public class CyletiaVersionUpdate : MonoSingleton<CyletiaVersionUpdate>
                     bool isOpenUpdateInLocalBigVersion = false;
                     if (ServerVersionData.newestVersion > 0)
                     { 
-                        string[] strVSplit = curVersion.Split('.');
-                        int bigVer = int.Parse(strVSplit[0]);
-                        int midVer = int.Parse(strVSplit[1]);
-                        int smallVer = int.Parse(strVSplit[2]);
+                        string[] versionParts = curVersion.Split('.');
+                        int bigVer = int.Parse(versionParts[0]);
+                        int midVer = int.Parse(versionParts[1]);
+                        int smallVer = int.Parse(versionParts[2]);
                         Debug.LogError("最新的大版本号是3333====" + ServerVersionData.newestVersion +" 本地大版本号：" + midVer);
 
                         if (ServerVersionData.data.ContainsKey(midVer))
