@@ -8,7 +8,7 @@ namespace Game
 {
     public class LuaManifest : Singleton<LuaManifest>
     {
-        private static string LUA_MANIEST_FILE = "/mainhall/luamanifest.ab";
+        private static string LUA_MANIFEST_FILE = "/mainhall/luamanifest.ab";
         private Dictionary<string, bool> mLuaManifest;
 
         /// <summary>
@@ -30,12 +30,11 @@ namespace Game
             LuaFileUtils.Instance.ClearCachePath();
             mLuaManifest = new Dictionary<string, bool>();
             // The downloaded copy takes precedence; the shipped copy is the fallback.
-            var path = Application.persistentDataPath + "/HotFixRes/m_root" + LUA_MANIEST_FILE;
-            string[] strs = null;
+            var path = Application.persistentDataPath + "/HotFixRes/m_root" + LUA_MANIFEST_FILE;
             if (!File.Exists(path))
             {
                 // No separator is added, so the streaming-assets path must end with one.
-                path = FileUtils.getInstance().getStreamingAssetsPath() + "HotFixRes/m_root" + LUA_MANIEST_FILE;
+                path = FileUtils.getInstance().getStreamingAssetsPath() + "HotFixRes/m_root" + LUA_MANIFEST_FILE;
             }
 
             var bundle = AssetBundle.LoadFromFile(path);
@@ -54,15 +53,12 @@ namespace Game
             }
 
             // Split on '\n' only, so any '\r' stays part of the key.
-            strs = textAsset.text.Split('\n');
-            if (strs != null)
+            string[] lines = textAsset.text.Split('\n');
+            for (var i = 0; i < lines.Length; i++)
             {
-                for (var i = 0; i < strs.Length; i++)
-                {
-                    if (string.IsNullOrEmpty(strs[i])) continue;
-                    // Duplicate lines collapse to a single entry.
-                    mLuaManifest[strs[i]] = true;
-                }
+                if (string.IsNullOrEmpty(lines[i])) continue;
+                // Duplicate lines collapse to a single entry.
+                mLuaManifest[lines[i]] = true;
             }
 
             bundle.Unload(true);
