@@ -300,10 +300,10 @@ namespace Game
         }
 
         /// <summary>Puts the object at the anchor's place on the adapted screen, moved by local.</summary>
-        public void SetObjPositionByAnchor(Anchor anchor, Transform tranform, Vector3 local)
+        public void SetObjPositionByAnchor(Anchor anchor, Transform transform, Vector3 local)
         {
             Vector2 anchorPos = AdaptManager.Instance.GetAnchorPosition(anchor);
-            tranform.localPosition = new Vector3(anchorPos.x + local.x, anchorPos.y + local.y, local.z);
+            transform.localPosition = new Vector3(anchorPos.x + local.x, anchorPos.y + local.y, local.z);
         }
 
         /// <summary>Makes the prefab bundleUrl ("dir/sub/Name.prefab", from the bundle "dir/sub.ab") under
