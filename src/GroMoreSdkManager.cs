@@ -22,9 +22,9 @@ public class GroMoreSdkManager : Singleton<GroMoreSdkManager>
         return slot;
     }
 
-    protected override bool Initialize(GroMoreSdkManager m_instance)
+    protected override bool Initialize(GroMoreSdkManager instance)
     {
-        if (!base.Initialize(m_instance))
+        if (!base.Initialize(instance))
         {
             return false;
         }

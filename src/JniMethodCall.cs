@@ -25,9 +25,9 @@ public class JniMethodCall : Singleton<JniMethodCall>
     {
     }
 
-    protected override bool Initialize(JniMethodCall m_instance)
+    protected override bool Initialize(JniMethodCall instance)
     {
-        if (!base.Initialize(m_instance))
+        if (!base.Initialize(instance))
         {
             return false;
         }

@@ -39,7 +39,7 @@ namespace Core
             }
         }
 
-        protected virtual bool Initialize(T m_instance)
+        protected virtual bool Initialize(T instance)
         {
             return true;
         }

@@ -20,7 +20,7 @@ namespace Game
         /// <summary>
         /// Returns false when the config asset is missing or empty, or the JSON is malformed.
         /// </summary>
-        protected override bool Initialize(GlobalConfig m_instance)
+        protected override bool Initialize(GlobalConfig instance)
         {
             var succeeded = true;
             // Resources.Load takes the path without extension, so this reads app_basic_config.json
