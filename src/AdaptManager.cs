@@ -95,7 +95,7 @@ public class AdaptManager : MonoBehaviour
         }
         return v;
     }
-    public void SetObjPositionByAnchor(Anchor anchor, Transform targetObj)
+    public void SetObjPositionByAnchor(Anchor anchor, Transform target)
     {
         // Keeps the object's distance to the chosen corner from the design layout. RightUp with
         // design x 1200 (80 from the right) and logical width 1560 puts x at 1480. Middle snaps to
@@ -103,27 +103,27 @@ public class AdaptManager : MonoBehaviour
         Vector2 anchorPos = GetAnchorPosition(anchor);
         if (Anchor.Middle == anchor)
         {
-            targetObj.transform.localPosition = anchorPos;
+            target.localPosition = anchorPos;
         }
         else if (Anchor.LeftUp == anchor)
         {
-            Vector2 targetPos = new Vector2(targetObj.transform.position.x, anchorPos.y - (BASE_SCREEN_HEIGHT - targetObj.transform.position.y));
-            targetObj.transform.localPosition = targetPos;
+            Vector2 targetPos = new Vector2(target.position.x, anchorPos.y - (BASE_SCREEN_HEIGHT - target.position.y));
+            target.localPosition = targetPos;
         }
         else if (Anchor.LeftDown == anchor)
         {
-            Vector2 targetPos = targetObj.transform.position;
-            targetObj.transform.localPosition = targetPos;
+            Vector2 targetPos = target.position;
+            target.localPosition = targetPos;
         }
         else if (Anchor.RightUp == anchor)
         {
-            Vector2 targetPos = new Vector2(anchorPos.x - (BASE_SCREEN_WIDTH - targetObj.transform.position.x), anchorPos.y - (BASE_SCREEN_HEIGHT - targetObj.transform.position.y));
-            targetObj.transform.localPosition = targetPos;
+            Vector2 targetPos = new Vector2(anchorPos.x - (BASE_SCREEN_WIDTH - target.position.x), anchorPos.y - (BASE_SCREEN_HEIGHT - target.position.y));
+            target.localPosition = targetPos;
         }
         else if (Anchor.RightDown == anchor)
         {
-            Vector2 targetPos = new Vector2(anchorPos.x - (BASE_SCREEN_WIDTH - targetObj.transform.position.x), targetObj.transform.position.y);
-            targetObj.transform.localPosition = targetPos;
+            Vector2 targetPos = new Vector2(anchorPos.x - (BASE_SCREEN_WIDTH - target.position.x), target.position.y);
+            target.localPosition = targetPos;
         }
     }
 }

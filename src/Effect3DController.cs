@@ -24,7 +24,7 @@ public class Effect3DController : MonoBehaviour
     public int bezierCount = 12;    //差值数量
     public Transform effect;    //播放的特效
     public AnimationCurve curve;
-    private List<Vector3> besizerPoss = new List<Vector3>();
+    private List<Vector3> bezierPoints = new List<Vector3>();
     public int pos;
     int index;
     Coroutine moving;
@@ -83,21 +83,21 @@ public class Effect3DController : MonoBehaviour
 
     public void startMove(List<Vector3> Paths, System.Action callback)
     {
-        besizerPoss.Clear();
+        bezierPoints.Clear();
         // move() consumes this list from the front, one reached point at a time.
-        besizerPoss = BezierTool.Instance().GetTrackPoint(Paths.ToArray(), bezierCount);
+        bezierPoints = BezierTool.Instance().GetTrackPoint(Paths.ToArray(), bezierCount);
 
-        if (besizerPoss.Count > 0)
+        if (bezierPoints.Count > 0)
         {
-            effect.position = besizerPoss[0];
+            effect.position = bezierPoints[0];
             if (isDirection)
             {
                 // Needs at least two sampled points; the first is dropped next because the effect
                 // already sits on it.
-                effect.LookAt(besizerPoss[1]);
+                effect.LookAt(bezierPoints[1]);
             }
 
-            besizerPoss.RemoveAt(0);
+            bezierPoints.RemoveAt(0);
 
             //是否播放到界面
             if (play)
@@ -113,25 +113,25 @@ public class Effect3DController : MonoBehaviour
 
     IEnumerator move(System.Action callback)
     {
-        Vector3 target = besizerPoss[0];
+        Vector3 target = bezierPoints[0];
         int i = 0;
-        int max = besizerPoss.Count;
-        while (besizerPoss.Count > 0)
+        int max = bezierPoints.Count;
+        while (bezierPoints.Count > 0)
         {
-            target = besizerPoss[0];
+            target = bezierPoints[0];
             // speed is units per second, scaled by the curve at the fraction of points already
             // reached, so the curve shapes the pace along the path.
             effect.position = Vector3.MoveTowards(effect.position, target, speed * curve.Evaluate((float)i / max) * Time.deltaTime);
             //方向
-            if (besizerPoss.Count > 1 && isDirection)
+            if (bezierPoints.Count > 1 && isDirection)
             {
-                effect.LookAt(besizerPoss[1]);
+                effect.LookAt(bezierPoints[1]);
             }
             // A point counts as reached within 0.001 units; only then the next one becomes the
             // target, and the callback fires after the last.
             if (Vector3.Distance(effect.position, target) < 0.001f)
             {
-                besizerPoss.RemoveAt(0);
+                bezierPoints.RemoveAt(0);
                 i++;
             }
 
@@ -177,16 +177,16 @@ public class Effect3DController : MonoBehaviour
                 {
                     Paths.Add(waypoints[i].position);
                 }
-                besizerPoss.Clear();
-                besizerPoss = BezierTool.Instance().GetTrackPoint(Paths.ToArray(), 12);
+                bezierPoints.Clear();
+                bezierPoints = BezierTool.Instance().GetTrackPoint(Paths.ToArray(), 12);
             }
         }
 
         //在Scene场景显示路径点 和 线
         Gizmos.color = Color.blue;
-        for (int i = 0; i < besizerPoss.Count - 1; i++)
+        for (int i = 0; i < bezierPoints.Count - 1; i++)
         {
-            Gizmos.DrawLine(besizerPoss[i], besizerPoss[i + 1]);
+            Gizmos.DrawLine(bezierPoints[i], bezierPoints[i + 1]);
         }
     }
 }

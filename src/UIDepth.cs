@@ -26,9 +26,7 @@ public class UIDepth : MonoBehaviour
 
             for (int i = 0; i < renders.Length; i++)
             {
-                Renderer render = renders[i];
-
-                render.sortingOrder = order;
+                renders[i].sortingOrder = order;
             }
         }
     }
